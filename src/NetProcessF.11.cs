@@ -1,0 +1,483 @@
+using System;
+using UnityEngine;
+using Boo.Lang.Runtime;
+
+public partial class NetProcessF : MonoBehaviour
+{
+	public static void RanchList()
+	{
+		string lSendData = string.Empty;
+		
+		lSendData = "C01A" + PubF.gSep;
+		
+		lSendData = lSendData + PubF.gVersion + PubF.gSep;
+		lSendData = lSendData + PubF.CStr(PubF.gLang) + PubF.gSep;
+		lSendData = lSendData + PubF.CStr(PubF.gDeviceType) + PubF.gSep;
+		lSendData = lSendData + PubF.CStr(PubF.gUserID) + PubF.gSep;
+		// The server reads these fields by position, so their order and count must not change.
+		// This request carries two random numbers where C02A carries one.
+		lSendData = lSendData + PubF.RndShortStrNo() + PubF.gSep;
+		lSendData = lSendData + PubF.RndShortStrNo() + PubF.gSep;
+		lSendData = lSendData + PubF.gPWD + PubF.gSep;
+		lSendData = lSendData + PubF.gLoginCode + PubF.gSep;
+		// This is the chunk cursor. It is 0 on the first request, and on later requests it is the
+		// value the previous reply stored at the third field.
+		lSendData = lSendData + PubF.CStr(PubF.gRanchListLastNo) + PubF.gSep;
+		lSendData = lSendData + PubF.CStr(PubF.gUserTCPRecLen) + PubF.gSep;
+		lSendData = lSendData + gConnectCheckKey + PubF.gSep;
+		lSendData = lSendData + gConnectTime + PubF.gSep;
+		
+		// The whole field list, including its own "C01A" header, is encoded, then wrapped again
+		// behind a plain "C01A" and closed with gInd. The command code therefore appears both in
+		// clear and inside the encoded body.
+		lSendData = "C01A" + PubF.gSep + PubF.EncodeStr(lSendData) + PubF.gInd;
+		
+		NetF.NetConnect(gServerIP,gRanchCurPort,lSendData,30);
+	}
+	
+	public static void Result_RanchList(string lData)
+	{
+		string gWord = string.Empty;
+		int wordNo = 0;
+		
+		// Element 0 is the status word and element 1 is the payload. An empty status means
+		// success.
+		PubF.gGDArr = PubF.getData(lData,PubF.gSep);
+		lData = PubF.gGDArr[1];
+		gWord = PubF.gGDArr[0];
+		
+		// A reply of "E" is dropped silently. Any other non-empty status goes to the standard
+		// error handler.
+		if ( gWord == "E") return;
+		
+		if ( gWord != string.Empty) {
+			CheckStandardError(gWord,lData);
+		} else if ( gWord == string.Empty) {
+			Debug.Log("Result_RanchList ok");
+			
+			int lCount=0;
+			int i=0;
+			long ranchID=0;
+			int hhcNo=0;
+			string name=string.Empty;
+			int grade=0;
+			int gradePer=0;
+			string sex=string.Empty;
+			int minD=0;
+			int maxD=0;
+			string running=string.Empty;
+			string father=string.Empty;
+			string mother=string.Empty;
+			int born=0;
+			int noOfMonth=0;
+			long coinChamp_Count=0;
+			int hr=0;
+			int hair=0;
+			int notTransfer=0;
+			int transferHorse=0;
+			int status=0;
+			
+			// The list is cleared only on the first chunk, when the cursor is 0. Later chunks
+			// append to the horses already received.
+			if (PubF.gRanchListLastNo==0) {
+				RanchF.ClearRanchList();
+				PubF.gRanchListLastNo = 0;
+			}
+			
+		
+			PubF.gArr = PubF.getData2(lData,PubF.gSep);
+			wordNo=0;
+			
+			PubF.gRanchHorse = (int) PubF.ArrayNum(PubF.gArr, wordNo); wordNo ++;
+			lCount = (int) PubF.ArrayNum(PubF.gArr, wordNo); wordNo ++;
+			// Any value above 0 here means the server has more horses. It is sent back as the
+			// cursor on the next request.
+			PubF.gRanchListLastNo = (int) PubF.ArrayNum(PubF.gArr, wordNo); wordNo ++;
+			
+			Debug.Log("Result_RanchList lCount=" + lCount);
+			Debug.Log("Result_RanchList PubF.gRanchListLastNo=" + PubF.gRanchListLastNo.ToString());
+			
+			if (lCount>0) {
+				// An empty list first gets one placeholder slot. Real horses then start at index
+				// 1, which is why index 1 is highlighted below.
+				if (RanchF.gRanchID.length <= 0) RanchF.PushRanchList();
+				
+				i = 1;
+				for (i=1;i<=lCount;i++) {
+					// Each read advances wordNo by one field. The reads must stay in the server's
+					// field order, or every later value shifts.
+					ranchID = (long) PubF.ArrayNum(PubF.gArr, wordNo); wordNo ++;
+					hhcNo = (int) PubF.ArrayNum(PubF.gArr, wordNo); wordNo ++;
+					
+					name = (string) PubF.ArrayStr(PubF.gArr, wordNo, true); wordNo ++;
+					grade = (int) PubF.ArrayNum(PubF.gArr, wordNo); wordNo ++;
+					gradePer = (int) PubF.ArrayNum(PubF.gArr, wordNo); wordNo ++;
+					
+					sex = (string) PubF.ArrayStr(PubF.gArr, wordNo, false); wordNo ++;
+					
+					minD = (int) PubF.ArrayNum(PubF.gArr, wordNo); wordNo ++;
+					maxD = (int) PubF.ArrayNum(PubF.gArr, wordNo); wordNo ++;
+					
+					running = (string) PubF.ArrayStr(PubF.gArr, wordNo, false); wordNo ++;
+					father = (string) PubF.ArrayStr(PubF.gArr, wordNo, false); wordNo ++;
+					mother = (string) PubF.ArrayStr(PubF.gArr, wordNo, false); wordNo ++;
+					
+					born = (int) PubF.ArrayNum(PubF.gArr, wordNo); wordNo ++;
+					noOfMonth = (int) PubF.ArrayNum(PubF.gArr, wordNo); wordNo ++;
+
+					coinChamp_Count = (long) PubF.ArrayNum(PubF.gArr, wordNo); wordNo ++;
+					hr = (int) PubF.ArrayNum(PubF.gArr, wordNo); wordNo ++;
+					hair = (int) PubF.ArrayNum(PubF.gArr, wordNo); wordNo ++;
+					notTransfer = (int) PubF.ArrayNum(PubF.gArr, wordNo); wordNo ++;
+					transferHorse = (int) PubF.ArrayNum(PubF.gArr, wordNo); wordNo ++;
+					status = (int) PubF.ArrayNum(PubF.gArr, wordNo); wordNo ++;
+					
+					RanchF.PushRanchList();
+					RanchF.gRanchID[RanchF.gRanchID.length-1] = ranchID;
+					RanchF.gRanchHHCNo[RanchF.gRanchID.length-1] = hhcNo;
+					// The sort number equals the array index, so the first real horse gets 1 after
+					// the placeholder.
+					RanchF.gRanchSortNo[RanchF.gRanchID.length-1] = RanchF.gRanchID.length -1;
+					RanchF.gRanchName[RanchF.gRanchID.length-1] = name;
+					RanchF.gRanchGrade[RanchF.gRanchID.length-1] = grade;
+					RanchF.gRanchGradePer[RanchF.gRanchID.length-1] = gradePer;
+					// A grade of 3 with gradePer 45 gives 345. This ordering holds only while
+					// gradePer stays below 100.
+					RanchF.gRanchSortGrade[RanchF.gRanchID.length-1] = (grade * 100) + gradePer;
+					RanchF.gRanchSex[RanchF.gRanchID.length-1] = sex;
+					// Only "M" maps to 1. Any other value, including an empty string, maps to 2.
+					if (object.Equals(RanchF.gRanchSex[RanchF.gRanchID.length-1], "M")) {
+						RanchF.gRanchSexInt[RanchF.gRanchID.length-1] = 1;
+					} else {
+						RanchF.gRanchSexInt[RanchF.gRanchID.length-1] = 2;
+					}
+					RanchF.gRanchMinDistance[RanchF.gRanchID.length-1] = minD;
+					RanchF.gRanchMaxDistance[RanchF.gRanchID.length-1] = maxD;
+					// The digits of minD and maxD are joined as text before Val parses them. For
+					// example, 1200 and 1600 give "12001600".
+					RanchF.gRanchDistance[RanchF.gRanchID.length-1] = PubF.Val(PubF.CStr(minD) + PubF.CStr(maxD));
+					RanchF.gRanchRunningMethod[RanchF.gRanchID.length-1] = running;
+					RanchF.gRanchFather[RanchF.gRanchID.length-1] = father;
+					RanchF.gRanchMother[RanchF.gRanchID.length-1] = mother;
+					RanchF.gRanchBorn[RanchF.gRanchID.length-1] = born;
+					RanchF.gRanchNoofMonth[RanchF.gRanchID.length-1] = noOfMonth;
+		
+					RanchF.gRanchCoinChamp_Count[RanchF.gRanchID.length-1] = coinChamp_Count;
+					RanchF.gRanchHR[RanchF.gRanchID.length-1] = hr;
+					RanchF.gRanchHair[RanchF.gRanchID.length-1] = hair;
+					RanchF.gRanchNotTransfer[RanchF.gRanchID.length-1] = notTransfer;
+					RanchF.gRanchTransferHorse[RanchF.gRanchID.length-1] = transferHorse;
+					RanchF.gRanchStatus[RanchF.gRanchID.length-1] = status;
+					
+				}
+				
+				Debug.Log("Result_RanchList ok");
+				
+				if (PubF.gRanchListLastNo > 0) // Still get next chunk
+				{
+					gConnectType = "C01"; // Set C01 again
+					gNetProcessStartAgain = true;
+				}
+				else
+				{
+					// After receiving all data, sort and go to the top
+					RanchF.SortRanchList(RanchF.gRanchSortBy);
+					PubF.gRanchListConnected = true;
+					RanchF.HighlightRanchNo(1);
+					LoadingBoxF.GoScene("Ranch");
+				}																		
+			}
+			else
+			{
+				// Even with no horses, the list counts as received and the Ranch scene opens.
+				PubF.gRanchListConnected = true;
+				RanchF.HighlightRanchNo(1);
+				LoadingBoxF.GoScene("Ranch");
+			}
+			
+		}
+	}
+	
+	public static void RanchNewHorseList(  )
+	{
+		string lSendData = string.Empty;
+		
+		lSendData = "C02A" + PubF.gSep;
+		
+		lSendData = lSendData + PubF.gVersion + PubF.gSep;
+		lSendData = lSendData + PubF.CStr(PubF.gLang) + PubF.gSep;
+		lSendData = lSendData + PubF.CStr(PubF.gDeviceType) + PubF.gSep;
+		lSendData = lSendData + PubF.CStr(PubF.gUserID) + PubF.gSep;
+		lSendData = lSendData + PubF.RndShortStrNo() + PubF.gSep;
+		lSendData = lSendData + PubF.gPWD + PubF.gSep;
+		lSendData = lSendData + PubF.gLoginCode + PubF.gSep;
+		lSendData = lSendData + gConnectCheckKey + PubF.gSep;
+		lSendData = lSendData + gConnectTime + PubF.gSep;
+		
+		lSendData = "C02A" + PubF.gSep + PubF.EncodeStr(lSendData) + PubF.gInd;
+		
+		NetF.NetConnect(gServerIP,gRanchCurPort,lSendData,30);
+	}
+		
+	public static void Result_RanchNewHorseList(string lData)
+	{
+		string gWord = string.Empty;
+		int wordNo = 0;
+		
+		PubF.gGDArr = PubF.getData(lData,PubF.gSep);
+		lData = PubF.gGDArr[1];
+		gWord = PubF.gGDArr[0];
+		
+		if ( gWord == "E") return;
+		
+		if ( gWord != string.Empty) {
+			CheckStandardError(gWord,lData);
+		} else if ( gWord == string.Empty) {
+			Debug.Log("Result_RanchList ok");
+			int lCount=0;
+			int i=0;
+			long ranchID=0;
+			int hhcNo=0;
+			string name=string.Empty;
+			int grade=0;
+			int gradePer=0;
+			string sex=string.Empty;
+			int minD=0;
+			int maxD=0;
+			string running=string.Empty;
+			string father=string.Empty;
+			string mother=string.Empty;
+			int born=0;
+			int noOfMonth=0;
+			long coinChamp_Count=0;
+			int hr=0;
+			int hair=0;
+			int notTransfer=0;
+			int transferHorse=0;
+			int status=0;
+
+			string newHorseName = string.Empty;
+			
+			PubF.gArr = PubF.getData2(lData,PubF.gSep);
+			wordNo=0;
+			
+			// This reply's header order differs from C01A: the count is the third field, and there
+			// is no cursor.
+			PubF.gRanchHorse = (int) PubF.ArrayNum(PubF.gArr, wordNo); wordNo ++;
+			PubF.gDailyEventsCount[19] = (int) PubF.ArrayNum(PubF.gArr, wordNo); wordNo ++;
+			lCount = (int) PubF.ArrayNum(PubF.gArr, wordNo); wordNo ++;
+			
+			if (lCount>0) {
+				// New horses are appended without clearing the list. The placeholder is added only
+				// if the list is still empty.
+				if (RanchF.gRanchID.length <= 0) RanchF.PushRanchList();
+				
+				
+				i = 1;
+				for (i=1;i<=lCount;i++) {
+					ranchID = (long) PubF.ArrayNum(PubF.gArr, wordNo); wordNo ++;
+					hhcNo = (int) PubF.ArrayNum(PubF.gArr, wordNo); wordNo ++;
+					
+					name = (string) PubF.ArrayStr(PubF.gArr, wordNo, true); wordNo ++;
+					grade = (int) PubF.ArrayNum(PubF.gArr, wordNo); wordNo ++;
+					gradePer = (int) PubF.ArrayNum(PubF.gArr, wordNo); wordNo ++;
+					
+					sex = (string) PubF.ArrayStr(PubF.gArr, wordNo, false); wordNo ++;
+					
+					minD = (int) PubF.ArrayNum(PubF.gArr, wordNo); wordNo ++;
+					maxD = (int) PubF.ArrayNum(PubF.gArr, wordNo); wordNo ++;
+					
+					running = (string) PubF.ArrayStr(PubF.gArr, wordNo, false); wordNo ++;
+					father = (string) PubF.ArrayStr(PubF.gArr, wordNo, false); wordNo ++;
+					mother = (string) PubF.ArrayStr(PubF.gArr, wordNo, false); wordNo ++;
+					
+					born = (int) PubF.ArrayNum(PubF.gArr, wordNo); wordNo ++;
+					noOfMonth = (int) PubF.ArrayNum(PubF.gArr, wordNo); wordNo ++;
+
+					coinChamp_Count = (long) PubF.ArrayNum(PubF.gArr, wordNo); wordNo ++;
+					hr = (int) PubF.ArrayNum(PubF.gArr, wordNo); wordNo ++;
+					hair = (int) PubF.ArrayNum(PubF.gArr, wordNo); wordNo ++;
+					notTransfer = (int) PubF.ArrayNum(PubF.gArr, wordNo); wordNo ++;
+					transferHorse = (int) PubF.ArrayNum(PubF.gArr, wordNo); wordNo ++;
+					status = (int) PubF.ArrayNum(PubF.gArr, wordNo); wordNo ++;
+					
+					RanchF.PushRanchList();
+					// This joins the names with commas, so "A" then "B" gives "A,B" for the
+					// message box.
+					if (newHorseName != string.Empty) {
+						newHorseName = newHorseName + "," + name;
+					} else {
+						newHorseName = newHorseName + name;
+					}
+					
+					RanchF.gRanchID[RanchF.gRanchID.length-1] = ranchID;
+					RanchF.gRanchHHCNo[RanchF.gRanchID.length-1] = hhcNo;
+					RanchF.gRanchSortNo[RanchF.gRanchID.length-1] = RanchF.gRanchID.length -1;
+					RanchF.gRanchName[RanchF.gRanchID.length-1] = name;
+					RanchF.gRanchGrade[RanchF.gRanchID.length-1] = grade;
+					RanchF.gRanchGradePer[RanchF.gRanchID.length-1] = gradePer;
+					RanchF.gRanchSortGrade[RanchF.gRanchID.length-1] = (grade * 100) + gradePer;
+					RanchF.gRanchSex[RanchF.gRanchID.length-1] = sex;
+					if (object.Equals(RanchF.gRanchSex[RanchF.gRanchID.length-1], "M")) {
+						RanchF.gRanchSexInt[RanchF.gRanchID.length-1] = 1;
+					} else {
+						RanchF.gRanchSexInt[RanchF.gRanchID.length-1] = 2;
+					}
+					RanchF.gRanchMinDistance[RanchF.gRanchID.length-1] = minD;
+					RanchF.gRanchMaxDistance[RanchF.gRanchID.length-1] = maxD;
+					RanchF.gRanchDistance[RanchF.gRanchID.length-1] = 
+						PubF.Val(PubF.CStr(minD) + PubF.CStr(maxD));
+					RanchF.gRanchRunningMethod[RanchF.gRanchID.length-1] = running;
+					RanchF.gRanchFather[RanchF.gRanchID.length-1] = father;
+					RanchF.gRanchMother[RanchF.gRanchID.length-1] = mother;
+					RanchF.gRanchBorn[RanchF.gRanchID.length-1] = born;
+					RanchF.gRanchNoofMonth[RanchF.gRanchID.length-1] = noOfMonth;
+		
+					RanchF.gRanchCoinChamp_Count[RanchF.gRanchID.length-1] = coinChamp_Count;
+					RanchF.gRanchHR[RanchF.gRanchID.length-1] = hr;
+					RanchF.gRanchHair[RanchF.gRanchID.length-1] = hair;
+					RanchF.gRanchNotTransfer[RanchF.gRanchID.length-1] = notTransfer;
+					RanchF.gRanchTransferHorse[RanchF.gRanchID.length-1] = transferHorse;
+					RanchF.gRanchStatus[RanchF.gRanchID.length-1] = status;
+					
+				}
+				
+				Debug.Log("RanchNewHorseList ok");
+				// The last appended horse is highlighted, which is the final horse in this reply.
+				RanchF.HighlightRanchNo( RanchF.gRanchID.length-1);
+				MsgBoxF.Start_MsgBox(TxtF.getMsg("Ranch_NewHorseAdd",PubF.CStr(lCount),newHorseName),1);				
+				RanchF.gRanchScreen = 5;
+			}
+			
+			// This reset runs only on a successful reply, whether or not any horses came back.
+			// Error replies leave it untouched.
+			PubF.gNewHorse = 0;
+		}
+		
+	}
+	
+	public static void BornHorseList()
+	{
+		string lSendData = string.Empty;
+		
+		lSendData = "C03" + PubF.gSep;
+		
+		lSendData = lSendData + PubF.gVersion + PubF.gSep;
+		lSendData = lSendData + PubF.CStr(PubF.gLang) + PubF.gSep;
+		lSendData = lSendData + PubF.CStr(PubF.gDeviceType) + PubF.gSep;
+		lSendData = lSendData + PubF.CStr(PubF.gUserID) + PubF.gSep;
+		lSendData = lSendData + PubF.RndShortStrNo() + PubF.gSep;
+		lSendData = lSendData + PubF.gPWD + PubF.gSep;
+		lSendData = lSendData + PubF.gLoginCode + PubF.gSep;
+		lSendData = lSendData + PubF.CStr(PubF.gBornHorseListLastNo) + PubF.gSep;
+		lSendData = lSendData + PubF.CStr(PubF.gUserTCPRecLen) + PubF.gSep;
+		lSendData = lSendData + gConnectCheckKey + PubF.gSep;
+		lSendData = lSendData + gConnectTime + PubF.gSep;
+		
+		lSendData = "C03" + PubF.gSep + PubF.EncodeStr(lSendData) + PubF.gInd;
+		
+		NetF.NetConnect(gServerIP,gRanchCurPort,lSendData,30);
+	}
+
+	public static void Result_BornHorseList(string lData)
+	{
+		string gWord = string.Empty;
+		int wordNo = 0;
+		
+		PubF.gGDArr = PubF.getData(lData,PubF.gSep);
+		lData = PubF.gGDArr[1];
+		gWord = PubF.gGDArr[0];
+		
+		if ( gWord == "E") return;
+		
+		if ( gWord != string.Empty) {
+			CheckStandardError(gWord,lData);
+		} else if ( gWord == string.Empty) {
+			Debug.Log("Result_BornHorseList ok");
+			
+			int lCount=0;
+			int i=0;
+
+			// As with the ranch list, only the first chunk clears the foal list.
+			if (PubF.gBornHorseListLastNo == 0) {
+				BreedF.ClearBornHorseList();
+				PubF.gBornHorseListLastNo = 0;
+			}
+			
+			PubF.gArr = PubF.getData2(lData,PubF.gSep);
+			wordNo=0;
+			
+			PubF.gBornHorse = (int) PubF.ArrayNum(PubF.gArr, wordNo); wordNo ++;
+			lCount = (int) PubF.ArrayNum(PubF.gArr, wordNo); wordNo ++;
+			PubF.gBornHorseListLastNo = (int) PubF.ArrayNum(PubF.gArr, wordNo); wordNo ++;
+			
+			Debug.Log("Result_BornHorseList lCount=" + lCount);
+			Debug.Log("Result_BornHorseList PubF.gBornHorseListLastNo=" + PubF.gBornHorseListLastNo.ToString());
+			
+			if (lCount>0) {				
+				i = 1;
+				for (i=1;i<=lCount;i++) {
+					// ChangeBornHorseInfo consumes one foal's fields and returns the next
+					// position. The result must be reassigned here, or the next foal would re-read
+					// the same fields.
+					wordNo = ChangeBornHorseInfo(wordNo, true, 0 );
+				}
+				
+				Debug.Log("Result_BornHorseList ok");
+				
+				if (PubF.gBornHorseListLastNo > 0) // Still get next chunk
+				{
+					gConnectType = "C03"; // Set C03 again
+					gNetProcessStartAgain = true;
+				}
+				else
+				{
+					// After receiving all data, sort and go to the top
+					BreedF.SortBornHorseList(BreedF.gBHO_SortBy);
+					PubF.gBornHorseListConnected = true;
+					BreedF.HighlightBreedNo(1);
+					LoadingBoxF.GoScene("Breed");
+				}																		
+			}
+			else
+			{
+				// An empty foal list still marks the list as received and opens the Breed scene.
+				PubF.gBornHorseListConnected = true;
+				BreedF.HighlightBreedNo(1);
+				LoadingBoxF.GoScene("Breed");
+			}
+		}		
+	}
+	
+	public static void BornHorseProcess()
+	{
+		string lSendData = string.Empty;
+		
+		lSendData = "C04" + PubF.gSep;
+		
+		// In this request the random number comes before the version, unlike the other requests.
+		// The server relies on this position.
+		lSendData = lSendData + PubF.RndShortStrNo() + PubF.gSep;
+		lSendData = lSendData + PubF.gVersion + PubF.gSep;
+		lSendData = lSendData + PubF.CStr(PubF.gLang) + PubF.gSep;
+		lSendData = lSendData + PubF.CStr(PubF.gDeviceType) + PubF.gSep;
+		lSendData = lSendData + PubF.CStr(PubF.gUserID) + PubF.gSep;
+		lSendData = lSendData + PubF.gPWD + PubF.gSep;
+		lSendData = lSendData + PubF.gLoginCode + PubF.gSep;
+		lSendData = lSendData + PubF.CStr(gTranNo) + PubF.gSep;
+		// The father and mother are sent as IDs looked up from their selected positions in the
+		// foal list. Both positions must be valid indexes before this call.
+		lSendData = lSendData + PubF.CStr(BreedF.gBHO_ID[(int)BreedF.gBorn_Father_ArrNo]) + PubF.gSep;
+		lSendData = lSendData + PubF.CStr(BreedF.gBHO_ID[(int)BreedF.gBorn_Mother_ArrNo]) + PubF.gSep;
+		// The typed foal name is converted with gStrToUTF8 before the whole body is encoded.
+		lSendData = lSendData + PubF.gStrToUTF8(BreedInfoF.gBreedInputHorseName) + PubF.gSep;
+		lSendData = lSendData + gConnectCheckKey + PubF.gSep;
+		lSendData = lSendData + gConnectTime + PubF.gSep;	
+		
+		lSendData = "C04" + PubF.gSep + PubF.EncodeStr(lSendData) + PubF.gInd;
+		
+		NetF.NetConnect(gServerIP,gRanchCurPort,lSendData,30);
+		
+		Debug.Log("gConnectCheckKey=" + gConnectCheckKey);
+	}
+}

@@ -1,0 +1,290 @@
+using UnityEngine;
+
+public partial class NetProcessF : MonoBehaviour{
+
+	public static void  HorseToBorn (){
+		string tSendData = string.Empty;
+		
+		tSendData = "H07" + PubF.gSep;
+		tSendData = tSendData + PubF.RndShortStrNo() + PubF.gSep;
+		tSendData = tSendData + PubF.gVersion + PubF.gSep;
+		tSendData = tSendData + PubF.CStr(PubF.gLang) + PubF.gSep;
+		tSendData = tSendData + PubF.CStr(PubF.gDeviceType) + PubF.gSep;
+		tSendData = tSendData + PubF.CStr(PubF.gUserID) + PubF.gSep;
+		tSendData = tSendData + PubF.gPWD + PubF.gSep;
+		tSendData = tSendData + PubF.gLoginCode + PubF.gSep;
+		tSendData = tSendData + PubF.CStr(gTranNo) + PubF.gSep;
+		tSendData = tSendData + PubF.CStr(PubF.gHORID[MainScrF.gSelectHorseNo]) + PubF.gSep;
+		tSendData = tSendData + gConnectCheckKey + PubF.gSep;
+		tSendData = tSendData + gConnectTime + PubF.gSep;
+		
+		// The plain field list is encoded as one unit and prefixed again with the unencoded "H07"
+		// code, so the code appears twice: once in the clear and once inside the payload.
+		tSendData = "H07" + PubF.gSep + PubF.EncodeStr( tSendData ) + PubF.gInd;
+		
+		NetF.NetConnect(gServerIP, gOtherCurPort, tSendData, 30 );
+	}
+
+	public static void  Result_HorseToBorn( string lData ){
+		bool tBoolean = true;
+		int i = 0;
+		string tRet = string.Empty;
+		double tRetNo;
+		PubF.gGDArr = PubF.getData( lData, PubF.gSep );
+		lData = PubF.gGDArr[1];
+		tRet = PubF.gGDArr[0];
+		// Reply layout: field 0 is a status code and field 1 the body. "E" means the request was
+		// refused, with a reason number first; any other non-empty code is a transport or standard
+		// error; empty means success.
+		if(tRet == "E"){
+			PubF.gArr = PubF.getData2( lData, PubF.gSep );
+			i = 0;
+			tRetNo = PubF.ArrayNum( PubF.gArr, i );
+			i++;
+			// Reason 1 carries three values in fixed order (race count, race number, jockey ID);
+			// the group is derived from the race count before the next field is read.
+			if(tRetNo == 1){
+				PubF.gHORRegisterRaceCount[MainScrF.gSelectHorseNo] = PubF.ArrayNum( PubF.gArr, i );
+				i++;
+				PubF.gHORRegisterGroup[MainScrF.gSelectHorseNo] = RaceF.CheckGroupFromRacCount(System.Convert.ToInt64(PubF.gHORRegisterRaceCount[MainScrF.gSelectHorseNo]));
+				PubF.gHORRegisterRaceNo[MainScrF.gSelectHorseNo] = PubF.ArrayNum( PubF.gArr, i );
+				i++;
+				PubF.gHORRegisterJOC_ID[MainScrF.gSelectHorseNo] = PubF.ArrayNum( PubF.gArr, i );
+				i++;
+				MsgBoxF.Start_MsgBox( TxtF.getMsg("Horse_RetireRegistered", "" + PubF.gHORName[MainScrF.gSelectHorseNo] )  , 1);
+			}else if(tRetNo == 2){
+				PubF.gBornHorse = (int)PubF.ArrayNum( PubF.gArr, i );
+				i++; 
+				PubF.gMaxBornHorse = (int)PubF.ArrayNum( PubF.gArr, i );
+				i++; 
+				MsgBoxF.Start_MsgBox( TxtF.getMsg("Breed_Full", PubF.CStr(PubF.gMaxBornHorse))  , 1);
+			}else if(tRetNo == 3){
+				MsgBoxF.Start_MsgBox( TxtF.getMsg("Breed_HorseToBornOnly")  , 1); 
+			}else if(tRetNo == 4){
+				MsgBoxF.Start_MsgBox( TxtF.getMsg("Breed_Win1G1ToRecover")  , 1);
+			}else if(tRetNo == 5){
+				MsgBoxF.Start_MsgBox( TxtF.getMsg("Breed_CoinChamp")  , 1);
+			}				
+					
+		}else if(tRet != string.Empty){
+			// A "C" reply is retried at most twice: the counter allows values 0 and 1, so a third
+			// "C" falls through to the standard error handling. The retry resends the same H07
+			// request type.
+			if( tRet == "C" && gTranRetry < 2 ){
+				gTranRetry ++;
+				// gTranReset is cleared on retry so the transaction number is kept for the resend.
+				gTranReset = false;
+				gConnectType = "H07";
+				gNetProcessStartAgain = true;
+			}else{
+				CheckStandardError( tRet, lData );
+			}
+
+		}else if(tRet == string.Empty){
+			// Success fields are read in fixed positions, and the index i is advanced after each
+			// one; adding or reordering a field shifts every later read.
+			PubF.gArr = PubF.getData2( lData, PubF.gSep );
+			
+			i = 0;
+			PubF.gHorse = (int)PubF.ArrayNum( PubF.gArr, i );
+			i++;
+			PubF.gBornHorse = (int)PubF.ArrayNum( PubF.gArr, i );
+			i++;
+			PubF.gDailyEventsCount[32   ] = (int)PubF.ArrayNum( PubF.gArr, i );
+			i++;
+			// The born-horse list is only updated when it has already been loaded;
+			// ChangeBornHorseInfo returns the next index to read.
+			if(PubF.gBornHorseListConnected == tBoolean) i = ChangeBornHorseInfo(i, true , 0);
+			// The horse is removed from the stable after the counts are stored, and the camera is
+			// flagged to refresh the view.
+			MainScrF.DeleteHorseInfo(MainScrF.gSelectHorseNo);
+			MainScrF.gUpdateStableCam = true;
+		}
+
+	}
+
+	public static void  HorseEat (){
+		string tSendData = string.Empty;
+		
+		tSendData = "H08" + PubF.gSep;
+		tSendData = tSendData + PubF.RndShortStrNo() + PubF.gSep;
+		tSendData = tSendData + PubF.gVersion + PubF.gSep;
+		tSendData = tSendData + PubF.CStr(PubF.gLang) + PubF.gSep;
+		tSendData = tSendData + PubF.CStr(PubF.gDeviceType) + PubF.gSep;
+		tSendData = tSendData + PubF.CStr(PubF.gUserID) + PubF.gSep;
+		tSendData = tSendData + PubF.gPWD + PubF.gSep;
+		tSendData = tSendData + PubF.gLoginCode + PubF.gSep;
+		tSendData = tSendData + PubF.CStr(gTranNo) + PubF.gSep;
+		tSendData = tSendData + PubF.CStr(PubF.gHORID[MainScrF.gSelectHorseNo]) + PubF.gSep;
+		// The selected food type is sent, and the success branch checks this same value (3) to
+		// show the hospital-food message.
+		tSendData = tSendData + PubF.CStr(MainScrF.gTrainingNew_Eat) + PubF.gSep;
+		tSendData = tSendData + PubF.gMsgUpdateTime + PubF.gSep;
+		tSendData = tSendData + gConnectCheckKey + PubF.gSep;
+		tSendData = tSendData + gConnectTime + PubF.gSep;
+		
+		tSendData = "H08" + PubF.gSep + PubF.EncodeStr( tSendData ) + PubF.gInd;
+		NetF.NetConnect(gServerIP, gTrainingCurPort, tSendData, 30 );
+	}
+
+	public static void  Result_HorseEat( string lData ){
+		
+		string tRet = string.Empty;
+		int i = 0;
+		double tRetNo;
+		
+		PubF.gGDArr = PubF.getData( lData, PubF.gSep );
+		lData = PubF.gGDArr[1];
+		tRet = PubF.gGDArr[0];
+		if(tRet == "E"){
+			PubF.gArr = PubF.getData2( lData, PubF.gSep );
+			
+			i = 0;
+			tRetNo = PubF.ArrayNum( PubF.gArr, i );
+			i++;
+			// These reason checks are separate ifs rather than else-ifs, but tRetNo can match only
+			// one of them. Codes 4, 6 and 7 have no handling here.
+			if(tRetNo == 1){
+				MsgBoxF.Start_MsgBox( TxtF.getMsg("Horse_AlreadyEat", "" + PubF.gHORName[MainScrF.gSelectHorseNo] ) , 1);
+			}
+			if(tRetNo == 2){
+				PubF.gHORRegisterRaceCount[MainScrF.gSelectHorseNo] =  PubF.ArrayNum( PubF.gArr, i ) ;
+				i++;
+				PubF.gHORRegisterGroup[MainScrF.gSelectHorseNo] = RaceF.CheckGroupFromRacCount(System.Convert.ToInt64(PubF.gHORRegisterRaceCount[MainScrF.gSelectHorseNo]));
+				PubF.gHORRegisterRaceNo[MainScrF.gSelectHorseNo] =  PubF.ArrayNum( PubF.gArr, i ) ;
+				i++;
+				PubF.gHORRegisterJOC_ID[MainScrF.gSelectHorseNo] =  PubF.ArrayNum( PubF.gArr, i ) ;
+				i++;
+				MsgBoxF.Start_MsgBox( TxtF.getMsg("Horse_RacingNow", ""+PubF.gHORName[MainScrF.gSelectHorseNo]) , 1);
+			}
+			if(tRetNo == 3){
+				PubF.gCredits = (long)PubF.ArrayNum( PubF.gArr, i ) ;
+				i++;
+				MsgBoxF.Start_MsgBox( TxtF.getMsg("User_NoCredits", PubF.CStr(PubF.gCredits) ) , 1);
+			}
+			if(tRetNo == 5){
+				PubF.gHORSpecialTrain1[MainScrF.gSelectHorseNo] =  PubF.ArrayNum( PubF.gArr, i ) ;
+				i++;
+				MsgBoxF.Start_MsgBox( TxtF.getMsg("Horse_SpecialItemExpired")  , 1);
+			}
+			
+			if(tRetNo == 8){
+				PubF.gHORUseFood1[MainScrF.gSelectHorseNo] = 1;
+				MsgBoxF.Start_MsgBox( TxtF.getMsg("Horse_Food1EatOne")  , 1);
+			}
+			
+			// Reasons 9 to 11 refresh the stock of one food type and name it using TrainingNew_Eat
+			// entries 3 to 5.
+			if(tRetNo == 9){
+				PubF.gUserFood1 = (int)PubF.ArrayNum( PubF.gArr, i ) ;
+				i++;
+				MsgBoxF.Start_MsgBox( TxtF.getMsg("Horse_SpecialItemNoStock" , ""+TxtF.TrainingNew_Eat[3]) , 1);
+			}						
+			
+			if(tRetNo == 10){
+				PubF.gUserFood15 = (int)PubF.ArrayNum( PubF.gArr, i ) ;
+				i++;
+				MsgBoxF.Start_MsgBox( TxtF.getMsg("Horse_SpecialItemNoStock" , ""+TxtF.TrainingNew_Eat[4]) , 1);
+			}
+			
+			if(tRetNo == 11){
+				PubF.gUserFood16 = (int)PubF.ArrayNum( PubF.gArr, i ) ;
+				i++;
+				MsgBoxF.Start_MsgBox( TxtF.getMsg("Horse_SpecialItemNoStock" , ""+TxtF.TrainingNew_Eat[5]) , 1);
+			}
+		}else if(tRet != string.Empty){
+			// Same retry rule as H07: up to two resends on "C", then the standard error handling.
+			if( tRet == "C" && gTranRetry < 2 ){
+				gTranRetry ++;
+				gTranReset = false;
+				gConnectType = "H08";
+				gNetProcessStartAgain = true;
+			}else{
+				CheckStandardError( tRet, lData );
+			}
+			
+		}else if(tRet == string.Empty){
+			Debug.Log("Result_HorseEat");
+			PubF.gArr = PubF.getData2( lData, PubF.gSep );
+			
+			i = 0;
+			
+			// The success body has fifteen numeric fields in fixed order, then the period as a
+			// string, then the public messages; the server's order must match this read sequence.
+			PubF.gHORWeight[MainScrF.gSelectHorseNo] =  PubF.ArrayNum( PubF.gArr, i ) ;
+			i++;
+			PubF.gHORAllowTrain[MainScrF.gSelectHorseNo] =  PubF.ArrayNum( PubF.gArr, i ) ;
+			i++;
+			PubF.gHORMinDistance[MainScrF.gSelectHorseNo] =  PubF.ArrayNum( PubF.gArr, i ) ;
+			i++;
+			PubF.gHORMaxDistance[MainScrF.gSelectHorseNo] =  PubF.ArrayNum( PubF.gArr, i ) ;
+			i++;
+			PubF.gHORFit[MainScrF.gSelectHorseNo] =  PubF.ArrayNum( PubF.gArr, i ) ;
+			i++;
+			PubF.gHORFitNo[MainScrF.gSelectHorseNo] =  PubF.ArrayNum( PubF.gArr, i ) ;
+			i++;
+			PubF.gHORNoofTrain2[MainScrF.gSelectHorseNo] =  PubF.ArrayNum( PubF.gArr, i ) ;
+			i++;
+			PubF.gHOREatMonth[MainScrF.gSelectHorseNo] =  PubF.ArrayNum( PubF.gArr, i ) ;
+			i++;
+			PubF.gHORUseFood1[MainScrF.gSelectHorseNo] = PubF.ArrayNum( PubF.gArr, i ) ;
+			i++;
+			PubF.gUserFood1 = (int)PubF.ArrayNum( PubF.gArr, i ) ;
+			i++;
+			
+			PubF.gUserFood15 = (int)PubF.ArrayNum( PubF.gArr, i ) ;
+			i++;
+			PubF.gUserFood16 = (int)PubF.ArrayNum( PubF.gArr, i ) ;
+			i++;
+			PubF.gCredits = (long)PubF.ArrayNum( PubF.gArr, i ) ;
+			i++;
+			PubF.gHORSpecialTrain1[MainScrF.gSelectHorseNo] = PubF.ArrayNum( PubF.gArr, i ) ;
+			i++;
+			PubF.gDailyEventsCount[31] = (int)PubF.ArrayNum( PubF.gArr, i ) ;
+			i++;
+			
+			PubF.gHORPeriod[MainScrF.gSelectHorseNo] = PubF.ArrayStr( PubF.gArr, i , false);
+			i++;
+			// PushPublicMsg consumes the trailing message fields and returns the index after them.
+			i = PushPublicMsg(PubF.gArr , i);
+			if(MainScrF.gTrainingNew_Eat == 3 ) MsgBoxF.Start_MsgBox( TxtF.getMsg("Hospital_Food1_Finish")  , 1);
+			
+			// Tutorial step 14 moves to 15 and step 22 moves to 221 after feeding; only one step
+			// advances for each reply.
+			if (PubF.gNewUser == 14)
+			{
+				MsgBoxF.Start_MsgBox( TxtF.getMsg("NewUser_StableIntro3_1") , 1);
+				PubF.gNewUser = 15;
+			}
+			else if (PubF.gNewUser == 22) {
+				MsgBoxF.Start_MsgBox( TxtF.getMsg("NewUser_StableIntro4") , 1);
+				PubF.gNewUser = 221;
+			}
+
+		}
+	}
+
+	public static void  HorseItem (){
+		string tSendData = string.Empty;
+		
+		tSendData = "H09" + PubF.gSep;
+		tSendData = tSendData + PubF.RndShortStrNo() + PubF.gSep;
+		tSendData = tSendData + PubF.gVersion + PubF.gSep;
+		tSendData = tSendData + PubF.CStr(PubF.gLang) + PubF.gSep;
+		tSendData = tSendData + PubF.CStr(PubF.gDeviceType) + PubF.gSep;
+		tSendData = tSendData + PubF.CStr(PubF.gUserID) + PubF.gSep;
+		tSendData = tSendData + PubF.gPWD + PubF.gSep;
+		tSendData = tSendData + PubF.gLoginCode + PubF.gSep;
+		tSendData = tSendData + PubF.CStr(gTranNo) + PubF.gSep;
+		tSendData = tSendData + PubF.CStr(PubF.gHORID[MainScrF.gSelectHorseNo]) + PubF.gSep;
+		tSendData = tSendData + PubF.CStr(MainScrF.gTrainingNew_Hospital) + PubF.gSep;
+		tSendData = tSendData + PubF.gMsgUpdateTime + PubF.gSep;
+		tSendData = tSendData + gConnectCheckKey + PubF.gSep;
+		tSendData = tSendData + gConnectTime + PubF.gSep;
+		
+		// Uses the training port, like H08, rather than the port used by H07.
+		tSendData = "H09" + PubF.gSep + PubF.EncodeStr( tSendData ) + PubF.gInd;
+		NetF.NetConnect(gServerIP, gTrainingCurPort, tSendData, 30 );
+		
+	}
+}

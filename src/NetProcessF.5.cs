@@ -1,0 +1,441 @@
+using System;
+using Boo.Lang.Runtime;
+using UnityEngine;
+
+public partial class NetProcessF : MonoBehaviour
+{
+	public static void Result_UserSendPublicMsg(string lData)
+	{
+		string text = string.Empty;
+		// getData splits the reply into a status code at [0] and a payload at [1]. "E" means a
+		// handled game error, any other non-empty status is a protocol error, and an empty status
+		// means success.
+		PubF.gGDArr = PubF.getData(lData, PubF.gSep);
+		lData = PubF.gGDArr[1];
+		text = PubF.gGDArr[0];
+		if (text == "E")
+		{
+			PubF.gArr = PubF.getData2(lData, PubF.gSep);
+			int num = 0;
+			double num2 = PubF.ArrayNum(PubF.gArr, num);
+			num++;
+			if (num2 == 1.0)
+			{
+				PubF.gCoin = (long)PubF.ArrayNum(PubF.gArr, num);
+				num++;
+				MsgBoxF.Start_MsgBox(TxtF.getMsg("User_NoCoin", PubF.CStr(PubF.gCoin)), 1);
+			}
+		}
+		else if (text != string.Empty)
+		{
+			// A "C" status re-queues this same request. It sets gConnectType to its own code and
+			// raises gNetProcessStartAgain, and gTranRetry caps this at two retries. After that,
+			// or for any other non-empty status, the reply goes to CheckStandardError.
+			if (text == "C" && gTranRetry < 2)
+			{
+				gTranRetry++;
+				// gTranReset is cleared so that the retry is sent as part of the same transaction.
+				gTranReset = false;
+				gConnectType = "U12";
+				gNetProcessStartAgain = true;
+			}
+			else
+			{
+				CheckStandardError(text, lData);
+			}
+		}
+		else if (text == string.Empty)
+		{
+			PubF.gArr = PubF.getData2(lData, PubF.gSep);
+			int num3 = 0;
+			PubF.gCoin = (long)PubF.ArrayNum(PubF.gArr, num3);
+			num3++;
+			// PushPublicMsg consumes the remaining message fields and returns the next index to
+			// read.
+			num3 = PushPublicMsg(PubF.gArr, num3);
+			MsgBoxF.Start_MsgBox(TxtF.getMsg("UserSendPublicMsg_Finish"), 1);
+		}
+	}
+
+	public static void UserGetEventsGift()
+	{
+		string text = string.Empty;
+		text = RuntimeServices.op_Addition("U13", PubF.gSep);
+		// Fields are joined with gSep, and every field, including the last, is followed by a
+		// separator. A random short string leads each body.
+		text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(text, PubF.RndShortStrNo()), PubF.gSep);
+		text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(text, PubF.gVersion), PubF.gSep);
+		text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(text, PubF.CStr(PubF.gLang)), PubF.gSep);
+		text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(text, PubF.CStr(PubF.gDeviceType)), PubF.gSep);
+		text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(text, PubF.CStr(PubF.gUserID)), PubF.gSep);
+		text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(text, PubF.gPWD), PubF.gSep);
+		text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(text, PubF.gLoginCode), PubF.gSep);
+		// The server answers for the event in gSelectEventNo, and the result handler writes back
+		// into that same index. The value must therefore not change while the request is pending.
+		text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(text, PubF.CStr(MainScrF.gSelectEventNo)), PubF.gSep);
+		text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(text, PubF.CStr(gTranNo)), PubF.gSep);
+		text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(text, gConnectCheckKey), PubF.gSep);
+		text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(text, gConnectTime), PubF.gSep);
+		Debug.Log("lSendData=U13");
+		// The whole field list, including the leading "U13", is encoded. The plain code is then
+		// prefixed again so the receiver can dispatch the request before decoding it, and gInd
+		// marks the end of the message.
+		text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("U13", PubF.gSep), PubF.EncodeStr(text)), PubF.gInd);
+		NetF.NetConnect(gServerIP, gServerCurPort, text, 30);
+	}
+
+	public static void Result_UserGetEventsGift(string lData)
+	{
+		int lNo = 0;
+		string text = string.Empty;
+		PubF.gGDArr = PubF.getData(lData, PubF.gSep);
+		lData = PubF.gGDArr[1];
+		text = PubF.gGDArr[0];
+		if (text == "E")
+		{
+			PubF.gArr = PubF.getData2(lData, PubF.gSep);
+			int num = 0;
+			double num2 = PubF.ArrayNum(PubF.gArr, num);
+			num++;
+			// Error 1 is a shortage of coins, and the server's current coin total replaces gCoin
+			// before the message is shown.
+			if (num2 == 1.0)
+			{
+				// Both error codes still carry the updated count for the selected event, so local
+				// state stays in step with the server even on failure.
+				PubF.gDailyEventsCount[MainScrF.gSelectEventNo] = (int)PubF.ArrayNum(PubF.gArr, num);
+				num++;
+				MsgBoxF.Start_MsgBox(TxtF.getMsg("DailyEvents_Error1"), 1);
+			}
+			else if (num2 == 2.0)
+			{
+				PubF.gDailyEventsCount[MainScrF.gSelectEventNo] = (int)PubF.ArrayNum(PubF.gArr, num);
+				num++;
+				MsgBoxF.Start_MsgBox(TxtF.getMsg("DailyEvents_Error2"), 1);
+			}
+		}
+		else if (text != string.Empty)
+		{
+			if (text == "C" && gTranRetry < 2)
+			{
+				gTranRetry++;
+				gTranReset = false;
+				gConnectType = "U13";
+				gNetProcessStartAgain = true;
+			}
+			else
+			{
+				CheckStandardError(text, lData);
+			}
+		}
+		else if (text == string.Empty)
+		{
+			PubF.gArr = PubF.getData2(lData, PubF.gSep);
+			int num3 = 0;
+			PubF.gDailyEventsCount[MainScrF.gSelectEventNo] = (int)PubF.ArrayNum(PubF.gArr, num3);
+			num3++;
+			PubF.gNewGift = (int)PubF.ArrayNum(PubF.gArr, num3);
+			num3++;
+			PubF.gNewHorse = (int)PubF.ArrayNum(PubF.gArr, num3);
+			num3++;
+			// A non-empty horse name means the gift was a horse. An empty name means a regular
+			// gift, which clears gUserGiftConnected.
+			object obj = PubF.ArrayStr(PubF.gArr, num3, true);
+			if (!(obj is string))
+			{
+				obj = RuntimeServices.Coerce(obj, typeof(string));
+			}
+			string text2 = (string)obj;
+			num3++;
+			if (text2 != string.Empty)
+			{
+				MsgBoxF.Start_MsgBox(TxtF.getMsg("DailyEvents_HorseGet", text2), 1);
+			}
+			else
+			{
+				PubF.gUserGiftConnected = false;
+				MsgBoxF.Start_MsgBox(TxtF.getMsg("DailyEvents_GiftGet"), 1);
+			}
+		}
+	}
+
+	public static void UserFacebookLogin()
+	{
+		string text = string.Empty;
+		text = RuntimeServices.op_Addition("U14", PubF.gSep);
+		text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(text, PubF.RndShortStrNo()), PubF.gSep);
+		text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(text, PubF.gVersion), PubF.gSep);
+		text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(text, PubF.CStr(PubF.gLang)), PubF.gSep);
+		text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(text, PubF.CStr(PubF.gDeviceType)), PubF.gSep);
+		text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(text, PubF.CStr(PubF.gUserID)), PubF.gSep);
+		// This request has a second random string after the user ID. Positions must match what the
+		// server expects, so fields must not be reordered.
+		text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(text, PubF.RndShortStrNo()), PubF.gSep);
+		text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(text, PubF.gPWD), PubF.gSep);
+		text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(text, PubF.gLoginCode), PubF.gSep);
+		text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(text, FBF.gFBMeID), PubF.gSep);
+		text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(text, PubF.CStr(gTranNo)), PubF.gSep);
+		text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(text, gConnectCheckKey), PubF.gSep);
+		text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(text, gConnectTime), PubF.gSep);
+		Debug.Log("lSendData=U14");
+		text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("U14", PubF.gSep), PubF.EncodeStr(text)), PubF.gInd);
+		NetF.NetConnect(gServerIP, gServerCurPort, text, 30);
+	}
+
+	public static void Result_UserFacebookLogin(string lData)
+	{
+		string text = string.Empty;
+		int num = 0;
+		PubF.gGDArr = PubF.getData(lData, PubF.gSep);
+		lData = PubF.gGDArr[1];
+		text = PubF.gGDArr[0];
+		if (text == "E")
+		{
+			PubF.gArr = PubF.getData2(lData, PubF.gSep);
+			int num2 = 0;
+			double num3 = PubF.ArrayNum(PubF.gArr, num2);
+			num2++;
+			if (num3 == 1.0)
+			{
+				// Error 1 returns an ID that replaces gFBMeID; this is the ID behind the
+				// registration error.
+				object obj = PubF.ArrayStr(PubF.gArr, num2, false);
+				if (!(obj is string))
+				{
+					obj = RuntimeServices.Coerce(obj, typeof(string));
+				}
+				FBF.gFBMeID = (string)obj;
+				num2++;
+				MsgBoxF.Start_MsgBox(TxtF.getMsg("User_FacebookLoginRegisterError1"), 1);
+			}
+			else if (num3 == 2.0)
+			{
+				// Error 2 drops the local link entirely and logs out of Facebook, so the client
+				// state matches an unlinked account.
+				FBF.gFBMeID = string.Empty;
+				FBF.gFBMeName = string.Empty;
+				FBF.FacebookLogout();
+				MsgBoxF.Start_MsgBox(TxtF.getMsg("User_FacebookLoginRegisterError2"), 1);
+			}
+		}
+		else if (text != string.Empty)
+		{
+			if (text == "C" && gTranRetry < 2)
+			{
+				gTranRetry++;
+				gTranReset = false;
+				gConnectType = "U14";
+				gNetProcessStartAgain = true;
+			}
+			else
+			{
+				CheckStandardError(text, lData);
+			}
+		}
+		else if (text == string.Empty)
+		{
+			PubF.gArr = PubF.getData2(lData, PubF.gSep);
+			int num4 = 0;
+			// Index 0 of the success payload is skipped, and the count at index 1 is stored in
+			// slot 23 of gDailyEventsCount rather than in the selected event's slot.
+			num4++;
+			PubF.gDailyEventsCount[23] = (int)PubF.ArrayNum(PubF.gArr, num4);
+			num4++;
+			MsgBoxF.Start_MsgBox(TxtF.getMsg("User_FacebookLoginRegisterSuccess"), 1);
+		}
+	}
+
+	public static void UserFacebookLogout()
+	{
+		string text = string.Empty;
+		text = RuntimeServices.op_Addition("U15", PubF.gSep);
+		text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(text, PubF.RndShortStrNo()), PubF.gSep);
+		text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(text, PubF.gVersion), PubF.gSep);
+		text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(text, PubF.CStr(PubF.gLang)), PubF.gSep);
+		text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(text, PubF.CStr(PubF.gDeviceType)), PubF.gSep);
+		text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(text, PubF.CStr(PubF.gUserID)), PubF.gSep);
+		text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(text, PubF.gPWD), PubF.gSep);
+		text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(text, PubF.gLoginCode), PubF.gSep);
+		// Here the extra random string comes after the login code, a different position from the
+		// one used in U14.
+		text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(text, PubF.RndShortStrNo()), PubF.gSep);
+		text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(text, PubF.CStr(gTranNo)), PubF.gSep);
+		text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(text, gConnectCheckKey), PubF.gSep);
+		text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(text, gConnectTime), PubF.gSep);
+		Debug.Log("lSendData=U15");
+		text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("U15", PubF.gSep), PubF.EncodeStr(text)), PubF.gInd);
+		NetF.NetConnect(gServerIP, gServerCurPort, text, 30);
+	}
+
+	public static void Result_UserFacebookLogout(string lData)
+	{
+		string text = string.Empty;
+		PubF.gGDArr = PubF.getData(lData, PubF.gSep);
+		lData = PubF.gGDArr[1];
+		text = PubF.gGDArr[0];
+		// No "E" codes are handled for logout, so such a reply is silently ignored.
+		if (text == "E")
+		{
+		}
+		else if (text != string.Empty)
+		{
+			if (text == "C" && gTranRetry < 2)
+			{
+				gTranRetry++;
+				gTranReset = false;
+				gConnectType = "U15";
+				gNetProcessStartAgain = true;
+			}
+			else
+			{
+				CheckStandardError(text, lData);
+			}
+		}
+		else if (text == string.Empty)
+		{
+			// The local Facebook ID and name are cleared only after the server confirms the
+			// unlink.
+			FBF.gFBMeID = string.Empty;
+			FBF.gFBMeName = string.Empty;
+			FBF.FacebookLogout();
+			MsgBoxF.Start_MsgBox(TxtF.getMsg("User_FacebookLoginUnRegisterSuccess"), 1);
+		}
+	}
+
+	public static void PaymentPrepare()
+	{
+		string text = string.Empty;
+		text = RuntimeServices.op_Addition("P01", PubF.gSep);
+		text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(text, PubF.RndShortStrNo()), PubF.gSep);
+		text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(text, PubF.gVersion), PubF.gSep);
+		text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(text, PubF.CStr(PubF.gLang)), PubF.gSep);
+		text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(text, PubF.CStr(PubF.gDeviceType)), PubF.gSep);
+		text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(text, PubF.CStr(PubF.gUserID)), PubF.gSep);
+		text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(text, PubF.gPWD), PubF.gSep);
+		text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(text, PubF.gLoginCode), PubF.gSep);
+		// P01 sends no gTranNo, unlike the other requests here, so a "C" retry resends the same
+		// body shape.
+		text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(text, PubF.CStr(InAppF.gBuyItem)), PubF.gSep);
+		text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(text, gConnectCheckKey), PubF.gSep);
+		text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(text, gConnectTime), PubF.gSep);
+		Debug.Log("lSendData=P01");
+		text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("P01", PubF.gSep), PubF.EncodeStr(text)), PubF.gInd);
+		// Payment requests go to gPaymentCurPort, not gServerCurPort. The server IP is the same as
+		// for the game requests.
+		NetF.NetConnect(gServerIP, gPaymentCurPort, text, 30);
+	}
+
+	public static void Result_PaymentPrepare(string lData)
+	{
+		string text = string.Empty;
+		int num = 0;
+		long num2 = 0L;
+		DateTime dateTime = default(DateTime);
+		string text2 = string.Empty;
+		PubF.gGDArr = PubF.getData(lData, PubF.gSep);
+		lData = PubF.gGDArr[1];
+		text = PubF.gGDArr[0];
+		if (text == "E")
+		{
+			PubF.gArr = PubF.getData2(lData, PubF.gSep);
+			int num3 = 0;
+			double num4 = PubF.ArrayNum(PubF.gArr, num3);
+			num3++;
+			if (num4 == 1.0)
+			{
+				MsgBoxF.Start_MsgBox(TxtF.getMsg("Shop_PackageSellExpired"), 1);
+			}
+			else if (num4 == 2.0)
+			{
+				MsgBoxF.Start_MsgBox(TxtF.getMsg("Group_QuitAlready"), 1);
+			}
+			else if (num4 == 3.0)
+			{
+				MsgBoxF.Start_MsgBox(TxtF.getMsg("Shop_PackageBuyOnce"), 1);
+			}
+			else if (num4 == 4.0)
+			{
+				// The value is a number of seconds from now until the package can be bought again.
+				// For example, 3600 shows a time one hour after the current local time. Only the
+				// first 16 characters of the DateToStr text are shown.
+				num2 = (long)PubF.ArrayNum(PubF.gArr, num3);
+				num3++;
+				dateTime = DateTime.Now;
+				dateTime = dateTime.AddSeconds((double)num2);
+				text2 = PubF.DateToStr(dateTime);
+				MsgBoxF.Start_MsgBox(TxtF.getMsg("Shop_PackageBuyDay", PubF.Left(text2, 16)), 1);
+			}
+			else if (num4 == 5.0)
+			{
+				num2 = (long)PubF.ArrayNum(PubF.gArr, num3);
+				num3++;
+				dateTime = DateTime.Now;
+				dateTime = dateTime.AddSeconds((double)num2);
+				text2 = PubF.DateToStr(dateTime);
+				MsgBoxF.Start_MsgBox(TxtF.getMsg("Shop_PackageBuyWeek", PubF.Left(text2, 16)), 1);
+			}
+		}
+		else if (text != string.Empty)
+		{
+			if (text == "C" && gTranRetry < 2)
+			{
+				gTranRetry++;
+				gTranReset = false;
+				gConnectType = "P01";
+				gNetProcessStartAgain = true;
+			}
+			else
+			{
+				CheckStandardError(text, lData);
+			}
+		}
+		else if (text == string.Empty)
+		{
+			PubF.gArr = PubF.getData2(lData, PubF.gSep);
+			// The success payload is read from index 1, so whatever sits at index 0 is skipped;
+			// gBuyRndNo and gBuyCount must be stored before Payment_Start runs, because
+			// PaymentConfirm later sends gBuyCount back.
+			num = 1;
+			object obj = PubF.ArrayStr(PubF.gArr, num, false);
+			if (!(obj is string))
+			{
+				obj = RuntimeServices.Coerce(obj, typeof(string));
+			}
+			InAppF.gBuyRndNo = (string)obj;
+			num++;
+			InAppF.gBuyCount = (int)PubF.ArrayNum(PubF.gArr, num);
+			num++;
+			Debug.Log(RuntimeServices.op_Addition("InAppF.gBuyRndNo=", InAppF.gBuyRndNo));
+			// Payment_Start is called only after a successful prepare, so a store purchase never
+			// begins without a server-issued gBuyRndNo.
+			ShopF.Payment_Start();
+		}
+	}
+
+	public static void PaymentConfirm()
+	{
+		string text = string.Empty;
+		text = RuntimeServices.op_Addition("P02C", PubF.gSep);
+		text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(text, PubF.RndShortStrNo()), PubF.gSep);
+		text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(text, PubF.gVersion), PubF.gSep);
+		text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(text, PubF.CStr(PubF.gLang)), PubF.gSep);
+		text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(text, PubF.CStr(PubF.gDeviceType)), PubF.gSep);
+		text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(text, PubF.CStr(PubF.gUserID)), PubF.gSep);
+		text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(text, PubF.gPWD), PubF.gSep);
+		text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(text, PubF.gLoginCode), PubF.gSep);
+		text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(text, PubF.CStr(InAppF.gBuyItem)), PubF.gSep);
+		text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(text, PubF.CStr(InAppF.gBuyCount)), PubF.gSep);
+		text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(text, InAppF.gBuyOrderID), PubF.gSep);
+		text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(text, InAppF.gBuyPayload), PubF.gSep);
+		text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(text, InAppF.gBuyReceiptNo), PubF.gSep);
+		text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(text, PubF.CStr(gTranNo)), PubF.gSep);
+		text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(text, gConnectCheckKey), PubF.gSep);
+		text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(text, gConnectTime), PubF.gSep);
+		Debug.Log("lSendData=P02C");
+		text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("P02C", PubF.gSep), PubF.EncodeStr(text)), PubF.gInd);
+		// This request uses the payment port, like P01. The order ID, payload and receipt number
+		// from the store purchase are sent between the item count and gTranNo. The server reads
+		// fields by position, so their order must not change.
+		NetF.NetConnect(gServerIP, gPaymentCurPort, text, 30);
+	}
+}

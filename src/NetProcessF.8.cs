@@ -1,0 +1,508 @@
+using UnityEngine;
+using Boo.Lang;
+
+public partial class NetProcessF : MonoBehaviour {
+    /// <summary>
+    /// Every reply starts with a header field. "E" means a numeric error code follows, "C" means a
+    /// connection fault, any other non-empty header goes to CheckStandardError, and an empty header
+    /// means success.
+    /// </summary>
+    public static void Result_GroupCreate(string lData) {
+        string lStr = string.Empty;
+        int lNo = 0;
+        PubF.gGDArr = PubF.getData(lData, PubF.gSep);
+        lData = PubF.gGDArr[1];
+        lStr = PubF.gGDArr[0];
+        if (lStr == "E") {
+            PubF.gArr = PubF.getData2(lData, PubF.gSep);
+            lNo = 0;
+            // lNo is a read cursor into gArr. Each field read advances it by one, so later fields
+            // must be read in the same order the server writes them.
+            double l = PubF.ArrayNum(PubF.gArr, lNo);
+            lNo++;
+            if (l == 1 || l == 2) MsgBoxF.Start_MsgBox(TxtF.getMsg("Group_NameTooLong"), 1);
+            else if (l == 3) { //Exists
+                MsgBoxF.Start_MsgBox(TxtF.getMsg("Group_Exists"), 1);
+                // FillGroupInfo gets cursor 1, so it reads the group data that follows the error
+                // code.
+                FillGroupInfo(lNo);
+            }
+            else if (l == 4) MsgBoxF.Start_MsgBox(TxtF.getMsg("Group_Create3G1"), 1);
+            else if (l == 5) MsgBoxF.Start_MsgBox(TxtF.getMsg("Group_NameExists"), 1);
+            else if (l == 6) {
+                // On code 6 the server returns the coin balance. It is stored before the message
+                // so the message shows the current value.
+                PubF.gCoin = (long)PubF.ArrayNum(PubF.gArr, lNo);
+                lNo++;
+                MsgBoxF.Start_MsgBox(TxtF.getMsg("User_NoCoin", PubF.CStr(PubF.gCoin)), 1);
+            }
+            else if (l == 20) MsgBoxF.Start_MsgBox(TxtF.getMsg("InputName_InputEnglish"), 1);
+            else if (l == 21) MsgBoxF.Start_MsgBox(TxtF.getMsg("InputName_InvalidWord"), 1);
+        }
+        else if (lStr != string.Empty) {
+            // A connection fault resends the same command while gTranRetry is below 2. Each retry
+            // adds one, so two resends can happen before CheckStandardError takes over. gTranReset
+            // is set false so that counter is not cleared for the resend.
+            if (lStr == "C" && gTranRetry < 2) {
+                gTranRetry++;
+                gTranReset = false;
+                // gConnectType must name this request's command, N02 here, so the restart sends
+                // the same request again.
+                gConnectType = "N02";
+                gNetProcessStartAgain = true;
+            }
+            else CheckStandardError(lStr, lData);
+        }
+        else if (lStr == string.Empty) {
+            PubF.gArr = PubF.getData2(lData, PubF.gSep);
+            lNo = 0;
+            // The success body carries the new group ID first and then the updated coin count.
+            PubF.gGRPID = (long)PubF.ArrayNum(PubF.gArr, lNo);
+            lNo++;
+            PubF.gCoin = (long)PubF.ArrayNum(PubF.gArr, lNo);
+            lNo++;
+            // The creator's local group state is built here rather than read from the server.
+            // Every stat and stock starts at zero, member count is 1, and invites are open.
+            PubF.gGRPPosition = 9;
+            PubF.gGroupAction = 0;
+            UserGroupF.gUserGroupInfo = 1;
+            UserGroupF.gGroupInfo_UserID = PubF.gUserID;
+            UserGroupF.gGroupInfo_UserName = PubF.gUserName;
+            // The group name comes from the local input, not from the reply, so gInputGroupName
+            // must still hold the submitted name when this reply arrives.
+            UserGroupF.gGroupInfo_Name = UserGroupF.gInputGroupName;
+            UserGroupF.gGroupInfo_Member = 1;
+            UserGroupF.gGroupInfo_InviteMember = 0;
+            UserGroupF.gGroupInfo_WorldRank = 0;
+            UserGroupF.gGroupInfo_INT = 0;
+            UserGroupF.gGroupInfo_G1 = 0;
+            UserGroupF.gGroupInfo_G2 = 0;
+            UserGroupF.gGroupInfo_G3 = 0;
+            UserGroupF.gGroupInfo_First = 0;
+            UserGroupF.gGroupInfo_Second = 0;
+            UserGroupF.gGroupInfo_Third = 0;
+            UserGroupF.gGroupInfo_Fourth = 0;
+            UserGroupF.gGroupInfo_Lost = 0;
+            UserGroupF.gGroupInfo_CurPoint = 0;
+            UserGroupF.gGroupInfo_CurINT = 0;
+            UserGroupF.gGroupInfo_CurG1 = 0;
+            UserGroupF.gGroupInfo_CurG2 = 0;
+            UserGroupF.gGroupInfo_CurG3 = 0;
+            UserGroupF.gGroupInfo_CurFirst = 0;
+            UserGroupF.gGroupInfo_CurSecond = 0;
+            UserGroupF.gGroupInfo_CurThird = 0;
+            UserGroupF.gGroupInfo_CurFourth = 0;
+            UserGroupF.gGroupInfo_CurLost = 0;
+            UserGroupF.gGroupInfo_NoofTopGroup = 0;
+            UserGroupF.gGroupInfo_TopCup5 = 0;
+            UserGroupF.gGroupInfo_TopCup6 = 0;
+            UserGroupF.gGroupInfo_TopCup12 = 0;
+            UserGroupF.gGroupInfo_InviteOpen = 1;
+            UserGroupF.gGroupInfo_PrivateNotice = string.Empty;
+            UserGroupF.gGroupInfo_Credits = 0;
+            UserGroupF.gGroupInfo_Coin = 0;
+            UserGroupF.gGroupInfo_Food1 = 0;
+            UserGroupF.gGroupInfo_Food15 = 0;
+            UserGroupF.gGroupInfo_Food16 = 0;
+            UserGroupF.gGroupInfo_Food17 = 0;
+            UserGroupF.gGroupInfo_Food18 = 0;
+            UserGroupF.gGroupInfo_Item1 = 0;
+            UserGroupF.gGroupInfo_Item2 = 0;
+            UserGroupF.gGroupInfo_Item3 = 0;
+            UserGroupF.gGroupInfo_Item4 = 0;
+            UserGroupF.gGroupInfo_JockeyCoupon = 0;
+            UserGroupF.gGroupInfo_ChampIn_Count = 0;
+            UserGroupF.gGroupInfo_ChampFight_Count = 0;
+            MsgBoxF.Start_MsgBox(TxtF.getMsg("Group_CreateSuccess"), 1);
+        }
+    }
+
+    /// <summary>
+    /// Sends N03, a request to join group gGroupAddRequestID. The field order must match what the
+    /// server parses.
+    /// </summary>
+    public static void GroupAddRequest() 
+    {
+        string lSendData = string.Empty;
+        // This body carries two random fields after the command. N04 and N06 carry one, so the
+        // layouts differ per command.
+        lSendData = "N03" + PubF.gSep;
+        lSendData = lSendData + PubF.RndShortStrNo() + PubF.gSep;
+        lSendData = lSendData + PubF.RndShortStrNo() + PubF.gSep;
+        lSendData = lSendData + PubF.gVersion + PubF.gSep;
+        lSendData = lSendData + PubF.CStr(PubF.gLang) + PubF.gSep;
+        lSendData = lSendData + PubF.CStr(PubF.gDeviceType) + PubF.gSep;
+        lSendData = lSendData + PubF.CStr(PubF.gUserID) + PubF.gSep;
+        lSendData = lSendData + PubF.gPWD + PubF.gSep;
+        lSendData = lSendData + PubF.gLoginCode + PubF.gSep;
+        lSendData = lSendData + PubF.CStr(UserGroupF.gGroupAddRequestID) + PubF.gSep;
+        // gTranNo is included so a retried send can be matched to the same transaction.
+        lSendData = lSendData + PubF.CStr(gTranNo) + PubF.gSep;
+        lSendData = lSendData + gConnectCheckKey + PubF.gSep;
+        lSendData = lSendData + gConnectTime + PubF.gSep;
+        // The whole body, including its own command field, is encoded and wrapped again behind a
+        // plain command prefix. gInd ends the packet.
+        lSendData = "N03" + PubF.gSep + PubF.EncodeStr(lSendData) + PubF.gInd;
+        NetF.NetConnect(gServerIP, gGroupCurPort, lSendData, 30);
+    }
+    public static void Result_GroupAddRequest(string lData) {
+        string lStr = string.Empty;
+        int lNo = 0;
+        PubF.gGDArr = PubF.getData(lData, PubF.gSep);
+        lData = PubF.gGDArr[1];
+        lStr = PubF.gGDArr[0];
+        if (lStr == "E") {
+            PubF.gArr = PubF.getData2(lData, PubF.gSep);
+            lNo = 0;
+            double l = PubF.ArrayNum(PubF.gArr, lNo);
+            lNo++;
+            if (l == 1) {
+                MsgBoxF.Start_MsgBox(TxtF.getMsg("Group_NotInviteMember"), 1);
+                // On rejection codes 1, 2, 4 and 5, and on success, the group is removed from the
+                // local list. On codes 3 and 6 it stays.
+                UserGroupF.DeleteUserGroupList(UserGroupF.gGroupAddRequestID);
+            }
+            else if (l == 2) {
+                MsgBoxF.Start_MsgBox(TxtF.getMsg("Group_MemberFull", PubF.CStr(PubF.gMaxMember)), 1);
+                UserGroupF.DeleteUserGroupList(UserGroupF.gGroupAddRequestID);
+            }
+            else if (l == 3) {
+                MsgBoxF.Start_MsgBox(TxtF.getMsg("Group_Exists"), 1);
+                FillGroupInfo(lNo);
+            }
+            else if (l == 4) {
+                MsgBoxF.Start_MsgBox(TxtF.getMsg("Group_InviteAlready"), 1);
+                UserGroupF.DeleteUserGroupList(UserGroupF.gGroupAddRequestID);
+            }
+            else if (l == 5) {
+                MsgBoxF.Start_MsgBox(TxtF.getMsg("Group_InviteMemberFull"), 1);
+                UserGroupF.DeleteUserGroupList(UserGroupF.gGroupAddRequestID);
+            }
+            else if (l == 6) {
+                // Code 6 carries one extra number, which is shown in the message.
+                double g1 = PubF.ArrayNum(PubF.gArr, lNo);
+                lNo++;
+                MsgBoxF.Start_MsgBox(TxtF.getMsg("Group_AddRequestNoofG1", PubF.CStr(g1)), 1);
+            }
+        }
+        else if (lStr != string.Empty) {
+            if (lStr == "C" && gTranRetry < 2) {
+                gTranRetry++;
+                gTranReset = false;
+                gConnectType = "N03";
+                gNetProcessStartAgain = true;
+            }
+            else CheckStandardError(lStr, lData);
+        }
+        else if (lStr == string.Empty) {
+            MsgBoxF.Start_MsgBox(TxtF.getMsg("Group_InviteSend"), 1);
+            // Success only confirms the request was sent. The group is removed from the list so it
+            // cannot be requested twice.
+            UserGroupF.DeleteUserGroupList(UserGroupF.gGroupAddRequestID);
+        }
+    }
+    public static void GroupRequestList() 
+    {
+        string lSendData = string.Empty;
+        lSendData = "N04" + PubF.gSep;
+        lSendData = lSendData + PubF.RndShortStrNo() + PubF.gSep;
+        lSendData = lSendData + PubF.gVersion + PubF.gSep;
+        lSendData = lSendData + PubF.CStr(PubF.gLang) + PubF.gSep;
+        lSendData = lSendData + PubF.CStr(PubF.gDeviceType) + PubF.gSep;
+        lSendData = lSendData + PubF.CStr(PubF.gUserID) + PubF.gSep;
+        lSendData = lSendData + PubF.gPWD + PubF.gSep;
+        lSendData = lSendData + PubF.CStr(PubF.gGRPID) + PubF.gSep;
+        lSendData = lSendData + PubF.gLoginCode + PubF.gSep;
+        lSendData = lSendData + gConnectCheckKey + PubF.gSep;
+        lSendData = lSendData + gConnectTime + PubF.gSep;
+        lSendData = "N04" + PubF.gSep + PubF.EncodeStr(lSendData) + PubF.gInd;
+        NetF.NetConnect(gServerIP, gGroupCurPort, lSendData, 30);
+    }
+    /// <summary>
+    /// This handler does not retry on "C". An "E" reply is dropped without a message.
+    /// </summary>
+    public static void Result_GroupRequestList(string lData) {
+        string lStr = string.Empty;
+        int lNo = 0;
+        PubF.gGDArr = PubF.getData(lData, PubF.gSep);
+        lData = PubF.gGDArr[1];
+        lStr = PubF.gGDArr[0];
+        if (lStr == "E") return;
+        if (lStr != string.Empty) CheckStandardError(lStr, lData);
+        else if (lStr == string.Empty) {
+            int r = 0;
+            int r1 = 0;
+            // The list is cleared before refilling, so repeated replies replace the entries
+            // instead of appending to them.
+            UserGroupF.ClearUserGroupRequest();
+            PubF.gArr = PubF.getData2(lData, PubF.gSep);
+            lNo = 0;
+            // The first field is the row count r. Each row then holds six fields, so r = 3 uses
+            // fields 1 to 18.
+            r = (int)PubF.ArrayNum(PubF.gArr, lNo);
+            lNo++;
+            if (r > 0) {
+                // When the list is empty, one placeholder is pushed first, so real rows start at
+                // index 1 and index 0 is never filled here.
+                if (UserGroupF.gGroupRequest_UserID.length <= 0) UserGroupF.PushUserGroupRequest();
+                r1 = 1;
+                while (r1 <= r) {
+                    UserGroupF.PushUserGroupRequest();
+                    // Each row writes into the slot just pushed, the last index of the arrays, so
+                    // all the parallel arrays must grow together in PushUserGroupRequest.
+                    UserGroupF.gGroupRequest_UserID[UserGroupF.gGroupRequest_UserID.length - 1] = PubF.ArrayNum(PubF.gArr, lNo);
+                    lNo++;
+                    UserGroupF.gGroupRequest_FBID[UserGroupF.gGroupRequest_UserID.length - 1] = PubF.ArrayStr(PubF.gArr, lNo, false);
+                    lNo++;
+                    UserGroupF.gGroupRequest_UserName[UserGroupF.gGroupRequest_UserID.length - 1] = PubF.ArrayStr(PubF.gArr, lNo, true);
+                    lNo++;
+                    UserGroupF.gGroupRequest_INT[UserGroupF.gGroupRequest_UserID.length - 1] = PubF.ArrayNum(PubF.gArr, lNo);
+                    lNo++;
+                    UserGroupF.gGroupRequest_G1[UserGroupF.gGroupRequest_UserID.length - 1] = PubF.ArrayNum(PubF.gArr, lNo);
+                    lNo++;
+                    UserGroupF.gGroupRequest_G2[UserGroupF.gGroupRequest_UserID.length - 1] = PubF.ArrayNum(PubF.gArr, lNo);
+                    lNo++;
+                    r1 = r1 + 1;
+                }
+            }
+            // The refresh flag and info mode are set even when r is 0, so the screen also updates
+            // to an empty list.
+            UserGroupF.gGroupInfo_InviteMemberRefresh = true;
+            UserGroupF.gUserGroupInfo = 2;
+        }
+    }
+    /// <summary>
+    /// Sends N05 to accept gGroupRequestAccept_UserID into group gGRPID.
+    /// </summary>
+    public static void GroupRequestAccept() 
+    {
+        string lSendData = string.Empty;
+        lSendData = "N05" + PubF.gSep;
+        lSendData = lSendData + PubF.RndShortStrNo() + PubF.gSep;
+        lSendData = lSendData + PubF.RndShortStrNo() + PubF.gSep;
+        lSendData = lSendData + PubF.gVersion + PubF.gSep;
+        lSendData = lSendData + PubF.CStr(PubF.gLang) + PubF.gSep;
+        lSendData = lSendData + PubF.CStr(PubF.gDeviceType) + PubF.gSep;
+        lSendData = lSendData + PubF.CStr(PubF.gUserID) + PubF.gSep;
+        lSendData = lSendData + PubF.gPWD + PubF.gSep;
+        lSendData = lSendData + PubF.gLoginCode + PubF.gSep;
+        lSendData = lSendData + PubF.CStr(PubF.gGRPID) + PubF.gSep;
+        lSendData = lSendData + UserGroupF.gGroupRequestAccept_UserID + PubF.gSep;
+        lSendData = lSendData + PubF.CStr(gTranNo) + PubF.gSep;
+        lSendData = lSendData + gConnectCheckKey + PubF.gSep;
+        lSendData = lSendData + gConnectTime + PubF.gSep;
+        lSendData = "N05" + PubF.gSep + PubF.EncodeStr(lSendData) + PubF.gInd;
+        NetF.NetConnect(gServerIP, gGroupCurPort, lSendData, 30);
+    }
+
+    public static void Result_GroupRequestAccept(string lData) {
+        string lStr = string.Empty;
+        int lNo = 0;
+        string lStr2 = string.Empty;
+        PubF.gGDArr = PubF.getData(lData, PubF.gSep);
+        lData = PubF.gGDArr[1];
+        lStr = PubF.gGDArr[0];
+        if (lStr == "E") {
+            PubF.gArr = PubF.getData2(lData, PubF.gSep);
+            lNo = 0;
+            double l = PubF.ArrayNum(PubF.gArr, lNo);
+            lNo++;
+            if (l == 1) {
+                // Code 1 returns the caller's current position, which is stored before the screen
+                // falls back to info mode 1.
+                PubF.gGRPPosition = (int)PubF.ArrayNum(PubF.gArr, lNo);
+                lNo++;
+                MsgBoxF.Start_MsgBox(TxtF.getMsg("Group_LeaderAcceptNew"), 1);
+                UserGroupF.gUserGroupInfo = 1;
+            }
+            else if (l == 2) {
+                MsgBoxF.Start_MsgBox(TxtF.getMsg("Group_UserAddOtherGroup"), 1);
+                UserGroupF.DeleteUserGroupRequest(UserGroupF.gGroupRequestAccept_UserID);
+            }
+            else if (l == 3) MsgBoxF.Start_MsgBox(TxtF.getMsg("Group_MemberFull", PubF.CStr(PubF.gMaxMember)), 1);
+            else if (l == 4) {
+                MsgBoxF.Start_MsgBox(TxtF.getMsg("Group_QuitAlready"), 1);
+                // Codes 4 on accept, 1 on change-info and 2 on delete mean the caller has already
+                // left the group, so the local group state is torn down.
+                UserGroupF.QuitGroupProcess();
+            }
+            else if (l == 5) {
+                MsgBoxF.Start_MsgBox(TxtF.getMsg("Group_ChangeGroup"), 1);
+                FillGroupInfo(lNo);
+            }
+            else if (l == 6) {
+                // ArrayStr may hand back a non-string object, so it is coerced through the Boo
+                // runtime before the cast.
+                object lObj = PubF.ArrayStr(PubF.gArr, lNo, true);
+                if (!(lObj is string)) lObj = Boo.Lang.Runtime.RuntimeServices.Coerce(lObj, typeof(string));
+                lStr2 = (string)lObj;
+                lNo++;
+                MsgBoxF.Start_MsgBox(TxtF.getMsg("Group_UserinGroup", lStr2), 1);
+                UserGroupF.DeleteUserGroupRequest(UserGroupF.gGroupRequestAccept_UserID);
+            }
+            else if (l == 7) {
+                MsgBoxF.Start_MsgBox(TxtF.getMsg("User_UserIDNotFound", lStr2), 1);
+                UserGroupF.DeleteUserGroupRequest(UserGroupF.gGroupRequestAccept_UserID);
+            }
+        }
+        else if (lStr != string.Empty) {
+            if (lStr == "C" && gTranRetry < 2) {
+                gTranRetry++;
+                gTranReset = false;
+                gConnectType = "N05";
+                gNetProcessStartAgain = true;
+            }
+            else CheckStandardError(lStr, lData);
+        }
+        else if (lStr == string.Empty) {
+            PubF.gArr = PubF.getData2(lData, PubF.gSep);
+            lNo = 0;
+            object lObj = PubF.ArrayStr(PubF.gArr, lNo, true);
+            if (!(lObj is string)) lObj = Boo.Lang.Runtime.RuntimeServices.Coerce(lObj, typeof(string));
+            lStr2 = (string)lObj;
+            lNo++;
+            MsgBoxF.Start_MsgBox(TxtF.getMsg("Group_RequestAcceptSuccess", lStr2), 1);
+            UserGroupF.DeleteUserGroupRequest(UserGroupF.gGroupRequestAccept_UserID);
+            // The member count is raised locally rather than reloaded, and is capped at
+            // gMaxMember. At the cap, gMaxMember plus 1 becomes gMaxMember again.
+            UserGroupF.gGroupInfo_Member++;
+            if (UserGroupF.gGroupInfo_Member > PubF.gMaxMember) UserGroupF.gGroupInfo_Member = PubF.gMaxMember;
+            // Clearing the member refresh flag and resetting the screen makes the member list load
+            // again on next view.
+            UserGroupF.gGroupInfo_GroupMemberRefresh = false;
+            UserGroupF.gUserGroupScreen = 0;
+        }
+    }
+
+    public static void GroupChangeInfo() 
+    {
+        string lSendData = string.Empty;
+        lSendData = "N06" + PubF.gSep;
+        lSendData = lSendData + PubF.RndShortStrNo() + PubF.gSep;
+        lSendData = lSendData + PubF.gVersion + PubF.gSep;
+        lSendData = lSendData + PubF.CStr(PubF.gLang) + PubF.gSep;
+        lSendData = lSendData + PubF.CStr(PubF.gDeviceType) + PubF.gSep;
+        lSendData = lSendData + PubF.CStr(PubF.gUserID) + PubF.gSep;
+        lSendData = lSendData + PubF.gPWD + PubF.gSep;
+        lSendData = lSendData + PubF.gLoginCode + PubF.gSep;
+        lSendData = lSendData + PubF.CStr(PubF.gGRPID) + PubF.gSep;
+        lSendData = lSendData + PubF.CStr(UserGroupF.gGroupChangeInfo_Type) + PubF.gSep;
+        // The notice is converted to UTF-8 before encoding so text that is not ASCII survives the
+        // transport.
+        lSendData = lSendData + PubF.gStrToUTF8(UserGroupF.gGroupChangeInfo_PrivateNotice) + PubF.gSep;
+        lSendData = lSendData + PubF.CStr(UserGroupF.gGroupChangeInfo_InviteOpen) + PubF.gSep;
+        lSendData = lSendData + PubF.CStr(gTranNo) + PubF.gSep;
+        lSendData = lSendData + gConnectCheckKey + PubF.gSep;
+        lSendData = lSendData + gConnectTime + PubF.gSep;
+        lSendData = "N06" + PubF.gSep + PubF.EncodeStr(lSendData) + PubF.gInd;
+        NetF.NetConnect(gServerIP, gGroupCurPort, lSendData, 30);
+    }
+
+    public static void Result_GroupChangeInfo(string lData) {
+        string lStr = string.Empty;
+        int lNo = 0;
+        PubF.gGDArr = PubF.getData(lData, PubF.gSep);
+        lData = PubF.gGDArr[1];
+        lStr = PubF.gGDArr[0];
+        if (lStr == "E") {
+            PubF.gArr = PubF.getData2(lData, PubF.gSep);
+            lNo = 0;
+            double l = PubF.ArrayNum(PubF.gArr, lNo);
+            lNo++;
+            if (l == 1) {
+                MsgBoxF.Start_MsgBox(TxtF.getMsg("Group_QuitAlready"), 1);
+                UserGroupF.QuitGroupProcess();
+            }
+            else if (l == 2) {
+                MsgBoxF.Start_MsgBox(TxtF.getMsg("Group_ChangeGroup"), 1);
+                FillGroupInfo(lNo);
+            }
+            else if (l == 3) {
+                PubF.gGRPPosition = (int)PubF.ArrayNum(PubF.gArr, lNo);
+                lNo++;
+                MsgBoxF.Start_MsgBox(TxtF.getMsg("Group_ChangeInfoRight"), 1);
+            }
+        }
+        else if (lStr != string.Empty) {
+            if (lStr == "C" && gTranRetry < 2) {
+                gTranRetry++;
+                gTranReset = false;
+                gConnectType = "N06";
+                gNetProcessStartAgain = true;
+            }
+            else CheckStandardError(lStr, lData);
+        }
+        else if (lStr == string.Empty) {
+            // Local state changes only after the server confirms. Type 1 copies the notice and
+            // type 2 copies the invite setting. Any other type changes nothing locally.
+            if (UserGroupF.gGroupChangeInfo_Type == 1) 
+                UserGroupF.gGroupInfo_PrivateNotice = UserGroupF.gGroupChangeInfo_PrivateNotice;
+            else if (UserGroupF.gGroupChangeInfo_Type == 2) 
+                UserGroupF.gGroupInfo_InviteOpen = UserGroupF.gGroupChangeInfo_InviteOpen;
+            MsgBoxF.Start_MsgBox(TxtF.getMsg("Group_ChangeInfoSuccess"), 1);
+        }
+        
+    }
+
+    /// <summary>
+    /// Sends N07 to reject the request of gGroupRequestDelete_UserID.
+    /// </summary>
+    public static void GroupRequestDelete() 
+    {
+        string lSendData = string.Empty;
+        lSendData = "N07" + PubF.gSep;
+        lSendData = lSendData + PubF.RndShortStrNo() + PubF.gSep;
+        lSendData = lSendData + PubF.RndShortStrNo() + PubF.gSep;
+        lSendData = lSendData + PubF.gVersion + PubF.gSep;
+        lSendData = lSendData + PubF.CStr(PubF.gLang) + PubF.gSep;
+        lSendData = lSendData + PubF.CStr(PubF.gDeviceType) + PubF.gSep;
+        lSendData = lSendData + PubF.CStr(PubF.gUserID) + PubF.gSep;
+        lSendData = lSendData + PubF.gPWD + PubF.gSep;
+        lSendData = lSendData + PubF.gLoginCode + PubF.gSep;
+        lSendData = lSendData + PubF.CStr(PubF.gGRPID) + PubF.gSep;
+        lSendData = lSendData + PubF.CStr(UserGroupF.gGroupRequestDelete_UserID) + PubF.gSep;
+        lSendData = lSendData + PubF.CStr(gTranNo) + PubF.gSep;
+        lSendData = lSendData + gConnectCheckKey + PubF.gSep;
+        lSendData = lSendData + gConnectTime + PubF.gSep;
+        lSendData = "N07" + PubF.gSep + PubF.EncodeStr(lSendData) + PubF.gInd;
+        NetF.NetConnect(gServerIP, gGroupCurPort, lSendData, 30);
+    }
+
+    public static void Result_GroupRequestDelete(string lData) {
+        string lStr = string.Empty;
+        int lNo = 0;
+        PubF.gGDArr = PubF.getData(lData, PubF.gSep);
+        lData = PubF.gGDArr[1];
+        lStr = PubF.gGDArr[0];
+        if (lStr == "E") {
+            PubF.gArr = PubF.getData2(lData, PubF.gSep);
+            lNo = 0;
+            double l = PubF.ArrayNum(PubF.gArr, lNo);
+            lNo++;
+            if (l == 1) {
+                PubF.gGRPPosition = (int)PubF.ArrayNum(PubF.gArr, lNo);
+                lNo++;
+                MsgBoxF.Start_MsgBox(TxtF.getMsg("Group_LeaderDeleteNew"), 1);
+                UserGroupF.gUserGroupInfo = 1;
+            }
+            else if (l == 2) {
+                MsgBoxF.Start_MsgBox(TxtF.getMsg("Group_QuitAlready"), 1);
+                UserGroupF.QuitGroupProcess();
+            }
+            else if (l == 3) {
+                MsgBoxF.Start_MsgBox(TxtF.getMsg("Group_ChangeGroup"), 1);
+                FillGroupInfo(lNo);
+            }
+        }
+        else if (lStr != string.Empty) {
+            if (lStr == "C" && gTranRetry < 2) {
+                gTranRetry++;
+                gTranReset = false;
+                gConnectType = "N07";
+                gNetProcessStartAgain = true;
+            }
+            else CheckStandardError(lStr, lData);
+        }
+        else if (lStr == string.Empty) UserGroupF.DeleteUserGroupRequest(UserGroupF.gGroupRequestDelete_UserID);
+    }
+}
