@@ -3,38 +3,8 @@ using UnityEngine;
 using Boo.Lang.Runtime;
 using UnityScript.Lang;
 
-[Serializable]
-public class NetProcessF : MonoBehaviour
+public partial class NetProcessF : MonoBehaviour
 {
-    /// <summary>
-    /// Set true only together with gConnectType, when a race-card reply says more runner pages
-    /// follow.
-    /// </summary>
-    [NonSerialized]
-    public static bool gNetProcessStartAgain;
-
-    [NonSerialized]
-    public static int gRaceCurPort;
-
-    /// <summary>
-    /// Holds the request code for the next round, such as "R02", which is set when more pages
-    /// follow.
-    /// </summary>
-    [NonSerialized]
-    public static string gConnectType;
-
-    [NonSerialized]
-    public static string gConnectCheckKey;
-
-    [NonSerialized]
-    public static string gConnectTime;
-
-    /// <summary>
-    /// gServerIP and gRaceCurPort are the address and port that RaceCardStart connects to.
-    /// </summary>
-    [NonSerialized]
-    public static string gServerIP;
-
     public static void Result_RaceCardDetail (string lData)
     {
         string lDataSplit = string.Empty;

@@ -6,8 +6,7 @@ using Boo.Lang.Runtime;
 /// Static readers that copy one record from PubF.gArr into parallel arrays. Every array in the
 /// record is indexed by the same lArrayID.
 /// </summary>
-[Serializable]
-public class NetProcessF : MonoBehaviour
+public partial class NetProcessF : MonoBehaviour
 {
     // 競走馬情報設定
     public static int ChangeHorseInfo(int lNo, bool lAdd, int lArrayID)

@@ -12,7 +12,8 @@ public partial class NetProcessF : MonoBehaviour
 
 	/// <summary>
 	/// Set by a result handler to run another request right after the current one; consumed in
-	/// ConnectProcess.
+	/// ConnectProcess. Set true only together with gConnectType, when a race-card reply says more
+	/// runner pages follow.
 	/// </summary>
 	[NonSerialized]
 	public static bool gNetProcessStartAgain;
@@ -79,6 +80,8 @@ public partial class NetProcessF : MonoBehaviour
 
 	/// <summary>
 	/// Request code such as "L01" or "U01". It chooses both the sender and the result handler.
+	/// Holds the request code for the next round, such as "R02", which is set when more pages
+	/// follow.
 	/// </summary>
 	[NonSerialized]
 	public static string gConnectType = string.Empty;
@@ -92,6 +95,9 @@ public partial class NetProcessF : MonoBehaviour
 	[NonSerialized]
 	public static string gConnectTime = string.Empty;
 
+	/// <summary>
+	/// gServerIP and gRaceCurPort are the address and port that RaceCardStart connects to.
+	/// </summary>
 	[NonSerialized]
 	public static string gServerIP = string.Empty;
 

@@ -1,6 +1,5 @@
 using UnityEngine;
 using System;
-using RaceRow;
 using UnityScript.Lang;
 using Boo.Lang.Runtime;
 using Boo.Lang;
