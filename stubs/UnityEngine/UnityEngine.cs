@@ -8,6 +8,8 @@ using System.Collections.Generic;
 
 namespace UnityEngine.Events
 {
+	// The scripts only import this namespace; a namespace exists for them once it holds a type.
+	public delegate void UnityAction();
 }
 
 namespace UnityEngine

@@ -5,6 +5,10 @@ using System.Globalization;
 
 namespace Boo.Lang
 {
+	// The scripts only import this namespace; a namespace exists for them once it holds a type.
+	public class Hash : System.Collections.Hashtable
+	{
+	}
 }
 
 namespace Boo.Lang.Runtime
