@@ -529,4 +529,138 @@ public partial class BreedF : MonoBehaviour
         ButBack = DrawF.DrawButtonDown(PubF.TexPT_backButton2, (int)(PubF.gLButton1.xMin), (int)(PubF.gLButton1.yMin), lMDBack);
         ButBornHorseList = DrawF.DrawButtonDown(TexBN_btn_horse_data_mating, (int)(PubF.gLButton2.xMin), (int)(PubF.gLButton2.yMin), lMDBornHorseList);
     }
+    public static void ClearBornHorseList()
+    {
+        gBHO_ID.Clear();
+        gBHO_SortNo.Clear();
+        gBHO_Name.Clear();
+        gBHO_Age.Clear();
+        gBHO_Sex.Clear();
+        gBHO_BornFlag.Clear();
+        gBHO_MinDistance.Clear();
+        gBHO_MaxDistance.Clear();
+        gBHO_Distance.Clear();
+        gBHO_BRunningMethod.Clear();
+        gBHO_SpeedPer.Clear();
+        gBHO_Power.Clear();
+        gBHO_Green.Clear();
+        gBHO_Dirt.Clear();
+        gBHO_Rain.Clear();
+        gBHO_Starting.Clear();
+        gBHO_Control.Clear();
+        gBHO_TurnRound.Clear();
+        gBHO_Heart.Clear();
+        gBHO_Oblique.Clear();
+        gBHO_Clockwise.Clear();
+        gBHO_CounterClock.Clear();
+        gBHO_HR.Clear();
+        gBHO_Hair.Clear();
+        gBHO_HHC_No.Clear();
+        gBHO_HOR_ID.Clear();
+        gBHO_Grade.Clear();
+        gBHO_GradePer.Clear();
+        gBHO_SortGrade.Clear();
+        gBHO_INT.Clear();
+        gBHO_G1.Clear();
+        gBHO_G2.Clear();
+        gBHO_G3.Clear();
+        gBHO_SpecialList.Clear();
+        gBHO_SpecialList2.Clear();
+        gBHO_SpecialList3.Clear();
+        gBHO_SpecialList4.Clear();
+        gBHO_Born.Clear();
+        gBHO_BreedPoint.Clear();
+        gBHO_Recover.Clear();
+        gBHO_Father.Clear();
+        gBHO_Mother.Clear();
+        ButBreedLine.Clear();
+        ButBreed.Clear();
+        gMDBreed.Clear();
+        gBHO_Texture.Clear();
+        gBHO_Select = 0;
+    }
+    /// <summary>
+    /// Appends one blank foal to every gBHO_ list and its row button lists, so they keep the same
+    /// length. The texture slot holds the Texture2D type until a texture is stored, as in
+    /// MainScrF.PushHorseInfo.
+    /// </summary>
+    public static void PushBornHorseList()
+    {
+        gBHO_ID.Push(0);
+        gBHO_SortNo.Push(0);
+        gBHO_Name.Push(String.Empty);
+        gBHO_Age.Push(0);
+        gBHO_Sex.Push(String.Empty);
+        gBHO_BornFlag.Push(0);
+        gBHO_MinDistance.Push(0);
+        gBHO_MaxDistance.Push(0);
+        gBHO_Distance.Push(0);
+        gBHO_BRunningMethod.Push(String.Empty);
+        gBHO_SpeedPer.Push(0);
+        gBHO_Power.Push(0);
+        gBHO_Green.Push(0);
+        gBHO_Dirt.Push(0);
+        gBHO_Rain.Push(0);
+        gBHO_Starting.Push(0);
+        gBHO_Control.Push(0);
+        gBHO_TurnRound.Push(0);
+        gBHO_Heart.Push(0);
+        gBHO_Oblique.Push(0);
+        gBHO_Clockwise.Push(0);
+        gBHO_CounterClock.Push(0);
+        gBHO_HR.Push(0);
+        gBHO_Hair.Push(0);
+        gBHO_HHC_No.Push(0);
+        gBHO_HOR_ID.Push(0);
+        gBHO_Grade.Push(0);
+        gBHO_GradePer.Push(0);
+        gBHO_SortGrade.Push(0);
+        gBHO_INT.Push(0);
+        gBHO_G1.Push(0);
+        gBHO_G2.Push(0);
+        gBHO_G3.Push(0);
+        gBHO_SpecialList.Push(String.Empty);
+        gBHO_SpecialList2.Push(String.Empty);
+        gBHO_SpecialList3.Push(String.Empty);
+        gBHO_SpecialList4.Push(String.Empty);
+        gBHO_Born.Push(0);
+        gBHO_BreedPoint.Push(0);
+        gBHO_Recover.Push(0);
+        gBHO_Father.Push(String.Empty);
+        gBHO_Mother.Push(String.Empty);
+        ButBreedLine.Push(new Rect(0, 0, 0, 0));
+        ButBreed.Push(new Rect(0, 0, 0, 0));
+        gMDBreed.Push(false);
+        gBHO_Texture.Push(typeof(Texture2D));
+    }
+    /// <summary>
+    /// Orders gBHO_SortNo by key lSortBy, numbered as the sort buttons: 1 name, 2 grade, 3 born,
+    /// 4 sex, 5 distance, 6 running method, 7 green, 8 dirt, 9 rain. Grade, born and the going
+    /// ratings go down, the others up; any other value keeps the order the foals came in.
+    /// </summary>
+    public static void SortBornHorseList(int lSortBy)
+    {
+        Array lKey = null;
+        bool lDown = true;
+        if (lSortBy == 1) { lKey = gBHO_Name; lDown = false; }
+        else if (lSortBy == 2) lKey = gBHO_SortGrade;
+        else if (lSortBy == 3) lKey = gBHO_Born;
+        else if (lSortBy == 4) { lKey = gBHO_Sex; lDown = false; }
+        else if (lSortBy == 5) { lKey = gBHO_Distance; lDown = false; }
+        else if (lSortBy == 6) { lKey = gBHO_BRunningMethod; lDown = false; }
+        else if (lSortBy == 7) lKey = gBHO_Green;
+        else if (lSortBy == 8) lKey = gBHO_Dirt;
+        else if (lSortBy == 9) lKey = gBHO_Rain;
+        RanchF.SortNoByKey(gBHO_SortNo, lKey, lDown);
+    }
+    /// <summary>
+    /// Selects the foal shown at position lNo, scrolls to it (the top for the first, the end for a
+    /// later one) and has Update show its model.
+    /// </summary>
+    public static void HighlightBreedNo(int lNo)
+    {
+        gBHO_Select = lNo;
+        gBreedScrollPos.y = (lNo <= 1) ? 0 : 100000;
+        gUpdateHorseTex = true;
+    }
 }

@@ -474,15 +474,15 @@ public class JockeyF : UnityEngine.MonoBehaviour
 
 			if (PubF.Int(PubF.Rnd() * 2) == 1)
 			{
-				JOCID[3] = JOCID[4];
+				(JOCID[3], JOCID[4]) = (JOCID[4], JOCID[3]);
 			}
 			if (PubF.Int(PubF.Rnd() * 2) == 1)
 			{
-				JOCID[4] = JOCID[5];
+				(JOCID[4], JOCID[5]) = (JOCID[5], JOCID[4]);
 			}
 			else
 			{
-				JOCID[4] = JOCID[6];
+				(JOCID[4], JOCID[6]) = (JOCID[6], JOCID[4]);
 			}
 
 			// The new field overwrites the first slot whose race is at or before the current one,

@@ -143,6 +143,7 @@ public class LoadingBoxF : MonoBehaviour
 	{
 		gLoadingSceneArr.Clear();
 		gLoadingSceneArr.Push("MainScr");
+		gShowLoadingBox = true;
 		gLoadingScene = "MainScr";
 	}
 	

@@ -4,6 +4,152 @@ using UnityEngine;
 public partial class MainScrF : MonoBehaviour
 {
     /// <summary>
+    /// Index of the selected horse in the per-horse PubF.gHOR lists.
+    /// </summary>
+    [NonSerialized] public static int gSelectHorseNo;
+    [NonSerialized] public static int gMainScreen;
+    [NonSerialized] public static int gHorseDetailScreen;
+    [NonSerialized] public static int gChangeItem;
+    [NonSerialized] public static int gFirstDispEvents;
+    [NonSerialized] public static int gNextMonthInterval;
+    [NonSerialized] public static int gSelectEventNo;
+    [NonSerialized] public static string gHorseComment = "";
+    [NonSerialized] public static string gMsgSend = "";
+    [NonSerialized] public static bool gInitTrainingShirt;
+    [NonSerialized] public static bool gCupList_Update;
+    [NonSerialized] public static bool gUpdateStableCam;
+    [NonSerialized] public static bool gWorldRaceResultOn;
+    /// <summary>
+    /// The look picked in the item screen, that I01 (ItemUpgrade) sends.
+    /// </summary>
+    [NonSerialized] public static string gSelectItemHA = "";
+    [NonSerialized] public static string gSelectItemHB = "";
+    [NonSerialized] public static string gSelectItemHC = "";
+    [NonSerialized] public static string gSelectItemHD = "";
+    [NonSerialized] public static string gSelectItemHE = "";
+    [NonSerialized] public static string gSelectItemHF = "";
+    [NonSerialized] public static string gSelectItemHG = "";
+    [NonSerialized] public static string gSelectItemHH = "";
+    [NonSerialized] public static string gSelectItemHI = "";
+    [NonSerialized] public static string gSelectItemHJ = "";
+    [NonSerialized] public static string gSelectItemHK = "";
+    [NonSerialized] public static string gSelectItemHL = "";
+    [NonSerialized] public static string gSelectFaceColour1 = "";
+    [NonSerialized] public static string gSelectFaceColour2 = "";
+    [NonSerialized] public static string gSelectLegColour = "";
+    [NonSerialized] public static string gSelectLineColour = "";
+    /// <summary>
+    /// Training picked for H02 (train, single or double, normal or hard), feeding (H08) and the
+    /// hospital (H09).
+    /// </summary>
+    [NonSerialized] public static bool gTrainingActionStart;
+    [NonSerialized] public static bool gTrainingNew_Hospital_Result;
+    [NonSerialized] public static int gTrainingNew_Train;
+    [NonSerialized] public static int gTrainingNew_SingleDouble;
+    [NonSerialized] public static int gTrainingNew_NormalHard;
+    [NonSerialized] public static int gTrainingNew_Eat;
+    [NonSerialized] public static int gTrainingNew_Hospital;
+    /// <summary>
+    /// The selected horse as it was before a training, race or result changed it, to show the change.
+    /// </summary>
+    [NonSerialized] public static int gOld_HORAge;
+    [NonSerialized] public static int gOld_HORAllowTrain;
+    [NonSerialized] public static int gOld_HORFit;
+    [NonSerialized] public static int gOld_HORItemALevel;
+    [NonSerialized] public static int gOld_HORItemBLevel;
+    [NonSerialized] public static int gOld_HORItemCLevel;
+    [NonSerialized] public static int gOld_HORItemDLevel;
+    [NonSerialized] public static int gOld_HORMaxSpeed;
+    [NonSerialized] public static int gOld_HORMinSpeed;
+    [NonSerialized] public static int gOld_HORPoint;
+    [NonSerialized] public static int gOld_HORRMPos;
+    [NonSerialized] public static int gOld_HORWeight;
+    [NonSerialized] public static int gOld_HORBornFlag;
+    [NonSerialized] public static long gOld_HORAgeCount;
+    [NonSerialized] public static int gOld_HORSpeedPer;
+    [NonSerialized] public static int gOld_HORPower;
+    [NonSerialized] public static int gOld_HORGreen;
+    [NonSerialized] public static int gOld_HORDirt;
+    [NonSerialized] public static int gOld_HORRain;
+    [NonSerialized] public static int gOld_HORStarting;
+    [NonSerialized] public static int gOld_HORControl;
+    [NonSerialized] public static int gOld_HORTurnRound;
+    [NonSerialized] public static int gOld_HORHeart;
+    [NonSerialized] public static int gOld_HORClockwise;
+    [NonSerialized] public static int gOld_HORCounterClock;
+    [NonSerialized] public static int gOld_HOROblique;
+    [NonSerialized] public static float gOld_HORSpeedRatio;
+    [NonSerialized] public static float gOld_HORPowerRatio;
+    [NonSerialized] public static float gOld_HORStartingRatio;
+    [NonSerialized] public static float gOld_HORTurnRoundRatio;
+    [NonSerialized] public static float gOld_HORControlRatio;
+    [NonSerialized] public static float gOld_HORBornFlagRatio;
+    [NonSerialized] public static string gOld_HORRunningMethod = "";
+    [NonSerialized] public static string gOld_HORTopSpeed = "";
+    [NonSerialized] public static int gOld_gHORMaxSpeedPer;
+    [NonSerialized] public static int gOld_gHORMaxPower;
+    [NonSerialized] public static int gOld_gHORMaxGreen;
+    [NonSerialized] public static int gOld_gHORMaxDirt;
+    [NonSerialized] public static int gOld_gHORMaxRain;
+    [NonSerialized] public static int gOld_gHORMaxStarting;
+    [NonSerialized] public static int gOld_gHORMaxControl;
+    [NonSerialized] public static int gOld_gHORMaxTurnRound;
+    [NonSerialized] public static int gOld_gHORMaxHeart;
+    [NonSerialized] public static int gOld_gHORMaxClockwise;
+    [NonSerialized] public static int gOld_gHORMaxCounterClock;
+    [NonSerialized] public static int gOld_gHORMaxOblique;
+    [NonSerialized] public static int gOld_gHORMinDistance;
+    [NonSerialized] public static int gOld_gHORMaxDistance;
+    /// <summary>
+    /// The last race result (R04) of the selected horse.
+    /// </summary>
+    [NonSerialized] public static bool gResult_Process;
+    [NonSerialized] public static long gResult_RacCount;
+    [NonSerialized] public static int gResult_RacNo;
+    [NonSerialized] public static int gResult_RunNo;
+    [NonSerialized] public static int gResult_Group;
+    [NonSerialized] public static int gResult_WinCoin;
+    [NonSerialized] public static int gResult_FullWinCoin;
+    [NonSerialized] public static int gResult_SpecialCoin;
+    [NonSerialized] public static long gResult_WinCredits;
+    [NonSerialized] public static long gResult_FullWinCredits;
+    [NonSerialized] public static long gResult_GroupCredits;
+    [NonSerialized] public static long gResult_ReduceGroupCredits;
+    [NonSerialized] public static long gResult_ReduceJockeyCredits;
+    [NonSerialized] public static long gResult_SpecialCredits;
+    /// <summary>
+    /// The bet being settled by E02 (race count, race number, server) and what E02 answered:
+    /// the placings, the payouts per bet type and the amounts bet.
+    /// </summary>
+    [NonSerialized] public static bool gCheckBetting;
+    [NonSerialized] public static long gBetRaceCount;
+    [NonSerialized] public static int gBetRaceNo;
+    [NonSerialized] public static long gBetServerNo;
+    [NonSerialized] public static int gBetSpecialPoint;
+    [NonSerialized] public static int gBetResultNo1;
+    [NonSerialized] public static int gBetResultNo2;
+    [NonSerialized] public static int gBetResultNo3;
+    [NonSerialized] public static int gBetTierceOpen;
+    [NonSerialized] public static int gBetWinBet;
+    [NonSerialized] public static int gBetPlaceBet1;
+    [NonSerialized] public static int gBetPlaceBet2;
+    [NonSerialized] public static int gBetPlaceBet3;
+    [NonSerialized] public static int gBetQBet;
+    [NonSerialized] public static int gBetPQBet1;
+    [NonSerialized] public static int gBetPQBet2;
+    [NonSerialized] public static int gBetPQBet3;
+    [NonSerialized] public static int gBetTBet;
+    [NonSerialized] public static float gBetWinPay;
+    [NonSerialized] public static float gBetPlacePay1;
+    [NonSerialized] public static float gBetPlacePay2;
+    [NonSerialized] public static float gBetPlacePay3;
+    [NonSerialized] public static float gBetQPay;
+    [NonSerialized] public static float gBetPQPay1;
+    [NonSerialized] public static float gBetPQPay2;
+    [NonSerialized] public static float gBetPQPay3;
+    [NonSerialized] public static float gBetTPay;
+
+    /// <summary>
     /// Appends one blank horse record to the end of every parallel per-horse list. The lists stay
     /// aligned only if each one grows by exactly one entry. The new horse's index is therefore the
     /// old list length, the same in every list.
@@ -180,6 +326,7 @@ public partial class MainScrF : MonoBehaviour
         PubF.gHORTurnRoundRatio.Push(0.0f);
         PubF.gHORControlRatio.Push(0.0f);
         PubF.gHORSortSTCRatio.Push(0.0f);
+        PubF.gHORBornFlagRatio.Push(0.0f);
         // The last value-type field of the blank record. Its default of 0 matches the other
         // counters and flags above.
         PubF.gHORCondition.Push(0);
@@ -360,6 +507,7 @@ public partial class MainScrF : MonoBehaviour
         PubF.gHORTurnRoundRatio.RemoveAt(lArrNo);
         PubF.gHORControlRatio.RemoveAt(lArrNo);
         PubF.gHORSortSTCRatio.RemoveAt(lArrNo);
+        PubF.gHORBornFlagRatio.RemoveAt(lArrNo);
         PubF.gHORCondition.RemoveAt(lArrNo);
         // This must stay in step with the texture slot pushed in PushHorseInfo, so every list
         // shrinks by one.
@@ -374,5 +522,189 @@ public partial class MainScrF : MonoBehaviour
             gSelectHorseNo = 0;
         else if (gSelectHorseNo > PubF.gHORID.length - 1)
             gSelectHorseNo = PubF.gHORID.length - 1;
+    }
+
+    /// <summary>
+    /// Empties every per-horse list that PushHorseInfo appends to, and drops the selection.
+    /// </summary>
+    public static void ClearHorseInfo()
+    {
+        PubF.gHORSortID.Clear();
+        PubF.gHORID.Clear();
+        PubF.gHORNo.Clear();
+        PubF.gHORName.Clear();
+        PubF.gHORRegisterRaceCount.Clear();
+        PubF.gHORRegisterGroup.Clear();
+        PubF.gHORRegisterRaceNo.Clear();
+        PubF.gHORRegisterJOC_ID.Clear();
+        PubF.gHORLastRaceCount.Clear();
+        PubF.gHORLastRaceNo.Clear();
+        PubF.gHORPoint.Clear();
+        PubF.gHORAge.Clear();
+        PubF.gHORAgeCount.Clear();
+        PubF.gHORNoofRace.Clear();
+        PubF.gHORSex.Clear();
+        PubF.gHORPeriod.Clear();
+        PubF.gHORWeight.Clear();
+        PubF.gHORBWeight1.Clear();
+        PubF.gHORBWeight2.Clear();
+        PubF.gHORBornFlag.Clear();
+        PubF.gHORMaxSpeed.Clear();
+        PubF.gHORBMaxSpeed.Clear();
+        PubF.gHORMinSpeed.Clear();
+        PubF.gHORBMinSpeed.Clear();
+        PubF.gHORTopSpeed.Clear();
+        PubF.gHORAllowTrain.Clear();
+        PubF.gHORBAllowTrain.Clear();
+        PubF.gHORDistance.Clear();
+        PubF.gHORMinDistance.Clear();
+        PubF.gHORMaxDistance.Clear();
+        PubF.gHORRunningMethod.Clear();
+        PubF.gHORBRunningMethod.Clear();
+        PubF.gHORRMPos.Clear();
+        PubF.gHORGoodRM.Clear();
+        PubF.gHORSpeedPer.Clear();
+        PubF.gHORPower.Clear();
+        PubF.gHORGreen.Clear();
+        PubF.gHORDirt.Clear();
+        PubF.gHORRain.Clear();
+        PubF.gHORStarting.Clear();
+        PubF.gHORControl.Clear();
+        PubF.gHORTurnRound.Clear();
+        PubF.gHORHeart.Clear();
+        PubF.gHORClockwise.Clear();
+        PubF.gHORCounterClock.Clear();
+        PubF.gHOROblique.Clear();
+        PubF.gHORFit.Clear();
+        PubF.gHORFitNo.Clear();
+        PubF.gHORMaxSpeedPer.Clear();
+        PubF.gHORMaxPower.Clear();
+        PubF.gHORMaxGreen.Clear();
+        PubF.gHORMaxDirt.Clear();
+        PubF.gHORMaxRain.Clear();
+        PubF.gHORMaxStarting.Clear();
+        PubF.gHORMaxControl.Clear();
+        PubF.gHORMaxTurnRound.Clear();
+        PubF.gHORMaxHeart.Clear();
+        PubF.gHORMaxClockwise.Clear();
+        PubF.gHORMaxCounterClock.Clear();
+        PubF.gHORMaxOblique.Clear();
+        PubF.gHORSpeedPerFlag.Clear();
+        PubF.gHORPowerFlag.Clear();
+        PubF.gHORGreenFlag.Clear();
+        PubF.gHORDirtFlag.Clear();
+        PubF.gHORRainFlag.Clear();
+        PubF.gHORStartingFlag.Clear();
+        PubF.gHORControlFlag.Clear();
+        PubF.gHORTurnRoundFlag.Clear();
+        PubF.gHORHeartFlag.Clear();
+        PubF.gHORClockwiseFlag.Clear();
+        PubF.gHORCounterClockFlag.Clear();
+        PubF.gHORObliqueFlag.Clear();
+        PubF.gHORHR.Clear();
+        PubF.gHORHair.Clear();
+        PubF.gHORHA.Clear();
+        PubF.gHORHB.Clear();
+        PubF.gHORHC.Clear();
+        PubF.gHORHD.Clear();
+        PubF.gHORHE.Clear();
+        PubF.gHORHF.Clear();
+        PubF.gHORHG.Clear();
+        PubF.gHORHH.Clear();
+        PubF.gHORHI.Clear();
+        PubF.gHORHJ.Clear();
+        PubF.gHORHK.Clear();
+        PubF.gHORHL.Clear();
+        PubF.gHORHLColor.Clear();
+        PubF.gHORItemALevel.Clear();
+        PubF.gHORItemBLevel.Clear();
+        PubF.gHORItemCLevel.Clear();
+        PubF.gHORItemDLevel.Clear();
+        PubF.gHORBodyMark.Clear();
+        PubF.gHORMarkColor1.Clear();
+        PubF.gHORMarkColor2.Clear();
+        PubF.gHORPattern.Clear();
+        PubF.gHORPatternColor.Clear();
+        PubF.gHORLineColor.Clear();
+        PubF.gHORTrain1.Clear();
+        PubF.gHORNoofTrain1.Clear();
+        PubF.gHORNoofTrain2.Clear();
+        PubF.gHORSpecialTrain1.Clear();
+        PubF.gHORTrainRaceCount.Clear();
+        PubF.gHORTrainRaceNo.Clear();
+        PubF.gHORTrainTime1.Clear();
+        PubF.gHORTrainTime2.Clear();
+        PubF.gHORTrainMonth.Clear();
+        PubF.gHOREatMonth.Clear();
+        PubF.gHORRegisterMonth.Clear();
+        PubF.gHORComment.Clear();
+        PubF.gHORGrade.Clear();
+        PubF.gHORGradePer.Clear();
+        PubF.gHORCurRaceCount.Clear();
+        PubF.gHORCurRecord.Clear();
+        PubF.gHORCurPoint.Clear();
+        PubF.gHORINT.Clear();
+        PubF.gHORG1.Clear();
+        PubF.gHORG2.Clear();
+        PubF.gHORG3.Clear();
+        PubF.gHORFirst.Clear();
+        PubF.gHORSecond.Clear();
+        PubF.gHORThird.Clear();
+        PubF.gHORFourth.Clear();
+        PubF.gHORLost.Clear();
+        PubF.gHORCupINT.Clear();
+        PubF.gHORCupG1.Clear();
+        PubF.gHORCupG2.Clear();
+        PubF.gHORCupG3.Clear();
+        PubF.gHORWinAmount.Clear();
+        PubF.gHORResultList.Clear();
+        PubF.gHORCupList.Clear();
+        PubF.gHORSpecialList.Clear();
+        PubF.gHORSpecialList2.Clear();
+        PubF.gHORKingHorseList.Clear();
+        PubF.gHORTopHorse.Clear();
+        PubF.gHOROneRaceNo.Clear();
+        PubF.gHORUseFood1.Clear();
+        PubF.gHORUseItem1.Clear();
+        PubF.gHORUseItem2.Clear();
+        PubF.gHORUseItem3.Clear();
+        PubF.gHORUseItem4.Clear();
+        PubF.gHORJockeyTime.Clear();
+        PubF.gHORBornDate.Clear();
+        PubF.gHORBorn.Clear();
+        PubF.gHORBreedPoint.Clear();
+        PubF.gHORHHCNo.Clear();
+        PubF.gHORCoinChamp_Count.Clear();
+        PubF.gHORSkill.Clear();
+        PubF.gHORTransferHorse.Clear();
+        PubF.gHORStatus.Clear();
+        PubF.gHORFather.Clear();
+        PubF.gHORMother.Clear();
+        PubF.gHORSpeedRatio.Clear();
+        PubF.gHORPowerRatio.Clear();
+        PubF.gHORSortSPRatio.Clear();
+        PubF.gHORStartingRatio.Clear();
+        PubF.gHORTurnRoundRatio.Clear();
+        PubF.gHORControlRatio.Clear();
+        PubF.gHORSortSTCRatio.Clear();
+        PubF.gHORBornFlagRatio.Clear();
+        PubF.gHORCondition.Clear();
+        PubF.gHORTexture.Clear();
+        gSelectHorseNo = 0;
+    }
+
+    /// <summary>
+    /// Marks the player's saved bet on race (lRacCount, lRacNo) as paid (Bet_Paid 1 in the slots
+    /// SaveDataF.SaveBetting keeps), so it is not sent to E02 again, and saves.
+    /// </summary>
+    public static void UpdateBettingPaid(long lRacCount, int lRacNo)
+    {
+        int lCount = PlayerPrefs.GetInt("Bet_Count");
+        for (int i = 1; i <= lCount; i++)
+        {
+            if (PlayerPrefs.GetString("Bet_RacCount" + i) == PubF.CStr(lRacCount) && PlayerPrefs.GetInt("Bet_RacNo" + i) == lRacNo && PlayerPrefs.GetString("Bet_UserID" + i) == PubF.CStr(PubF.gUserID))
+                PlayerPrefs.SetInt("Bet_Paid" + i, 1);
+        }
+        SaveDataF.DataSave();
     }
 }

@@ -173,6 +173,37 @@ public partial class NetProcessF : UnityEngine.MonoBehaviour
         } // switch      
     }
 
+    // 填冠軍挑戰列表 (N18 與 N19 成功時)
+    // The payload is a count, then per challenge its race count, the challenging group's ID and
+    // name, and the credits and coin at stake. The list is rebuilt like the N16 list: cleared,
+    // slot 0 a placeholder, the first challenge at index 1.
+    public static void FillGroupChampFightList(string lData)
+    {
+        int i = 0;
+        int j = 0;
+        int h = 0;
+        PubF.gArr = PubF.getData2(lData, PubF.gSep);
+        UserGroupF.ClearGroupChampFightList();
+        int lCount = (int)PubF.ArrayNum(PubF.gArr, i);
+        i = i + 1;
+        if (lCount > 0 && UserGroupF.gGroupChampFight_Count.length <= 0) UserGroupF.PushGroupChampFightList();
+        for (j = 1; j <= lCount; j++)
+        {
+            UserGroupF.PushGroupChampFightList();
+            h = UserGroupF.gGroupChampFight_Count.length - 1;
+            UserGroupF.gGroupChampFight_Count[h] = PubF.ArrayNum(PubF.gArr, i);  // 比賽次數
+            i = i + 1;
+            UserGroupF.gGroupChampFight_GRP_ID[h] = PubF.ArrayNum(PubF.gArr, i);  // 群ID
+            i = i + 1;
+            UserGroupF.gGroupChampFight_GRP_Name[h] = PubF.ArrayStr(PubF.gArr, i, true);  // 群名
+            i = i + 1;
+            UserGroupF.gGroupChampFight_Credits[h] = PubF.ArrayNum(PubF.gArr, i);  // 金額
+            i = i + 1;
+            UserGroupF.gGroupChampFight_Coin[h] = PubF.ArrayNum(PubF.gArr, i);  // 金幣
+            i = i + 1;
+        }
+    }
+
     // --------------------
 
     // 群-新增冠軍挑戰

@@ -480,4 +480,759 @@ public partial class NetProcessF : MonoBehaviour
 		
 		Debug.Log("gConnectCheckKey=" + gConnectCheckKey);
 	}
+
+	public static void Result_BornHorseProcess(string lData)
+	{
+		string gWord = string.Empty;
+		int wordNo = 0;
+		
+		PubF.gGDArr = PubF.getData(lData,PubF.gSep);
+		lData = PubF.gGDArr[1];
+		gWord = PubF.gGDArr[0];
+		
+		if ( gWord == "E") {
+			PubF.gArr = PubF.getData2(lData,PubF.gSep);
+			wordNo=0;
+			double lErrorNo = PubF.ArrayNum(PubF.gArr, wordNo); wordNo ++;
+			if (lErrorNo == 1) {
+				// No room for the foal: the counts are refreshed before the message.
+				PubF.gBornHorse = (int) PubF.ArrayNum(PubF.gArr, wordNo); wordNo ++;
+				PubF.gMaxBornHorse = (int) PubF.ArrayNum(PubF.gArr, wordNo); wordNo ++;
+				MsgBoxF.Start_MsgBox(TxtF.getMsg("Breed_Full", PubF.CStr(PubF.gMaxBornHorse)),1);
+			}
+		} else if ( gWord != string.Empty) {
+			if ( gWord == "C" && gTranRetry < 2) {
+				gTranRetry ++;
+				gTranReset = false;
+				gConnectType = "C04";
+				gNetProcessStartAgain = true;
+			} else {
+				CheckStandardError(gWord,lData);
+			}
+		} else if ( gWord == string.Empty) {
+			PubF.gArr = PubF.getData2(lData,PubF.gSep);
+			wordNo=0;
+			
+			// The first two fields pick the message BreedF shows after the foaling animation:
+			// status 2 and result 5 give "2/5" and then Breed_Result_Msg_2_5.
+			int bornStatus = (int) PubF.ArrayNum(PubF.gArr, wordNo); wordNo ++;
+			int bornResult = (int) PubF.ArrayNum(PubF.gArr, wordNo); wordNo ++;
+			PubF.gBornHorse = (int) PubF.ArrayNum(PubF.gArr, wordNo); wordNo ++;
+			// The new foal is appended to the foal list and becomes the selected one.
+			wordNo = ChangeBornHorseInfo(wordNo, true, 0);
+			
+			BreedF.gBreedBornMsg = PubF.CStr(bornStatus) + "/" + PubF.CStr(bornResult);
+			BreedF.gFinishBreedStatus = 1;
+		}
+	}
+	
+	public static void RanchEventBuyHorse()
+	{
+		string lSendData = string.Empty;
+		
+		lSendData = "B01" + PubF.gSep;
+		
+		lSendData = lSendData + PubF.RndShortStrNo() + PubF.gSep;
+		lSendData = lSendData + PubF.gVersion + PubF.gSep;
+		lSendData = lSendData + PubF.CStr(PubF.gLang) + PubF.gSep;
+		lSendData = lSendData + PubF.CStr(PubF.gDeviceType) + PubF.gSep;
+		lSendData = lSendData + PubF.CStr(PubF.gUserID) + PubF.gSep;
+		lSendData = lSendData + PubF.gPWD + PubF.gSep;
+		lSendData = lSendData + PubF.gLoginCode + PubF.gSep;
+		lSendData = lSendData + PubF.CStr(gTranNo) + PubF.gSep;
+		lSendData = lSendData + gConnectCheckKey + PubF.gSep;
+		lSendData = lSendData + gConnectTime + PubF.gSep;
+		
+		lSendData = "B01" + PubF.gSep + PubF.EncodeStr(lSendData) + PubF.gInd;
+		
+		// Buying horses, with or without the event, goes to the buy-horse port.
+		NetF.NetConnect(gServerIP,gBuyHorseCurPort,lSendData,30);
+	}
+	
+	public static void Result_RanchEventBuyHorse(string lData)
+	{
+		ReadBuyHorseReply(lData, "B01");
+	}
+	
+	public static void RanchBuyHorse()
+	{
+		string lSendData = string.Empty;
+		
+		lSendData = "B02" + PubF.gSep;
+		
+		lSendData = lSendData + PubF.RndShortStrNo() + PubF.gSep;
+		lSendData = lSendData + PubF.gVersion + PubF.gSep;
+		lSendData = lSendData + PubF.CStr(PubF.gLang) + PubF.gSep;
+		lSendData = lSendData + PubF.CStr(PubF.gDeviceType) + PubF.gSep;
+		lSendData = lSendData + PubF.CStr(PubF.gUserID) + PubF.gSep;
+		lSendData = lSendData + PubF.gPWD + PubF.gSep;
+		lSendData = lSendData + PubF.gLoginCode + PubF.gSep;
+		lSendData = lSendData + PubF.CStr(gTranNo) + PubF.gSep;
+		lSendData = lSendData + gConnectCheckKey + PubF.gSep;
+		lSendData = lSendData + gConnectTime + PubF.gSep;
+		
+		lSendData = "B02" + PubF.gSep + PubF.EncodeStr(lSendData) + PubF.gInd;
+		
+		NetF.NetConnect(gServerIP,gBuyHorseCurPort,lSendData,30);
+	}
+	
+	public static void Result_RanchBuyHorse(string lData)
+	{
+		ReadBuyHorseReply(lData, "B02");
+	}
+	
+	// B01 and B02 share one reply: coin, ranch horse count, number of horses bought, then 16
+	// fields for each horse, which AddHorseToRanchList puts in BuyHorseF slots 1, 2, ... and on
+	// the ranch list.
+	static void ReadBuyHorseReply(string lData, string lConnectType)
+	{
+		string gWord = string.Empty;
+		int wordNo = 0;
+		
+		PubF.gGDArr = PubF.getData(lData,PubF.gSep);
+		lData = PubF.gGDArr[1];
+		gWord = PubF.gGDArr[0];
+		
+		if ( gWord == "E") {
+			PubF.gArr = PubF.getData2(lData,PubF.gSep);
+			wordNo=0;
+			double lErrorNo = PubF.ArrayNum(PubF.gArr, wordNo); wordNo ++;
+			if (lErrorNo == 1) {
+				PubF.gCoin = (long) PubF.ArrayNum(PubF.gArr, wordNo); wordNo ++;
+				MsgBoxF.Start_MsgBox(TxtF.getMsg("User_NoCoin", PubF.CStr(PubF.gCoin)),1);
+			}
+		} else if ( gWord != string.Empty) {
+			if ( gWord == "C" && gTranRetry < 2) {
+				gTranRetry ++;
+				gTranReset = false;
+				gConnectType = lConnectType;
+				gNetProcessStartAgain = true;
+			} else {
+				CheckStandardError(gWord,lData);
+			}
+		} else if ( gWord == string.Empty) {
+			PubF.gArr = PubF.getData2(lData,PubF.gSep);
+			wordNo=0;
+			PubF.gCoin = (long) PubF.ArrayNum(PubF.gArr, wordNo); wordNo ++;
+			PubF.gRanchHorse = (int) PubF.ArrayNum(PubF.gArr, wordNo); wordNo ++;
+			int lCount = (int) PubF.ArrayNum(PubF.gArr, wordNo); wordNo ++;
+			for (int i=1;i<=lCount;i++) {
+				wordNo = AddHorseToRanchList(wordNo, i);
+			}
+		}
+	}
+	
+	public static void RanchTransfer()
+	{
+		string lSendData = string.Empty;
+		
+		lSendData = "B03" + PubF.gSep;
+		
+		lSendData = lSendData + PubF.RndShortStrNo() + PubF.gSep;
+		lSendData = lSendData + PubF.gVersion + PubF.gSep;
+		lSendData = lSendData + PubF.CStr(PubF.gLang) + PubF.gSep;
+		lSendData = lSendData + PubF.CStr(PubF.gDeviceType) + PubF.gSep;
+		lSendData = lSendData + PubF.CStr(PubF.gUserID) + PubF.gSep;
+		lSendData = lSendData + PubF.gPWD + PubF.gSep;
+		lSendData = lSendData + PubF.gLoginCode + PubF.gSep;
+		lSendData = lSendData + PubF.CStr(gTranNo) + PubF.gSep;
+		// The selected ranch horse, through the sort order as in the foal requests.
+		lSendData = lSendData + PubF.CStr(RanchF.gRanchID[SelectedRanchNo()]) + PubF.gSep;
+		lSendData = lSendData + gConnectCheckKey + PubF.gSep;
+		lSendData = lSendData + gConnectTime + PubF.gSep;
+		
+		lSendData = "B03" + PubF.gSep + PubF.EncodeStr(lSendData) + PubF.gInd;
+		
+		NetF.NetConnect(gServerIP,gRanchCurPort,lSendData,30);
+	}
+	
+	public static void Result_RanchTransfer(string lData)
+	{
+		string gWord = string.Empty;
+		int wordNo = 0;
+		
+		PubF.gGDArr = PubF.getData(lData,PubF.gSep);
+		lData = PubF.gGDArr[1];
+		gWord = PubF.gGDArr[0];
+		
+		if ( gWord == "E") {
+			PubF.gArr = PubF.getData2(lData,PubF.gSep);
+			wordNo=0;
+			double lErrorNo = PubF.ArrayNum(PubF.gArr, wordNo); wordNo ++;
+			if (lErrorNo == 1) {
+				PubF.gCredits = (long) PubF.ArrayNum(PubF.gArr, wordNo); wordNo ++;
+				MsgBoxF.Start_MsgBox(TxtF.getMsg("User_NoCredits", PubF.CStr(PubF.gCredits)),1);
+			}
+		} else if ( gWord != string.Empty) {
+			if ( gWord == "C" && gTranRetry < 2) {
+				gTranRetry ++;
+				gTranReset = false;
+				gConnectType = "B03";
+				gNetProcessStartAgain = true;
+			} else {
+				CheckStandardError(gWord,lData);
+			}
+		} else if ( gWord == string.Empty) {
+			PubF.gArr = PubF.getData2(lData,PubF.gSep);
+			wordNo=0;
+			PubF.gCredits = (long) PubF.ArrayNum(PubF.gArr, wordNo); wordNo ++;
+			RanchF.gRanchTransferHorse[SelectedRanchNo()] = (int) PubF.ArrayNum(PubF.gArr, wordNo); wordNo ++;
+		}
+	}
+	
+	public static void RanchRetire()
+	{
+		string lSendData = string.Empty;
+		
+		lSendData = "B04" + PubF.gSep;
+		
+		lSendData = lSendData + PubF.RndShortStrNo() + PubF.gSep;
+		lSendData = lSendData + PubF.gVersion + PubF.gSep;
+		lSendData = lSendData + PubF.CStr(PubF.gLang) + PubF.gSep;
+		lSendData = lSendData + PubF.CStr(PubF.gDeviceType) + PubF.gSep;
+		lSendData = lSendData + PubF.CStr(PubF.gUserID) + PubF.gSep;
+		lSendData = lSendData + PubF.gPWD + PubF.gSep;
+		lSendData = lSendData + PubF.gLoginCode + PubF.gSep;
+		lSendData = lSendData + PubF.CStr(gTranNo) + PubF.gSep;
+		lSendData = lSendData + PubF.CStr(RanchF.gRanchID[SelectedRanchNo()]) + PubF.gSep;
+		lSendData = lSendData + gConnectCheckKey + PubF.gSep;
+		lSendData = lSendData + gConnectTime + PubF.gSep;
+		
+		lSendData = "B04" + PubF.gSep + PubF.EncodeStr(lSendData) + PubF.gInd;
+		
+		NetF.NetConnect(gServerIP,gRanchCurPort,lSendData,30);
+	}
+	
+	public static void Result_RanchRetire(string lData)
+	{
+		string gWord = string.Empty;
+		int wordNo = 0;
+		
+		PubF.gGDArr = PubF.getData(lData,PubF.gSep);
+		lData = PubF.gGDArr[1];
+		gWord = PubF.gGDArr[0];
+		
+		if ( gWord == "E") return;
+		
+		if ( gWord != string.Empty) {
+			if ( gWord == "C" && gTranRetry < 2) {
+				gTranRetry ++;
+				gTranReset = false;
+				gConnectType = "B04";
+				gNetProcessStartAgain = true;
+			} else {
+				CheckStandardError(gWord,lData);
+			}
+		} else if ( gWord == string.Empty) {
+			PubF.gArr = PubF.getData2(lData,PubF.gSep);
+			wordNo=0;
+			PubF.gRanchHorse = (int) PubF.ArrayNum(PubF.gArr, wordNo); wordNo ++;
+			PubF.gCredits = (long) PubF.ArrayNum(PubF.gArr, wordNo); wordNo ++;
+			DeleteRanchHorse(SelectedRanchNo());
+		}
+	}
+	
+	public static void RanchToRace()
+	{
+		string lSendData = string.Empty;
+		
+		lSendData = "B08" + PubF.gSep;
+		
+		lSendData = lSendData + PubF.RndShortStrNo() + PubF.gSep;
+		lSendData = lSendData + PubF.gVersion + PubF.gSep;
+		lSendData = lSendData + PubF.CStr(PubF.gLang) + PubF.gSep;
+		lSendData = lSendData + PubF.CStr(PubF.gDeviceType) + PubF.gSep;
+		lSendData = lSendData + PubF.CStr(PubF.gUserID) + PubF.gSep;
+		lSendData = lSendData + PubF.gPWD + PubF.gSep;
+		lSendData = lSendData + PubF.gLoginCode + PubF.gSep;
+		lSendData = lSendData + PubF.CStr(gTranNo) + PubF.gSep;
+		lSendData = lSendData + PubF.CStr(RanchF.gRanchID[SelectedRanchNo()]) + PubF.gSep;
+		lSendData = lSendData + gConnectCheckKey + PubF.gSep;
+		lSendData = lSendData + gConnectTime + PubF.gSep;
+		
+		lSendData = "B08" + PubF.gSep + PubF.EncodeStr(lSendData) + PubF.gInd;
+		
+		NetF.NetConnect(gServerIP,gRanchCurPort,lSendData,30);
+	}
+	
+	public static void Result_RanchToRace(string lData)
+	{
+		string gWord = string.Empty;
+		int wordNo = 0;
+		
+		PubF.gGDArr = PubF.getData(lData,PubF.gSep);
+		lData = PubF.gGDArr[1];
+		gWord = PubF.gGDArr[0];
+		
+		if ( gWord == "E") {
+			PubF.gArr = PubF.getData2(lData,PubF.gSep);
+			wordNo=0;
+			double lErrorNo = PubF.ArrayNum(PubF.gArr, wordNo); wordNo ++;
+			if (lErrorNo == 1) {
+				// The stable is full.
+				PubF.gHorse = (int) PubF.ArrayNum(PubF.gArr, wordNo); wordNo ++;
+				PubF.gMaxHorse = (int) PubF.ArrayNum(PubF.gArr, wordNo); wordNo ++;
+				MsgBoxF.Start_MsgBox(TxtF.getMsg("Horse_SpaceFull"),1);
+			}
+		} else if ( gWord != string.Empty) {
+			if ( gWord == "C" && gTranRetry < 2) {
+				gTranRetry ++;
+				gTranReset = false;
+				gConnectType = "B08";
+				gNetProcessStartAgain = true;
+			} else {
+				CheckStandardError(gWord,lData);
+			}
+		} else if ( gWord == string.Empty) {
+			PubF.gArr = PubF.getData2(lData,PubF.gSep);
+			wordNo=0;
+			PubF.gRanchHorse = (int) PubF.ArrayNum(PubF.gArr, wordNo); wordNo ++;
+			PubF.gHorse = (int) PubF.ArrayNum(PubF.gArr, wordNo); wordNo ++;
+			// As with a foal sent to breeding, the stable list takes the new horse only once it
+			// has been loaded.
+			if (PubF.gHorseInfoConnected) wordNo = ChangeHorseInfo(wordNo, true, 0);
+			DeleteRanchHorse(SelectedRanchNo());
+		}
+	}
+	
+	public static void RanchAddSpace()
+	{
+		string lSendData = string.Empty;
+		
+		lSendData = "B11" + PubF.gSep;
+		
+		lSendData = lSendData + PubF.RndShortStrNo() + PubF.gSep;
+		lSendData = lSendData + PubF.gVersion + PubF.gSep;
+		lSendData = lSendData + PubF.CStr(PubF.gLang) + PubF.gSep;
+		lSendData = lSendData + PubF.CStr(PubF.gDeviceType) + PubF.gSep;
+		lSendData = lSendData + PubF.CStr(PubF.gUserID) + PubF.gSep;
+		lSendData = lSendData + PubF.gPWD + PubF.gSep;
+		lSendData = lSendData + PubF.gLoginCode + PubF.gSep;
+		lSendData = lSendData + PubF.CStr(gTranNo) + PubF.gSep;
+		lSendData = lSendData + gConnectCheckKey + PubF.gSep;
+		lSendData = lSendData + gConnectTime + PubF.gSep;
+		
+		lSendData = "B11" + PubF.gSep + PubF.EncodeStr(lSendData) + PubF.gInd;
+		
+		NetF.NetConnect(gServerIP,gRanchCurPort,lSendData,30);
+	}
+	
+	public static void Result_RanchAddSpace(string lData)
+	{
+		string gWord = string.Empty;
+		int wordNo = 0;
+		
+		PubF.gGDArr = PubF.getData(lData,PubF.gSep);
+		lData = PubF.gGDArr[1];
+		gWord = PubF.gGDArr[0];
+		
+		if ( gWord == "E") {
+			PubF.gArr = PubF.getData2(lData,PubF.gSep);
+			wordNo=0;
+			double lErrorNo = PubF.ArrayNum(PubF.gArr, wordNo); wordNo ++;
+			if (lErrorNo == 1) {
+				PubF.gCoin = (long) PubF.ArrayNum(PubF.gArr, wordNo); wordNo ++;
+				MsgBoxF.Start_MsgBox(TxtF.getMsg("User_NoCoin", PubF.CStr(PubF.gCoin)),1);
+			}
+		} else if ( gWord != string.Empty) {
+			if ( gWord == "C" && gTranRetry < 2) {
+				gTranRetry ++;
+				gTranReset = false;
+				gConnectType = "B11";
+				gNetProcessStartAgain = true;
+			} else {
+				CheckStandardError(gWord,lData);
+			}
+		} else if ( gWord == string.Empty) {
+			PubF.gArr = PubF.getData2(lData,PubF.gSep);
+			wordNo=0;
+			PubF.gCoin = (long) PubF.ArrayNum(PubF.gArr, wordNo); wordNo ++;
+			PubF.gMaxRanchHorse = (int) PubF.ArrayNum(PubF.gArr, wordNo); wordNo ++;
+		}
+	}
+	
+	public static void RanchBreedInfo()
+	{
+		string lSendData = string.Empty;
+		
+		lSendData = "B12" + PubF.gSep;
+		
+		lSendData = lSendData + PubF.gVersion + PubF.gSep;
+		lSendData = lSendData + PubF.CStr(PubF.gLang) + PubF.gSep;
+		lSendData = lSendData + PubF.CStr(PubF.gDeviceType) + PubF.gSep;
+		lSendData = lSendData + PubF.CStr(PubF.gUserID) + PubF.gSep;
+		lSendData = lSendData + PubF.RndShortStrNo() + PubF.gSep;
+		lSendData = lSendData + PubF.gPWD + PubF.gSep;
+		lSendData = lSendData + PubF.gLoginCode + PubF.gSep;
+		lSendData = lSendData + PubF.CStr(BreedF.gFather_BHO_ID) + PubF.gSep;
+		lSendData = lSendData + PubF.CStr(BreedF.gMother_BHO_ID) + PubF.gSep;
+		lSendData = lSendData + gConnectCheckKey + PubF.gSep;
+		lSendData = lSendData + gConnectTime + PubF.gSep;
+		
+		lSendData = "B12" + PubF.gSep + PubF.EncodeStr(lSendData) + PubF.gInd;
+		
+		NetF.NetConnect(gServerIP,gRanchCurPort,lSendData,30);
+	}
+	
+	public static void Result_RanchBreedInfo(string lData)
+	{
+		string gWord = string.Empty;
+		
+		PubF.gGDArr = PubF.getData(lData,PubF.gSep);
+		lData = PubF.gGDArr[1];
+		gWord = PubF.gGDArr[0];
+		
+		// An enquiry, like the lists above: "E" is dropped and nothing in the reply is kept.
+		if ( gWord == "E") return;
+		
+		if ( gWord != string.Empty) {
+			CheckStandardError(gWord,lData);
+		}
+	}
+	
+	public static void RanchToBorn()
+	{
+		string lSendData = string.Empty;
+		
+		lSendData = "B13" + PubF.gSep;
+		
+		lSendData = lSendData + PubF.RndShortStrNo() + PubF.gSep;
+		lSendData = lSendData + PubF.gVersion + PubF.gSep;
+		lSendData = lSendData + PubF.CStr(PubF.gLang) + PubF.gSep;
+		lSendData = lSendData + PubF.CStr(PubF.gDeviceType) + PubF.gSep;
+		lSendData = lSendData + PubF.CStr(PubF.gUserID) + PubF.gSep;
+		lSendData = lSendData + PubF.gPWD + PubF.gSep;
+		lSendData = lSendData + PubF.gLoginCode + PubF.gSep;
+		lSendData = lSendData + PubF.CStr(gTranNo) + PubF.gSep;
+		lSendData = lSendData + PubF.CStr(RanchF.gRanchID[SelectedRanchNo()]) + PubF.gSep;
+		lSendData = lSendData + gConnectCheckKey + PubF.gSep;
+		lSendData = lSendData + gConnectTime + PubF.gSep;
+		
+		lSendData = "B13" + PubF.gSep + PubF.EncodeStr(lSendData) + PubF.gInd;
+		
+		NetF.NetConnect(gServerIP,gRanchCurPort,lSendData,30);
+	}
+	
+	public static void Result_RanchToBorn(string lData)
+	{
+		string gWord = string.Empty;
+		int wordNo = 0;
+		
+		PubF.gGDArr = PubF.getData(lData,PubF.gSep);
+		lData = PubF.gGDArr[1];
+		gWord = PubF.gGDArr[0];
+		
+		if ( gWord == "E") {
+			PubF.gArr = PubF.getData2(lData,PubF.gSep);
+			wordNo=0;
+			double lErrorNo = PubF.ArrayNum(PubF.gArr, wordNo); wordNo ++;
+			if (lErrorNo == 1) {
+				PubF.gBornHorse = (int) PubF.ArrayNum(PubF.gArr, wordNo); wordNo ++;
+				PubF.gMaxBornHorse = (int) PubF.ArrayNum(PubF.gArr, wordNo); wordNo ++;
+				MsgBoxF.Start_MsgBox(TxtF.getMsg("Breed_Full", PubF.CStr(PubF.gMaxBornHorse)),1);
+			}
+		} else if ( gWord != string.Empty) {
+			if ( gWord == "C" && gTranRetry < 2) {
+				gTranRetry ++;
+				gTranReset = false;
+				gConnectType = "B13";
+				gNetProcessStartAgain = true;
+			} else {
+				CheckStandardError(gWord,lData);
+			}
+		} else if ( gWord == string.Empty) {
+			PubF.gArr = PubF.getData2(lData,PubF.gSep);
+			wordNo=0;
+			PubF.gRanchHorse = (int) PubF.ArrayNum(PubF.gArr, wordNo); wordNo ++;
+			PubF.gBornHorse = (int) PubF.ArrayNum(PubF.gArr, wordNo); wordNo ++;
+			// The foal list takes the horse only once it has been loaded, as in HorseToBorn.
+			if (PubF.gBornHorseListConnected) wordNo = ChangeBornHorseInfo(wordNo, true, 0);
+			DeleteRanchHorse(SelectedRanchNo());
+		}
+	}
+	
+	public static void RanchBornRetire()
+	{
+		string lSendData = string.Empty;
+		
+		lSendData = "B14" + PubF.gSep;
+		
+		lSendData = lSendData + PubF.RndShortStrNo() + PubF.gSep;
+		lSendData = lSendData + PubF.gVersion + PubF.gSep;
+		lSendData = lSendData + PubF.CStr(PubF.gLang) + PubF.gSep;
+		lSendData = lSendData + PubF.CStr(PubF.gDeviceType) + PubF.gSep;
+		lSendData = lSendData + PubF.CStr(PubF.gUserID) + PubF.gSep;
+		lSendData = lSendData + PubF.gPWD + PubF.gSep;
+		lSendData = lSendData + PubF.gLoginCode + PubF.gSep;
+		lSendData = lSendData + PubF.CStr(gTranNo) + PubF.gSep;
+		// The foal shown in BreedF, through the sort order as in UserCoinToRecover.
+		lSendData = lSendData + PubF.CStr(BreedF.gBHO_ID[SelectedBornNo()]) + PubF.gSep;
+		lSendData = lSendData + gConnectCheckKey + PubF.gSep;
+		lSendData = lSendData + gConnectTime + PubF.gSep;
+		
+		lSendData = "B14" + PubF.gSep + PubF.EncodeStr(lSendData) + PubF.gInd;
+		
+		NetF.NetConnect(gServerIP,gRanchCurPort,lSendData,30);
+	}
+	
+	public static void Result_RanchBornRetire(string lData)
+	{
+		string gWord = string.Empty;
+		int wordNo = 0;
+		
+		PubF.gGDArr = PubF.getData(lData,PubF.gSep);
+		lData = PubF.gGDArr[1];
+		gWord = PubF.gGDArr[0];
+		
+		if ( gWord == "E") return;
+		
+		if ( gWord != string.Empty) {
+			if ( gWord == "C" && gTranRetry < 2) {
+				gTranRetry ++;
+				gTranReset = false;
+				gConnectType = "B14";
+				gNetProcessStartAgain = true;
+			} else {
+				CheckStandardError(gWord,lData);
+			}
+		} else if ( gWord == string.Empty) {
+			PubF.gArr = PubF.getData2(lData,PubF.gSep);
+			wordNo=0;
+			PubF.gBornHorse = (int) PubF.ArrayNum(PubF.gArr, wordNo); wordNo ++;
+			DeleteBornHorse(SelectedBornNo());
+		}
+	}
+	
+	public static void RanchBornRecover()
+	{
+		string lSendData = string.Empty;
+		int i = 0;
+		
+		lSendData = "B15" + PubF.gSep;
+		
+		lSendData = lSendData + PubF.RndShortStrNo() + PubF.gSep;
+		lSendData = lSendData + PubF.gVersion + PubF.gSep;
+		lSendData = lSendData + PubF.CStr(PubF.gLang) + PubF.gSep;
+		lSendData = lSendData + PubF.CStr(PubF.gDeviceType) + PubF.gSep;
+		lSendData = lSendData + PubF.CStr(PubF.gUserID) + PubF.gSep;
+		lSendData = lSendData + PubF.gPWD + PubF.gSep;
+		lSendData = lSendData + PubF.gLoginCode + PubF.gSep;
+		lSendData = lSendData + PubF.CStr(gTranNo) + PubF.gSep;
+		// The horse to recover, then the six horses given for it (0 where a slot is unused).
+		lSendData = lSendData + PubF.CStr(BreedF.gRecoverToBHO_ID) + PubF.gSep;
+		for (i=0;i<6;i++) {
+			lSendData = lSendData + PubF.CStr(BreedF.gRecoverFromBHO_ID[i]) + PubF.gSep;
+		}
+		lSendData = lSendData + gConnectCheckKey + PubF.gSep;
+		lSendData = lSendData + gConnectTime + PubF.gSep;
+		
+		lSendData = "B15" + PubF.gSep + PubF.EncodeStr(lSendData) + PubF.gInd;
+		
+		NetF.NetConnect(gServerIP,gRanchCurPort,lSendData,30);
+	}
+	
+	public static void Result_RanchBornRecover(string lData)
+	{
+		string gWord = string.Empty;
+		int wordNo = 0;
+		int i = 0;
+		
+		PubF.gGDArr = PubF.getData(lData,PubF.gSep);
+		lData = PubF.gGDArr[1];
+		gWord = PubF.gGDArr[0];
+		
+		if ( gWord == "E") {
+			PubF.gArr = PubF.getData2(lData,PubF.gSep);
+			wordNo=0;
+			double lErrorNo = PubF.ArrayNum(PubF.gArr, wordNo); wordNo ++;
+			if (lErrorNo == 1) {
+				PubF.gCoin = (long) PubF.ArrayNum(PubF.gArr, wordNo); wordNo ++;
+				MsgBoxF.Start_MsgBox(TxtF.getMsg("User_NoCoin", PubF.CStr(PubF.gCoin)),1);
+			}
+		} else if ( gWord != string.Empty) {
+			if ( gWord == "C" && gTranRetry < 2) {
+				gTranRetry ++;
+				gTranReset = false;
+				gConnectType = "B15";
+				gNetProcessStartAgain = true;
+			} else {
+				CheckStandardError(gWord,lData);
+			}
+		} else if ( gWord == string.Empty) {
+			PubF.gArr = PubF.getData2(lData,PubF.gSep);
+			wordNo=0;
+			PubF.gCoin = (long) PubF.ArrayNum(PubF.gArr, wordNo); wordNo ++;
+			PubF.gBornHorse = (int) PubF.ArrayNum(PubF.gArr, wordNo); wordNo ++;
+			BreedF.gRecoverToBHO_BornFlag = (int) PubF.ArrayNum(PubF.gArr, wordNo); wordNo ++;
+			// The recovered horse takes its new flag; the horses given for it leave the list.
+			BreedF.gBHO_BornFlag[FindBornNo(BreedF.gRecoverToBHO_ID)] = BreedF.gRecoverToBHO_BornFlag;
+			for (i=0;i<6;i++) {
+				if (BreedF.gRecoverFromBHO_ID[i] != 0) DeleteBornHorse(FindBornNo(BreedF.gRecoverFromBHO_ID[i]));
+			}
+			BreedF.gRecoverMode = false;
+		}
+	}
+	
+	public static void RanchAddBornSpace()
+	{
+		string lSendData = string.Empty;
+		
+		lSendData = "B16" + PubF.gSep;
+		
+		lSendData = lSendData + PubF.RndShortStrNo() + PubF.gSep;
+		lSendData = lSendData + PubF.gVersion + PubF.gSep;
+		lSendData = lSendData + PubF.CStr(PubF.gLang) + PubF.gSep;
+		lSendData = lSendData + PubF.CStr(PubF.gDeviceType) + PubF.gSep;
+		lSendData = lSendData + PubF.CStr(PubF.gUserID) + PubF.gSep;
+		lSendData = lSendData + PubF.gPWD + PubF.gSep;
+		lSendData = lSendData + PubF.gLoginCode + PubF.gSep;
+		lSendData = lSendData + PubF.CStr(BreedF.gHorseAddSpacePlan) + PubF.gSep;
+		lSendData = lSendData + PubF.CStr(gTranNo) + PubF.gSep;
+		lSendData = lSendData + gConnectCheckKey + PubF.gSep;
+		lSendData = lSendData + gConnectTime + PubF.gSep;
+		
+		lSendData = "B16" + PubF.gSep + PubF.EncodeStr(lSendData) + PubF.gInd;
+		
+		NetF.NetConnect(gServerIP,gRanchCurPort,lSendData,30);
+	}
+	
+	public static void Result_RanchAddBornSpace(string lData)
+	{
+		string gWord = string.Empty;
+		int wordNo = 0;
+		
+		PubF.gGDArr = PubF.getData(lData,PubF.gSep);
+		lData = PubF.gGDArr[1];
+		gWord = PubF.gGDArr[0];
+		
+		if ( gWord == "E") {
+			PubF.gArr = PubF.getData2(lData,PubF.gSep);
+			wordNo=0;
+			double lErrorNo = PubF.ArrayNum(PubF.gArr, wordNo); wordNo ++;
+			if (lErrorNo == 1) {
+				PubF.gCoin = (long) PubF.ArrayNum(PubF.gArr, wordNo); wordNo ++;
+				MsgBoxF.Start_MsgBox(TxtF.getMsg("User_NoCoin", PubF.CStr(PubF.gCoin)),1);
+			}
+		} else if ( gWord != string.Empty) {
+			if ( gWord == "C" && gTranRetry < 2) {
+				gTranRetry ++;
+				gTranReset = false;
+				gConnectType = "B16";
+				gNetProcessStartAgain = true;
+			} else {
+				CheckStandardError(gWord,lData);
+			}
+		} else if ( gWord == string.Empty) {
+			PubF.gArr = PubF.getData2(lData,PubF.gSep);
+			wordNo=0;
+			PubF.gCoin = (long) PubF.ArrayNum(PubF.gArr, wordNo); wordNo ++;
+			PubF.gMaxBornHorse = (int) PubF.ArrayNum(PubF.gArr, wordNo); wordNo ++;
+		}
+	}
+	
+	// The ranch horse on show: gRanchSelect is a place in the sorted list, gRanchSortNo turns it
+	// into the index of the ranch arrays.
+	static int SelectedRanchNo()
+	{
+		return RuntimeServices.UnboxInt32(RanchF.gRanchSortNo[RanchF.gRanchSelect]);
+	}
+	
+	static int SelectedBornNo()
+	{
+		return RuntimeServices.UnboxInt32(BreedF.gBHO_SortNo[BreedF.gBHO_Select]);
+	}
+	
+	// The index of the foal with this ID, or -1 if it is not in the list.
+	static int FindBornNo(long lID)
+	{
+		int i = 0;
+		for (i=0;i<BreedF.gBHO_ID.length;i++) {
+			if (RuntimeServices.EqualityOperator(BreedF.gBHO_ID[i], lID)) return i;
+		}
+		return -1;
+	}
+	
+	// Takes one horse out of every ranch list PushRanchList grows, then sorts and highlights the
+	// list again as RanchList does after its last chunk (the sort renumbers gRanchSortNo).
+	static void DeleteRanchHorse(int lArrNo)
+	{
+		RanchF.gRanchID.RemoveAt(lArrNo);
+		RanchF.gRanchHHCNo.RemoveAt(lArrNo);
+		RanchF.gRanchSortNo.RemoveAt(lArrNo);
+		RanchF.gRanchName.RemoveAt(lArrNo);
+		RanchF.gRanchGrade.RemoveAt(lArrNo);
+		RanchF.gRanchGradePer.RemoveAt(lArrNo);
+		RanchF.gRanchSortGrade.RemoveAt(lArrNo);
+		RanchF.gRanchSex.RemoveAt(lArrNo);
+		RanchF.gRanchSexInt.RemoveAt(lArrNo);
+		RanchF.gRanchMinDistance.RemoveAt(lArrNo);
+		RanchF.gRanchMaxDistance.RemoveAt(lArrNo);
+		RanchF.gRanchDistance.RemoveAt(lArrNo);
+		RanchF.gRanchRunningMethod.RemoveAt(lArrNo);
+		RanchF.gRanchFather.RemoveAt(lArrNo);
+		RanchF.gRanchMother.RemoveAt(lArrNo);
+		RanchF.gRanchBorn.RemoveAt(lArrNo);
+		RanchF.gRanchNoofMonth.RemoveAt(lArrNo);
+		RanchF.gRanchCoinChamp_Count.RemoveAt(lArrNo);
+		RanchF.gRanchHR.RemoveAt(lArrNo);
+		RanchF.gRanchHair.RemoveAt(lArrNo);
+		RanchF.gRanchNotTransfer.RemoveAt(lArrNo);
+		RanchF.gRanchTransferHorse.RemoveAt(lArrNo);
+		RanchF.gRanchStatus.RemoveAt(lArrNo);
+		RanchF.SortRanchList(RanchF.gRanchSortBy);
+		RanchF.HighlightRanchNo(1);
+	}
+	
+	// The same for one foal and the lists PushBornHorseList grows.
+	static void DeleteBornHorse(int lArrNo)
+	{
+		BreedF.gBHO_ID.RemoveAt(lArrNo);
+		BreedF.gBHO_SortNo.RemoveAt(lArrNo);
+		BreedF.gBHO_Name.RemoveAt(lArrNo);
+		BreedF.gBHO_Age.RemoveAt(lArrNo);
+		BreedF.gBHO_Sex.RemoveAt(lArrNo);
+		BreedF.gBHO_BornFlag.RemoveAt(lArrNo);
+		BreedF.gBHO_MinDistance.RemoveAt(lArrNo);
+		BreedF.gBHO_MaxDistance.RemoveAt(lArrNo);
+		BreedF.gBHO_Distance.RemoveAt(lArrNo);
+		BreedF.gBHO_BRunningMethod.RemoveAt(lArrNo);
+		BreedF.gBHO_SpeedPer.RemoveAt(lArrNo);
+		BreedF.gBHO_Power.RemoveAt(lArrNo);
+		BreedF.gBHO_Green.RemoveAt(lArrNo);
+		BreedF.gBHO_Dirt.RemoveAt(lArrNo);
+		BreedF.gBHO_Rain.RemoveAt(lArrNo);
+		BreedF.gBHO_Starting.RemoveAt(lArrNo);
+		BreedF.gBHO_Control.RemoveAt(lArrNo);
+		BreedF.gBHO_TurnRound.RemoveAt(lArrNo);
+		BreedF.gBHO_Heart.RemoveAt(lArrNo);
+		BreedF.gBHO_Clockwise.RemoveAt(lArrNo);
+		BreedF.gBHO_CounterClock.RemoveAt(lArrNo);
+		BreedF.gBHO_Oblique.RemoveAt(lArrNo);
+		BreedF.gBHO_HR.RemoveAt(lArrNo);
+		BreedF.gBHO_Hair.RemoveAt(lArrNo);
+		BreedF.gBHO_HHC_No.RemoveAt(lArrNo);
+		BreedF.gBHO_HOR_ID.RemoveAt(lArrNo);
+		BreedF.gBHO_Grade.RemoveAt(lArrNo);
+		BreedF.gBHO_GradePer.RemoveAt(lArrNo);
+		BreedF.gBHO_SortGrade.RemoveAt(lArrNo);
+		BreedF.gBHO_INT.RemoveAt(lArrNo);
+		BreedF.gBHO_G1.RemoveAt(lArrNo);
+		BreedF.gBHO_G2.RemoveAt(lArrNo);
+		BreedF.gBHO_G3.RemoveAt(lArrNo);
+		BreedF.gBHO_SpecialList.RemoveAt(lArrNo);
+		BreedF.gBHO_Born.RemoveAt(lArrNo);
+		BreedF.gBHO_BreedPoint.RemoveAt(lArrNo);
+		BreedF.gBHO_Recover.RemoveAt(lArrNo);
+		BreedF.gBHO_SpecialList2.RemoveAt(lArrNo);
+		BreedF.gBHO_SpecialList3.RemoveAt(lArrNo);
+		BreedF.gBHO_SpecialList4.RemoveAt(lArrNo);
+		BreedF.gBHO_Father.RemoveAt(lArrNo);
+		BreedF.gBHO_Mother.RemoveAt(lArrNo);
+		BreedF.ButBreedLine.RemoveAt(lArrNo);
+		BreedF.ButBreed.RemoveAt(lArrNo);
+		BreedF.gMDBreed.RemoveAt(lArrNo);
+		BreedF.gBHO_Texture.RemoveAt(lArrNo);
+		BreedF.SortBornHorseList(BreedF.gBHO_SortBy);
+		BreedF.HighlightBreedNo(1);
+	}
 }

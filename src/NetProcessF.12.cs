@@ -3,6 +3,13 @@ using UnityEngine;
 
 public partial class NetProcessF : MonoBehaviour 
 {
+    public static void RecordGroupNoofG1()
+    {
+        // The start offset of the page being asked for, as in D32. The reply hands back the start
+        // it used before the rows.
+        RecordRequest("D19", PubF.CStr(RecordF.gRecordGroupNoofG1_Start) + PubF.gSep);
+    }
+
     public static void Result_RecordGroupNoofG1(string lData)
     {
         string lTempStr = "";
@@ -524,5 +531,511 @@ public partial class NetProcessF : MonoBehaviour
         lTempStr = "D32A" + PubF.gSep + PubF.EncodeStr(lTempStr) + PubF.gInd;
 
 		NetF.NetConnect(NetProcessF.gRecordIP, NetProcessF.gRecordCurPort, lTempStr, 30);
+    }
+
+    public static void Result_RecordUserG2Champ(string lData)
+    {
+        int l = 0;
+
+        if (!RecordReply(lData, "Result_RecordUserG2Champ")) return;
+
+        l = 0;
+        // As in D19, the first value is the start offset of this page, and rows follow until the
+        // reply is used up. Each row is 4 values: UserID, FBID, UserName and Point.
+        RecordF.gRecordUserG2Champ_Start = (int)PubF.ArrayNum(PubF.gArr, l);
+        l++;
+
+        Debug.Log("RecordF.gRecordUserG2Champ_Start=" + RecordF.gRecordUserG2Champ_Start.ToString());
+        while (l < PubF.gArr.length)
+        {
+            l = ReadRecordRow(l, RecordF.PushRecordUserG2Champ, null, null,
+                RecordF.gRecordUserG2Champ_UserID, RecordF.gRecordUserG2Champ_FBID, RecordF.gRecordUserG2Champ_UserName, RecordF.gRecordUserG2Champ_Point);
+        }
+    }
+
+    public static void RecordUserNoofG1()
+    {
+        RecordRequest("D01", PubF.CStr(RecordF.gRecordUserNoofG1_Start) + PubF.gSep);
+    }
+
+    public static void Result_RecordUserNoofG1(string lData)
+    {
+        int l = 0;
+
+        if (!RecordReply(lData, "Result_RecordUserNoofG1")) return;
+
+        l = 0;
+        // The owner form of D19: the start offset of this page, then owner rows until the reply is
+        // used up. A row is 13 values: Count, UserID, FBID, UserName, INT, G1 to G3, First to
+        // Fourth and Lost.
+        RecordF.gRecordUserNoofG1_Start = (int)PubF.ArrayNum(PubF.gArr, l);
+        l++;
+
+        Debug.Log("RecordF.gRecordUserNoofG1_Start=" + RecordF.gRecordUserNoofG1_Start.ToString());
+        while (l < PubF.gArr.length)
+        {
+            if (RecordF.gRecordUserNoofG1_UserID.length <= 0) RecordF.PushRecordUserNoofG1();
+
+            RecordF.PushRecordUserNoofG1();
+            RecordF.gRecordUserNoofG1_Count[RecordF.gRecordUserNoofG1_UserID.length - 1] = PubF.ArrayNum(PubF.gArr, l);
+            l++;
+
+            RecordF.gRecordUserNoofG1_UserID[RecordF.gRecordUserNoofG1_UserID.length - 1] = PubF.ArrayNum(PubF.gArr, l);
+            l++;
+            RecordF.gRecordUserNoofG1_FBID[RecordF.gRecordUserNoofG1_UserID.length - 1] = PubF.ArrayStr(PubF.gArr, l, false);
+            l++;
+            RecordF.gRecordUserNoofG1_UserName[RecordF.gRecordUserNoofG1_UserID.length - 1] = PubF.ArrayStr(PubF.gArr, l, true);
+            l++;
+            RecordF.gRecordUserNoofG1_INT[RecordF.gRecordUserNoofG1_UserID.length - 1] = PubF.ArrayNum(PubF.gArr, l);
+            l++;
+
+            RecordF.gRecordUserNoofG1_G1[RecordF.gRecordUserNoofG1_UserID.length - 1] = PubF.ArrayNum(PubF.gArr, l);
+            l++;
+            RecordF.gRecordUserNoofG1_G2[RecordF.gRecordUserNoofG1_UserID.length - 1] = PubF.ArrayNum(PubF.gArr, l);
+            l++;
+            RecordF.gRecordUserNoofG1_G3[RecordF.gRecordUserNoofG1_UserID.length - 1] = PubF.ArrayNum(PubF.gArr, l);
+            l++;
+
+            RecordF.gRecordUserNoofG1_First[RecordF.gRecordUserNoofG1_UserID.length - 1] = PubF.ArrayNum(PubF.gArr, l);
+            l++;
+            RecordF.gRecordUserNoofG1_Second[RecordF.gRecordUserNoofG1_UserID.length - 1] = PubF.ArrayNum(PubF.gArr, l);
+            l++;
+            RecordF.gRecordUserNoofG1_Third[RecordF.gRecordUserNoofG1_UserID.length - 1] = PubF.ArrayNum(PubF.gArr, l);
+            l++;
+            RecordF.gRecordUserNoofG1_Fourth[RecordF.gRecordUserNoofG1_UserID.length - 1] = PubF.ArrayNum(PubF.gArr, l);
+            l++;
+            RecordF.gRecordUserNoofG1_Lost[RecordF.gRecordUserNoofG1_UserID.length - 1] = PubF.ArrayNum(PubF.gArr, l);
+            l++;
+
+            // As in D19, the player's own row gives the player's world rank.
+            if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(PubF.gUserID, RecordF.gRecordUserNoofG1_UserID[RecordF.gRecordUserNoofG1_UserID.length - 1]))
+            {
+                PubF.gUserRecordRank = Convert.ToInt64(RecordF.gRecordUserNoofG1_Count[RecordF.gRecordUserNoofG1_UserID.length - 1]);
+            }
+        }
+        RecordF.gRecordUserNoofG1_RefreshCount = RaceF.gRAICount;
+    }
+
+    public static void RecordUserG1Champ()
+    {
+        RecordRequest("D02", "");
+    }
+
+    public static void Result_RecordUserG1Champ(string lData)
+    {
+        Result_RecordList(lData, "Result_RecordUserG1Champ", RecordF.PushRecordUserG1Champ, null, null,
+            RecordF.gRecordUserG1Champ_UserID, RecordF.gRecordUserG1Champ_FBID, RecordF.gRecordUserG1Champ_UserName, RecordF.gRecordUserG1Champ_Point);
+    }
+
+    public static void RecordUserG1ChampHistory()
+    {
+        RecordRequest("D02H", "");
+    }
+
+    public static void Result_RecordUserG1ChampHistory(string lData)
+    {
+        Result_RecordList(lData, "Result_RecordUserG1ChampHistory", RecordF.PushRecordUserG1ChampHistory, null, null,
+            RecordF.gRecordUserG1ChampHistory_UserID, RecordF.gRecordUserG1ChampHistory_FBID, RecordF.gRecordUserG1ChampHistory_UserName, RecordF.gRecordUserG1ChampHistory_Point);
+    }
+
+    public static void RecordUserChamp()
+    {
+        RecordRequest("D03", "");
+    }
+
+    public static void Result_RecordUserChamp(string lData)
+    {
+        Result_RecordList(lData, "Result_RecordUserChamp", RecordF.PushRecordUserChamp, null, null,
+            RecordF.gRecordUserChamp_UserID, RecordF.gRecordUserChamp_FBID, RecordF.gRecordUserChamp_UserName, RecordF.gRecordUserChamp_Point);
+    }
+
+    public static void RecordUserChampHistory()
+    {
+        RecordRequest("D03H", "");
+    }
+
+    public static void Result_RecordUserChampHistory(string lData)
+    {
+        Result_RecordList(lData, "Result_RecordUserChampHistory", RecordF.PushRecordUserChampHistory, null, null,
+            RecordF.gRecordUserChampHistory_UserID, RecordF.gRecordUserChampHistory_FBID, RecordF.gRecordUserChampHistory_UserName, RecordF.gRecordUserChampHistory_Point);
+    }
+
+    public static void RecordUserTopTrainer()
+    {
+        RecordRequest("D05", "");
+    }
+
+    public static void Result_RecordUserTopTrainer(string lData)
+    {
+        Result_RecordList(lData, "Result_RecordUserTopTrainer", RecordF.PushRecordUserTopTrainer, null, null,
+            RecordF.gRecordUserTopTrainer_UserID, RecordF.gRecordUserTopTrainer_FBID, RecordF.gRecordUserTopTrainer_UserName, RecordF.gRecordUserTopTrainer_Point);
+    }
+
+    public static void RecordUserTopTrainerCur()
+    {
+        RecordRequest("D06", "");
+    }
+
+    public static void Result_RecordUserTopTrainerCur(string lData)
+    {
+        Result_RecordList(lData, "Result_RecordUserTopTrainerCur", RecordF.PushRecordUserTopTrainerCur, null, null,
+            RecordF.gRecordUserTopTrainerCur_UserID, RecordF.gRecordUserTopTrainerCur_FBID, RecordF.gRecordUserTopTrainerCur_UserName, RecordF.gRecordUserTopTrainerCur_Point);
+    }
+
+    public static void RecordUserTopTrainerPrev()
+    {
+        RecordRequest("D06P", "");
+    }
+
+    public static void Result_RecordUserTopTrainerPrev(string lData)
+    {
+        Result_RecordList(lData, "Result_RecordUserTopTrainerPrev", RecordF.PushRecordUserTopTrainerPrev, null, null,
+            RecordF.gRecordUserTopTrainerPrev_UserID, RecordF.gRecordUserTopTrainerPrev_FBID, RecordF.gRecordUserTopTrainerPrev_UserName, RecordF.gRecordUserTopTrainerPrev_Point);
+    }
+
+    public static void RecordFullWin()
+    {
+        RecordRequest("D07", "");
+    }
+
+    public static void Result_RecordFullWin(string lData)
+    {
+        int l = 0;
+        int i = 0;
+
+        if (!RecordReply(lData, "Result_RecordFullWin")) return;
+
+        l = 0;
+        // The first value is the number of records. Each record is 4 values: DateTime, UserID,
+        // FBID and UserName.
+        int lTotalRec = (int)PubF.ArrayNum(PubF.gArr, l);
+        l++;
+
+        for (i = 1; i <= lTotalRec; i++)
+        {
+            if (RecordF.gRecordFullWin_UserID.length <= 0) RecordF.PushRecordFullWin();
+
+            RecordF.PushRecordFullWin();
+
+            RecordF.gRecordFullWin_DateTime[RecordF.gRecordFullWin_UserID.length - 1] = PubF.ArrayStr(PubF.gArr, l, false);
+            l++;
+            RecordF.gRecordFullWin_UserID[RecordF.gRecordFullWin_UserID.length - 1] = PubF.ArrayNum(PubF.gArr, l);
+            l++;
+            RecordF.gRecordFullWin_FBID[RecordF.gRecordFullWin_UserID.length - 1] = PubF.ArrayStr(PubF.gArr, l, false);
+            l++;
+            RecordF.gRecordFullWin_UserName[RecordF.gRecordFullWin_UserID.length - 1] = PubF.ArrayStr(PubF.gArr, l, true);
+            l++;
+        }
+    }
+
+    public static void RecordRaceSeries()
+    {
+        RecordRequest("D08", "");
+    }
+
+    public static void Result_RecordRaceSeries(string lData)
+    {
+        Result_RecordList(lData, "Result_RecordRaceSeries", RecordF.PushRecordRaceSeries, RecordF.gRecordRaceSeries_HORID, RecordF.gRecordRaceSeries_HORName,
+            RecordF.gRecordRaceSeries_UserID, RecordF.gRecordRaceSeries_FBID, RecordF.gRecordRaceSeries_UserName, RecordF.gRecordRaceSeries_Series);
+    }
+
+    public static void RecordHorseChamp()
+    {
+        RecordRequest("D09", "");
+    }
+
+    public static void Result_RecordHorseChamp(string lData)
+    {
+        Result_RecordList(lData, "Result_RecordHorseChamp", RecordF.PushRecordHorseChamp, RecordF.gRecordHorseChamp_HORID, RecordF.gRecordHorseChamp_HORName,
+            RecordF.gRecordHorseChamp_UserID, RecordF.gRecordHorseChamp_FBID, RecordF.gRecordHorseChamp_UserName, RecordF.gRecordHorseChamp_Point);
+    }
+
+    public static void RecordHorseChampHistory()
+    {
+        RecordRequest("D09H", "");
+    }
+
+    public static void Result_RecordHorseChampHistory(string lData)
+    {
+        Result_RecordList(lData, "Result_RecordHorseChampHistory", RecordF.PushRecordHorseChampHistory, RecordF.gRecordHorseChampHistory_HORID, RecordF.gRecordHorseChampHistory_HORName,
+            RecordF.gRecordHorseChampHistory_UserID, RecordF.gRecordHorseChampHistory_FBID, RecordF.gRecordHorseChampHistory_UserName, RecordF.gRecordHorseChampHistory_Point);
+    }
+
+    public static void RecordHorseTopHorse()
+    {
+        RecordRequest("D10", "");
+    }
+
+    public static void Result_RecordHorseTopHorse(string lData)
+    {
+        Result_RecordList(lData, "Result_RecordHorseTopHorse", RecordF.PushRecordHorseTopHorse, RecordF.gRecordHorseTopHorse_HORID, RecordF.gRecordHorseTopHorse_HORName,
+            RecordF.gRecordHorseTopHorse_UserID, RecordF.gRecordHorseTopHorse_FBID, RecordF.gRecordHorseTopHorse_UserName, RecordF.gRecordHorseTopHorse_Point);
+    }
+
+    public static void RecordHorseTopHorseCur()
+    {
+        RecordRequest("D11", "");
+    }
+
+    public static void Result_RecordHorseTopHorseCur(string lData)
+    {
+        Result_RecordList(lData, "Result_RecordHorseTopHorseCur", RecordF.PushRecordHorseTopHorseCur, RecordF.gRecordHorseTopHorseCur_HORID, RecordF.gRecordHorseTopHorseCur_HORName,
+            RecordF.gRecordHorseTopHorseCur_UserID, RecordF.gRecordHorseTopHorseCur_FBID, RecordF.gRecordHorseTopHorseCur_UserName, RecordF.gRecordHorseTopHorseCur_Point);
+    }
+
+    public static void RecordHorseTopHorsePrev()
+    {
+        RecordRequest("D11P", "");
+    }
+
+    public static void Result_RecordHorseTopHorsePrev(string lData)
+    {
+        Result_RecordList(lData, "Result_RecordHorseTopHorsePrev", RecordF.PushRecordHorseTopHorsePrev, RecordF.gRecordHorseTopHorsePrev_HORID, RecordF.gRecordHorseTopHorsePrev_HORName,
+            RecordF.gRecordHorseTopHorsePrev_UserID, RecordF.gRecordHorseTopHorsePrev_FBID, RecordF.gRecordHorseTopHorsePrev_UserName, RecordF.gRecordHorseTopHorsePrev_Point);
+    }
+
+    public static void RecordGroupG1Champ()
+    {
+        RecordRequest("D12", "");
+    }
+
+    public static void Result_RecordGroupG1Champ(string lData)
+    {
+        Result_RecordList(lData, "Result_RecordGroupG1Champ", RecordF.PushRecordGroupG1Champ, RecordF.gRecordGroupG1Champ_GRPID, RecordF.gRecordGroupG1Champ_GRPName,
+            RecordF.gRecordGroupG1Champ_UserID, RecordF.gRecordGroupG1Champ_FBID, RecordF.gRecordGroupG1Champ_UserName, RecordF.gRecordGroupG1Champ_Point);
+    }
+
+    public static void RecordGroupG1ChampHistory()
+    {
+        RecordRequest("D12H", "");
+    }
+
+    public static void Result_RecordGroupG1ChampHistory(string lData)
+    {
+        Result_RecordList(lData, "Result_RecordGroupG1ChampHistory", RecordF.PushRecordGroupG1ChampHistory, RecordF.gRecordGroupG1ChampHistory_GRPID, RecordF.gRecordGroupG1ChampHistory_GRPName,
+            RecordF.gRecordGroupG1ChampHistory_UserID, RecordF.gRecordGroupG1ChampHistory_FBID, RecordF.gRecordGroupG1ChampHistory_UserName, RecordF.gRecordGroupG1ChampHistory_Point);
+    }
+
+    public static void RecordGroupChamp()
+    {
+        RecordRequest("D13", "");
+    }
+
+    public static void Result_RecordGroupChamp(string lData)
+    {
+        Result_RecordList(lData, "Result_RecordGroupChamp", RecordF.PushRecordGroupChamp, RecordF.gRecordGroupChamp_GRPID, RecordF.gRecordGroupChamp_GRPName,
+            RecordF.gRecordGroupChamp_UserID, RecordF.gRecordGroupChamp_FBID, RecordF.gRecordGroupChamp_UserName, RecordF.gRecordGroupChamp_Point);
+    }
+
+    public static void RecordGroupChampHistory()
+    {
+        RecordRequest("D13H", "");
+    }
+
+    public static void Result_RecordGroupChampHistory(string lData)
+    {
+        Result_RecordList(lData, "Result_RecordGroupChampHistory", RecordF.PushRecordGroupChampHistory, RecordF.gRecordGroupChampHistory_GRPID, RecordF.gRecordGroupChampHistory_GRPName,
+            RecordF.gRecordGroupChampHistory_UserID, RecordF.gRecordGroupChampHistory_FBID, RecordF.gRecordGroupChampHistory_UserName, RecordF.gRecordGroupChampHistory_Point);
+    }
+
+    public static void RecordGroupTopGroup()
+    {
+        RecordRequest("D17", "");
+    }
+
+    public static void Result_RecordGroupTopGroup(string lData)
+    {
+        Result_RecordList(lData, "Result_RecordGroupTopGroup", RecordF.PushRecordGroupTopGroup, RecordF.gRecordGroupTopGroup_GRPID, RecordF.gRecordGroupTopGroup_GRPName,
+            RecordF.gRecordGroupTopGroup_UserID, RecordF.gRecordGroupTopGroup_FBID, RecordF.gRecordGroupTopGroup_UserName, RecordF.gRecordGroupTopGroup_Point);
+    }
+
+    public static void RecordGroupTopGroupCur()
+    {
+        RecordRequest("D18", "");
+    }
+
+    public static void Result_RecordGroupTopGroupCur(string lData)
+    {
+        Result_RecordList(lData, "Result_RecordGroupTopGroupCur", RecordF.PushRecordGroupTopGroupCur, RecordF.gRecordGroupTopGroupCur_GRPID, RecordF.gRecordGroupTopGroupCur_GRPName,
+            RecordF.gRecordGroupTopGroupCur_UserID, RecordF.gRecordGroupTopGroupCur_FBID, RecordF.gRecordGroupTopGroupCur_UserName, RecordF.gRecordGroupTopGroupCur_Point);
+    }
+
+    public static void RecordGroupTopGroupPrev()
+    {
+        RecordRequest("D18P", "");
+    }
+
+    public static void Result_RecordGroupTopGroupPrev(string lData)
+    {
+        Result_RecordList(lData, "Result_RecordGroupTopGroupPrev", RecordF.PushRecordGroupTopGroupPrev, RecordF.gRecordGroupTopGroupPrev_GRPID, RecordF.gRecordGroupTopGroupPrev_GRPName,
+            RecordF.gRecordGroupTopGroupPrev_UserID, RecordF.gRecordGroupTopGroupPrev_FBID, RecordF.gRecordGroupTopGroupPrev_UserName, RecordF.gRecordGroupTopGroupPrev_Point);
+    }
+
+    public static void RecordUserNoofTopTrainer()
+    {
+        RecordRequest("D20", "");
+    }
+
+    public static void Result_RecordUserNoofTopTrainer(string lData)
+    {
+        Result_RecordList(lData, "Result_RecordUserNoofTopTrainer", RecordF.PushRecordUserNoofTopTrainer, null, null,
+            RecordF.gRecordUserNoofTopTrainer_UserID, RecordF.gRecordUserNoofTopTrainer_FBID, RecordF.gRecordUserNoofTopTrainer_UserName, RecordF.gRecordUserNoofTopTrainer_NoofTopTrainer);
+    }
+
+    public static void RecordHorseNoofTopHorse()
+    {
+        RecordRequest("D21", "");
+    }
+
+    public static void Result_RecordHorseNoofTopHorse(string lData)
+    {
+        Result_RecordList(lData, "Result_RecordHorseNoofTopHorse", RecordF.PushRecordHorseNoofTopHorse, RecordF.gRecordHorseNoofTopHorse_HORID, RecordF.gRecordHorseNoofTopHorse_HORName,
+            RecordF.gRecordHorseNoofTopHorse_UserID, RecordF.gRecordHorseNoofTopHorse_FBID, RecordF.gRecordHorseNoofTopHorse_UserName, RecordF.gRecordHorseNoofTopHorse_NoofTopHorse);
+    }
+
+    public static void RecordUserG2ChampHistory()
+    {
+        RecordRequest("D32H", "");
+    }
+
+    public static void Result_RecordUserG2ChampHistory(string lData)
+    {
+        Result_RecordList(lData, "Result_RecordUserG2ChampHistory", RecordF.PushRecordUserG2ChampHistory, null, null,
+            RecordF.gRecordUserG2ChampHistory_UserID, RecordF.gRecordUserG2ChampHistory_FBID, RecordF.gRecordUserG2ChampHistory_UserName, RecordF.gRecordUserG2ChampHistory_Point);
+    }
+
+    public static void RecordBuyHorse()
+    {
+        RecordRequest("D33", "");
+    }
+
+    public static void Result_RecordBuyHorse(string lData)
+    {
+        Result_RecordList(lData, "Result_RecordBuyHorse", RecordF.PushRecordBuyHorse, null, null,
+            RecordF.gRecordBuyHorse_UserID, RecordF.gRecordBuyHorse_FBID, RecordF.gRecordBuyHorse_UserName, RecordF.gRecordBuyHorse_Point);
+    }
+
+    public static void RecordAllRanking()
+    {
+        RecordRequest("D50", PubF.CStr(PubF.gUserID) + PubF.gSep);
+    }
+
+    public static void Result_RecordAllRanking(string lData)
+    {
+        int l = 0;
+        int i = 0;
+
+        if (!RecordReply(lData, "Result_RecordAllRanking")) return;
+
+        l = 0;
+        // The first value is the number of records. Each record is 2 values: the championship
+        // Type and the player's Rank in it.
+        int lTotalRec = (int)PubF.ArrayNum(PubF.gArr, l);
+        l++;
+
+        for (i = 1; i <= lTotalRec; i++)
+        {
+            if (RecordF.gRecordAllRanking_Type.length <= 0) RecordF.PushRecordAllRanking();
+
+            RecordF.PushRecordAllRanking();
+
+            RecordF.gRecordAllRanking_Type[RecordF.gRecordAllRanking_Type.length - 1] = PubF.ArrayNum(PubF.gArr, l);
+            l++;
+            RecordF.gRecordAllRanking_Rank[RecordF.gRecordAllRanking_Type.length - 1] = PubF.ArrayNum(PubF.gArr, l);
+            l++;
+        }
+    }
+
+    // The record requests below are built as D15 is: the tag, Version, Language and DeviceType,
+    // then lFields (each value already closed by gSep, or "" for none), then the check key and
+    // time. The encoded body goes behind a plain copy of the tag to the records server.
+    static void RecordRequest(string lCode, string lFields)
+    {
+        string lTempStr = "";
+
+        lTempStr = lCode + PubF.gSep;
+
+        lTempStr = lTempStr + PubF.gVersion + PubF.gSep;
+        lTempStr = lTempStr + PubF.CStr(PubF.gLang) + PubF.gSep;
+        lTempStr = lTempStr + PubF.CStr(PubF.gDeviceType) + PubF.gSep;
+        lTempStr = lTempStr + lFields;
+        lTempStr = lTempStr + NetProcessF.gConnectCheckKey + PubF.gSep;
+        lTempStr = lTempStr + NetProcessF.gConnectTime + PubF.gSep;
+
+        Debug.Log("lSendData=" + lTempStr);
+
+        lTempStr = lCode + PubF.gSep + PubF.EncodeStr(lTempStr) + PubF.gInd;
+
+        NetF.NetConnect(NetProcessF.gRecordIP, NetProcessF.gRecordCurPort, lTempStr, 30);
+    }
+
+    // The status handling of Result_RecordUserBet: "E" ends the handler silently, any other
+    // non-empty status goes to CheckStandardError, and only an empty status is parsed. True means
+    // the payload values are in PubF.gArr.
+    static bool RecordReply(string lData, string lHandler)
+    {
+        string lTempStr = "";
+
+        PubF.gGDArr = PubF.getData(lData, PubF.gSep);
+        lData = PubF.gGDArr[1];
+        lTempStr = PubF.gGDArr[0];
+        Debug.Log("lData=" + lData);
+        if (lTempStr == "E") return false;
+
+        if (lTempStr != "") { CheckStandardError(lTempStr, lData); return false; }
+
+        Debug.Log(lHandler + " ok");
+        PubF.gArr = PubF.getData2(lData, PubF.gSep);
+        return true;
+    }
+
+    // The reply of the owner, horse and group records: the number of records, then that many
+    // rows read by ReadRecordRow.
+    static void Result_RecordList(string lData, string lHandler, System.Action lPush, UnityScript.Lang.Array lID, UnityScript.Lang.Array lName,
+        UnityScript.Lang.Array lUserID, UnityScript.Lang.Array lFBID, UnityScript.Lang.Array lUserName, UnityScript.Lang.Array lPoint)
+    {
+        int l = 0;
+        int i = 0;
+
+        if (!RecordReply(lData, lHandler)) return;
+
+        l = 0;
+        int lTotalRec = (int)PubF.ArrayNum(PubF.gArr, l);
+        l++;
+
+        for (i = 1; i <= lTotalRec; i++)
+        {
+            l = ReadRecordRow(l, lPush, lID, lName, lUserID, lFBID, lUserName, lPoint);
+        }
+    }
+
+    // Reads one row from PubF.gArr at l into the lists given and returns the index after it. A
+    // horse or group row starts with its ID and Name; an owner row has none, and passes null for
+    // those two lists. Then come UserID, FBID, UserName and the value the list is ranked by. As
+    // in Result_RecordUserBet, lPush adds the blank slot 0 first when the lists are empty, and
+    // then the slot that the row is written into.
+    static int ReadRecordRow(int l, System.Action lPush, UnityScript.Lang.Array lID, UnityScript.Lang.Array lName,
+        UnityScript.Lang.Array lUserID, UnityScript.Lang.Array lFBID, UnityScript.Lang.Array lUserName, UnityScript.Lang.Array lPoint)
+    {
+        if (lUserID.length <= 0) lPush();
+
+        lPush();
+
+        if (lID != null)
+        {
+            lID[lUserID.length - 1] = PubF.ArrayNum(PubF.gArr, l);
+            l++;
+            lName[lUserID.length - 1] = PubF.ArrayStr(PubF.gArr, l, true);
+            l++;
+        }
+        lUserID[lUserID.length - 1] = PubF.ArrayNum(PubF.gArr, l);
+        l++;
+        lFBID[lUserID.length - 1] = PubF.ArrayStr(PubF.gArr, l, false);
+        l++;
+        lUserName[lUserID.length - 1] = PubF.ArrayStr(PubF.gArr, l, true);
+        l++;
+        lPoint[lUserID.length - 1] = PubF.ArrayNum(PubF.gArr, l);
+        l++;
+        return l;
     }
 }

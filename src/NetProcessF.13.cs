@@ -6,6 +6,62 @@ using static PubF;
 public partial class NetProcessF : MonoBehaviour
 {
 //=============================================================================
+	public static void HorseInfo()
+	{
+		// The stable list comes in chunks, like the ranch and foal lists: gHorseInfoLastNo is 0 on
+		// the first request and then the cursor the previous reply returned.
+		var lSendData = string.Empty;
+		lSendData = Runtime.RuntimeServices.op_Addition("H01", gSep);					//	電文名稱
+		lSendData = Runtime.RuntimeServices.op_Addition(Runtime.RuntimeServices.op_Addition(lSendData, gVersion), gSep);			//	版本號
+		lSendData = Runtime.RuntimeServices.op_Addition(Runtime.RuntimeServices.op_Addition(lSendData, CStr(gLang)), gSep);		//	語言
+		lSendData = Runtime.RuntimeServices.op_Addition(Runtime.RuntimeServices.op_Addition(lSendData, CStr(gDeviceType)), gSep);	//	裝置別
+		lSendData = Runtime.RuntimeServices.op_Addition(Runtime.RuntimeServices.op_Addition(lSendData, CStr(gUserID)), gSep);		//	會員編號
+		lSendData = Runtime.RuntimeServices.op_Addition(Runtime.RuntimeServices.op_Addition(lSendData, RndShortStrNo()), gSep);	//	電文唯一辨識碼
+		lSendData = Runtime.RuntimeServices.op_Addition(Runtime.RuntimeServices.op_Addition(lSendData, gPWD), gSep);				//	密碼(PIZZA三角編碼)
+		lSendData = Runtime.RuntimeServices.op_Addition(Runtime.RuntimeServices.op_Addition(lSendData, gLoginCode), gSep);		//	登入代碼
+		lSendData = Runtime.RuntimeServices.op_Addition(Runtime.RuntimeServices.op_Addition(lSendData, CStr(gHorseInfoLastNo)), gSep);
+		lSendData = Runtime.RuntimeServices.op_Addition(Runtime.RuntimeServices.op_Addition(lSendData, CStr(gUserTCPRecLen)), gSep);
+		lSendData = Runtime.RuntimeServices.op_Addition(Runtime.RuntimeServices.op_Addition(lSendData, gConnectCheckKey), gSep);
+		lSendData = Runtime.RuntimeServices.op_Addition(Runtime.RuntimeServices.op_Addition(lSendData, gConnectTime), gSep);
+
+		lSendData = Runtime.RuntimeServices.op_Addition(Runtime.RuntimeServices.op_Addition(Runtime.RuntimeServices.op_Addition("H01", gSep), EncodeStr(lSendData)), gInd);
+		NetF.NetConnect(gServerIP, gOtherCurPort, lSendData, 30);
+	}
+
+	public static void Result_HorseInfo(string lData)
+	{
+		var lErr = string.Empty;
+		var i = 0;
+		var lCount = 0;
+		gGDArr = getData(lData, gSep);
+		lData = gGDArr[1];
+		lErr = gGDArr[0];
+		// A list request: "E" is dropped and any other error goes to CheckStandardError.
+		if(lErr == "E") return;
+		if(lErr != string.Empty) CheckStandardError(lErr, lData);
+		else if(lErr == string.Empty)
+		{
+			// Only the first chunk clears the stable; later chunks append to it.
+			if(gHorseInfoLastNo == 0) MainScrF.ClearHorseInfo();
+			gArr = getData2(lData, gSep);
+			i = 0;
+			gHorse = (int)ArrayNum(gArr, i); i ++;				//尚未退休的馬匹數
+			lCount = (int)ArrayNum(gArr, i); i ++;
+			gHorseInfoLastNo = (int)ArrayNum(gArr, i); i ++;
+			for(var n = 1; n <= lCount; n ++) i = ChangeHorseInfo(i, true, 0);
+			if(gHorseInfoLastNo > 0)	// Still get next chunk
+			{
+				gConnectType = "H01";
+				gNetProcessStartAgain = true;
+			}
+			else
+			{
+				gHorseInfoConnected = true;
+				LoadingBoxF.GoMainScene();
+			}
+		}
+	}
+
 	public static void HorseTraining()
 	{
 		// Fields are positional and the server reads them in this order, so inserting, dropping or

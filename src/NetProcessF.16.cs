@@ -143,4 +143,29 @@ public partial class NetProcessF : MonoBehaviour {
 	
 		NetF.NetConnect(gServerIP, gRaceCurPort, lSendData, 30);
 	}
+
+	/// <summary>
+	/// R03 reply. Success carries the server seed and, for each runner that has finished, its race
+	/// number, result and winning distance, indexed by race number as in the R02 reply; a race
+	/// number outside gRAC_Result ends the list. The race on the card then runs.
+	/// </summary>
+	public static void Result_RaceCardStart(string lData) {
+		string lServerCode = SplitReply(ref lData, string.Empty);
+		int i = 0;
+		if ( lServerCode == "E" ) {
+			double lErr = PubF.ArrayNum(PubF.gArr, 0);
+			if ( lErr == 1 ) MsgBoxF.Start_MsgBox(TxtF.getMsg("RaceCard_RaceCancel"), 1);
+			else if ( lErr == 2 ) MsgBoxF.Start_MsgBox(TxtF.getMsg("RaceCard_NotReady"), 1);
+		} else if ( lServerCode == "" ) {
+			PubF.gRndServerSeed = (string)PubF.ArrayStr(PubF.gArr, i, false); i = i + 1;
+			int lCount = (int)PubF.ArrayNum(PubF.gArr, i); i = i + 1;
+			for ( int j = 1; j <= lCount; j++ ) {
+				int lRacNo = (int)PubF.ArrayNum(PubF.gArr, i); i = i + 1;
+				if ( lRacNo < 0 || lRacNo >= RaceF.gRAC_Result.Length ) break;
+				RaceF.gRAC_Result[lRacNo] = (int)PubF.ArrayNum(PubF.gArr, i); i = i + 1;
+				RaceF.gRAC_WinDistance[lRacNo] = (float)PubF.ArrayNum(PubF.gArr, i); i = i + 1;
+			}
+			RaceF.gRaceStartCur = true;
+		}
+	}
 }

@@ -3,6 +3,17 @@ using UnityEngine;
 
 public partial class NetProcessF : MonoBehaviour
 {
+    /// <summary>
+    /// Asks for the result of the race the selected horse is registered in. The handler below
+    /// reads the same registration again, so it must not change before the reply.
+    /// </summary>
+    public static void RaceHorseResult()
+    {
+        SendRequest("R04", PubF.CStr(PubF.gHORID[MainScrF.gSelectHorseNo]) + PubF.gSep
+            + PubF.CStr(PubF.gHORRegisterRaceCount[MainScrF.gSelectHorseNo]) + PubF.gSep
+            + PubF.CStr(PubF.gHORRegisterRaceNo[MainScrF.gSelectHorseNo]) + PubF.gSep, true, gServerIP, gRaceCurPort);
+    }
+
     public static void Result_RaceHorseResult(string lData)
     {
         // get result
@@ -324,5 +335,68 @@ public partial class NetProcessF : MonoBehaviour
         // gSep are then put in front again, and gInd marks the end of the message.
         lSendData = "R05" + PubF.gSep + PubF.EncodeStr(lSendData) + PubF.gInd;
         NetF.NetConnect(gServerIP, gRaceCurPort, lSendData, 30);
+    }
+
+    /// <summary>
+    /// R05 reply. On success the player's own runner on the card takes the running method sent in
+    /// gRaceCardChangeRM. The guide closes on every reply but a resend.
+    /// </summary>
+    public static void Result_RaceJockeyGuide(string lData)
+    {
+        string str = SplitReply(ref lData, "R05");
+        if (str == "E")
+        {
+            if (PubF.ArrayNum(PubF.gArr, 0) == 1) MsgBoxF.Start_MsgBox(TxtF.getMsg("RaceCard_RaceCancel"), 1);
+        }
+        else if (str == string.Empty)
+        {
+            for (int i = 1; i < RaceF.gRAC_USR_ID.Length; i++)
+            {
+                if (RaceF.gRAC_USR_ID[i] == PubF.gUserID) RaceF.gRAC_HOR_ChangeRunningMethod[i] = (int)PubF.ObjVal(RaceCardF.gRaceCardChangeRM);
+            }
+        }
+        if (!gNetProcessStartAgain) RaceCardF.gJockeyGuideOpen = false;
+    }
+
+    /// <summary>
+    /// Asks for the race events now on. "E" is dropped.
+    /// </summary>
+    public static void RaceEvents()
+    {
+        SendRequest("R06", string.Empty, false, gServerIP, gRaceCurPort);
+    }
+
+    /// <summary>
+    /// Each event (bet amount, double prize, double item, series) comes as its value, start date,
+    /// end date and gift; the series then gives two horses, each as number, grade, born and name.
+    /// </summary>
+    public static void Result_RaceEvents(string lData)
+    {
+        if (SplitReply(ref lData, string.Empty) != string.Empty) return;
+        int i = 0;
+        PubF.gEVE_BetAmt = (int)PubF.ArrayNum(PubF.gArr, i); i++;
+        PubF.gEVE_BetAmt_StartDate = (string)PubF.ArrayStr(PubF.gArr, i, false); i++;
+        PubF.gEVE_BetAmt_EndDate = (string)PubF.ArrayStr(PubF.gArr, i, false); i++;
+        PubF.gEVE_BetAmt_Gift = (string)PubF.ArrayStr(PubF.gArr, i, false); i++;
+        PubF.gEVE_DoublePrize = (int)PubF.ArrayNum(PubF.gArr, i); i++;
+        PubF.gEVE_DoublePrize_StartDate = (string)PubF.ArrayStr(PubF.gArr, i, false); i++;
+        PubF.gEVE_DoublePrize_EndDate = (string)PubF.ArrayStr(PubF.gArr, i, false); i++;
+        PubF.gEVE_DoublePrize_Gift = (string)PubF.ArrayStr(PubF.gArr, i, false); i++;
+        PubF.gEVE_DoubleItem = (int)PubF.ArrayNum(PubF.gArr, i); i++;
+        PubF.gEVE_DoubleItem_StartDate = (string)PubF.ArrayStr(PubF.gArr, i, false); i++;
+        PubF.gEVE_DoubleItem_EndDate = (string)PubF.ArrayStr(PubF.gArr, i, false); i++;
+        PubF.gEVE_DoubleItem_Gift = (string)PubF.ArrayStr(PubF.gArr, i, false); i++;
+        PubF.gEVE_Series = (int)PubF.ArrayNum(PubF.gArr, i); i++;
+        PubF.gEVE_Series_StartDate = (string)PubF.ArrayStr(PubF.gArr, i, false); i++;
+        PubF.gEVE_Series_EndDate = (string)PubF.ArrayStr(PubF.gArr, i, false); i++;
+        PubF.gEVE_Series_Gift = (string)PubF.ArrayStr(PubF.gArr, i, false); i++;
+        PubF.gEVE_Series_No1 = (int)PubF.ArrayNum(PubF.gArr, i); i++;
+        PubF.gEVE_Series_HHC_Grade1 = (int)PubF.ArrayNum(PubF.gArr, i); i++;
+        PubF.gEVE_Series_HHC_Born1 = (int)PubF.ArrayNum(PubF.gArr, i); i++;
+        PubF.gEVE_Series_HHC_Name1 = (string)PubF.ArrayStr(PubF.gArr, i, true); i++;
+        PubF.gEVE_Series_No2 = (int)PubF.ArrayNum(PubF.gArr, i); i++;
+        PubF.gEVE_Series_HHC_Grade2 = (int)PubF.ArrayNum(PubF.gArr, i); i++;
+        PubF.gEVE_Series_HHC_Born2 = (int)PubF.ArrayNum(PubF.gArr, i); i++;
+        PubF.gEVE_Series_HHC_Name2 = (string)PubF.ArrayStr(PubF.gArr, i, true); i++;
     }
 }

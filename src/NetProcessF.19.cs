@@ -3,6 +3,40 @@ using UnityEngine;
 public partial class NetProcessF : MonoBehaviour
 {
 	/// <summary>
+	/// Asks for the world races now open. The reply is a count, then each race's number and
+	/// weather, kept from slot 1 in RaceF.gRAW_No and gRAW_Weather; a refresh asked for by W02
+	/// is then done.
+	/// </summary>
+	public static void WorldRaceList(){
+		SendRequest("W01",string.Empty,false,gServerIP,gRaceCurPort);
+	}
+
+	public static void Result_WorldRaceList(string lData){
+		if(SplitReply(ref lData,string.Empty)!=string.Empty) return;
+		int jj = 0;
+		int lCount = (int)PubF.ArrayNum(PubF.gArr,jj);jj++;
+		for(int i=1;i<=lCount && i<RaceF.gRAW_No.Length;i++){
+			RaceF.gRAW_No[i] = (int)PubF.ArrayNum(PubF.gArr,jj);jj++;
+			RaceF.gRAW_Weather[i] = PubF.ArrayNum(PubF.gArr,jj);jj++;
+		}
+		RaceListF.gRefreshWorldRaceList=false;
+	}
+
+	/// <summary>
+	/// Enters the selected horse with jockey gSelectJockeyID in world race gRAW_No[1]. The six
+	/// other jockeys of the field come from JockeyF.PrepareRaceWorldJockey, which keeps them for the
+	/// race.
+	/// </summary>
+	public static void WorldRaceDetail(){
+		int[] lJOC = JockeyF.PrepareRaceWorldJockey();
+		string lExtra = PubF.CStr(PubF.gHORID[MainScrF.gSelectHorseNo])+PubF.gSep;
+		lExtra = lExtra+PubF.CStr(RaceF.gRAW_No[1])+PubF.gSep;
+		lExtra = lExtra+PubF.CStr(RaceListF.gSelectJockeyID)+PubF.gSep;
+		for(int i=1;i<lJOC.Length;i++) lExtra = lExtra+PubF.CStr(lJOC[i])+PubF.gSep;
+		SendRequest("W02",lExtra,false,gServerIP,gRaceCurPort);
+	}
+
+	/// <summary>
 	/// Handles the server's reply to entering a world race. Part 0 of the split reply is the status
 	/// and part 1 is the payload. "E" means a numbered error, any other non-empty status goes to
 	/// the standard error handler, and an empty status means success.

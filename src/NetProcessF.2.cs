@@ -506,4 +506,17 @@ public partial class NetProcessF : MonoBehaviour
 			FlurryF.Flurry_setUserID(PubF.gUserID);
 		}
 	}
+
+	/// <summary>
+	/// Runs after every reply. Unless the handler asked for a resend of the same transaction
+	/// (gTranReset false on a "C" retry), the next transactional request gets a new gTranNo and
+	/// its own two retries.
+	/// </summary>
+	public static void getNewTranNo()
+	{
+		if (gTranReset) {
+			gTranNo = gTranNo + 1;
+			gTranRetry = 0;
+		}
+	}
 }

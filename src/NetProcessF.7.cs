@@ -397,6 +397,7 @@ public partial class NetProcessF : MonoBehaviour
             // slots empty, not stale.
             ShopF.gPayHorseStartDate = string.Empty;
             ShopF.gPayHorseEndDate = string.Empty;
+            PubF.gPaymentHorseEvents = 0;
             lLoop = 1;
             // Horse slots start at index 1, and index 0 is never used.
             while (lLoop < ShopF.gPayHorseName.Length)
@@ -471,6 +472,7 @@ public partial class NetProcessF : MonoBehaviour
                     lIdx += 1;
                     lLoop += 1;
                 }
+                PubF.gPaymentHorseEvents = lHorseCount;
             }
             // This flag is set after every non-error reply, even when no promotion dates were
             // sent.
@@ -498,5 +500,276 @@ public partial class NetProcessF : MonoBehaviour
         a = RuntimeServices.op_Addition(RuntimeServices.op_Addition(a, gConnectTime), PubF.gSep);
         a = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("F01", PubF.gSep), PubF.EncodeStr(a)), PubF.gInd);
         NetF.NetConnect(gServerIP, gGroupCurPort, a, 30);
+    }
+
+    /// <summary>
+    /// Builds and sends a request in the common frame: the code, one random token, version,
+    /// language, device, user, password and login code, then lExtra (fields that already end in
+    /// gSep), gTranNo when lTran, and the check key and time last. Used by the F, M, MSG, N, R and W
+    /// requests written after F01, which all share this head.
+    /// </summary>
+    static void SendRequest(string lCode, string lExtra, bool lTran, string lIP, int lPort)
+    {
+        string a;
+        a = lCode + PubF.gSep;
+        a = a + PubF.RndShortStrNo() + PubF.gSep;
+        a = a + PubF.gVersion + PubF.gSep;
+        a = a + PubF.CStr(PubF.gLang) + PubF.gSep;
+        a = a + PubF.CStr(PubF.gDeviceType) + PubF.gSep;
+        a = a + PubF.CStr(PubF.gUserID) + PubF.gSep;
+        a = a + PubF.gPWD + PubF.gSep;
+        a = a + PubF.gLoginCode + PubF.gSep;
+        a = a + lExtra;
+        // Only requests whose handler resends on "C" carry gTranNo, so a resend is matched to the
+        // same transaction.
+        if (lTran) a = a + PubF.CStr(gTranNo) + PubF.gSep;
+        a = a + gConnectCheckKey + PubF.gSep;
+        a = a + gConnectTime + PubF.gSep;
+        a = lCode + PubF.gSep + PubF.EncodeStr(a) + PubF.gInd;
+        NetF.NetConnect(lIP, lPort, a, 30);
+    }
+
+    /// <summary>
+    /// Splits a reply into its status, which it returns, and its payload (lData), and handles the
+    /// statuses these handlers treat alike. For "E" and "" (success) the payload is also split into
+    /// PubF.gArr and the caller goes on. "C" resends lRetryCode, at most twice and with the same
+    /// gTranNo, when the request carries one (lRetryCode not empty); any other status goes to
+    /// CheckStandardError.
+    /// </summary>
+    static string SplitReply(ref string lData, string lRetryCode)
+    {
+        PubF.gGDArr = PubF.getData(lData, PubF.gSep);
+        lData = PubF.gGDArr[1];
+        string lErrCode = PubF.gGDArr[0];
+        if (lErrCode == "E" || lErrCode == string.Empty) PubF.gArr = PubF.getData2(lData, PubF.gSep);
+        else if (lErrCode == "C" && lRetryCode != string.Empty && gTranRetry < 2)
+        {
+            gTranRetry += 1;
+            gTranReset = false;
+            gConnectType = lRetryCode;
+            gNetProcessStartAgain = true;
+        }
+        else CheckStandardError(lErrCode, lData);
+        return lErrCode;
+    }
+
+    /// <summary>
+    /// F01 reply. The list is cleared and stamped with the time it was read, so the friend screen
+    /// knows when to ask again (login back-dates the stamp to force a read). "E" is dropped.
+    /// </summary>
+    public static void Result_FriendList(string lData)
+    {
+        if (SplitReply(ref lData, string.Empty) != string.Empty) return;
+        FriendF.ClearFriendList();
+        FriendF.gFriendListUpdateTime = DateTime.Now;
+    }
+
+    /// <summary>
+    /// F03 sends a friend request.
+    /// </summary>
+    public static void FriendRequest()
+    {
+        SendRequest("F03", string.Empty, true, gServerIP, gGroupCurPort);
+    }
+
+    public static void Result_FriendRequest(string lData)
+    {
+        var lErrCode = SplitReply(ref lData, "F03");
+        if (lErrCode == "E" && PubF.ArrayNum(PubF.gArr, 0) == 1) MsgBoxF.Start_MsgBox(TxtF.getMsg("User_UserIDNotFound"), 1);
+    }
+
+    /// <summary>
+    /// F04 asks for the friend requests waiting for this user. The reply's count, field 0, becomes
+    /// gFriendRequest. "E" is dropped.
+    /// </summary>
+    public static void FriendRequestList()
+    {
+        SendRequest("F04", string.Empty, false, gServerIP, gGroupCurPort);
+    }
+
+    public static void Result_FriendRequestList(string lData)
+    {
+        if (SplitReply(ref lData, string.Empty) == string.Empty) PubF.gFriendRequest = (int)PubF.ArrayNum(PubF.gArr, 0);
+    }
+
+    /// <summary>
+    /// F05 confirms a friend request. On success the reply's field 0 is the number of requests
+    /// still waiting, and the friend list is back-dated 10 minutes, as at login, so it is read
+    /// again.
+    /// </summary>
+    public static void FriendRequestConfirm()
+    {
+        SendRequest("F05", string.Empty, true, gServerIP, gGroupCurPort);
+    }
+
+    public static void Result_FriendRequestConfirm(string lData)
+    {
+        var lErrCode = SplitReply(ref lData, "F05");
+        if (lErrCode == "E" && PubF.ArrayNum(PubF.gArr, 0) == 1) MsgBoxF.Start_MsgBox(TxtF.getMsg("User_UserIDNotFound"), 1);
+        else if (lErrCode == string.Empty)
+        {
+            PubF.gFriendRequest = (int)PubF.ArrayNum(PubF.gArr, 0);
+            FriendF.gFriendListUpdateTime = DateTime.Now.AddMinutes(-10);
+        }
+    }
+
+    /// <summary>
+    /// F06 deletes a friend; on success the friend list is back-dated so it is read again.
+    /// </summary>
+    public static void FriendDelete()
+    {
+        SendRequest("F06", string.Empty, true, gServerIP, gGroupCurPort);
+    }
+
+    public static void Result_FriendDelete(string lData)
+    {
+        if (SplitReply(ref lData, "F06") == string.Empty) FriendF.gFriendListUpdateTime = DateTime.Now.AddMinutes(-10);
+    }
+
+    /// <summary>
+    /// The last system, user and group mail numbers already read, each followed by gSep. M01 asks
+    /// for mail after them and M02/M03 act on mail up to them.
+    /// </summary>
+    static string LastMailNos()
+    {
+        return PubF.CStr(PubF.gLastMailSysNo) + PubF.gSep + PubF.CStr(PubF.gLastMailUserNo) + PubF.gSep + PubF.CStr(PubF.gLastMailGroupNo) + PubF.gSep;
+    }
+
+    /// <summary>
+    /// Reads the new system, user and group mail counts from lIdx and mirrors them into MailF, as
+    /// the login and race-card replies do. Returns the next position.
+    /// </summary>
+    static int ReadMailQty(int lIdx)
+    {
+        PubF.gNewMail = (int)PubF.ArrayNum(PubF.gArr, lIdx);
+        lIdx += 1;
+        PubF.gNewUserMail = (int)PubF.ArrayNum(PubF.gArr, lIdx);
+        lIdx += 1;
+        PubF.gNewGroupMail = (int)PubF.ArrayNum(PubF.gArr, lIdx);
+        lIdx += 1;
+        MailF.gMailQty = PubF.gNewMail;
+        MailF.gMailUserQty = PubF.gNewUserMail;
+        MailF.gMailGroupQty = PubF.gNewGroupMail;
+        return lIdx;
+    }
+
+    /// <summary>
+    /// M01 asks for the mail after the last numbers read. The reply gives the new last numbers,
+    /// then the three new-mail counts. "E" is dropped.
+    /// </summary>
+    public static void MailSystemList()
+    {
+        SendRequest("M01", LastMailNos(), false, gServerIP, gServerCurPort);
+    }
+
+    public static void Result_MailSystemList(string lData)
+    {
+        if (SplitReply(ref lData, string.Empty) != string.Empty) return;
+        PubF.gLastMailSysNo = (long)PubF.ArrayNum(PubF.gArr, 0);
+        PubF.gLastMailUserNo = (long)PubF.ArrayNum(PubF.gArr, 1);
+        PubF.gLastMailGroupNo = (long)PubF.ArrayNum(PubF.gArr, 2);
+        ReadMailQty(3);
+    }
+
+    /// <summary>
+    /// M02 marks the mail up to the last numbers as read; M03 sends the same fields. Both replies
+    /// give the three new-mail counts.
+    /// </summary>
+    public static void MailSystemRead()
+    {
+        SendRequest("M02", LastMailNos(), true, gServerIP, gServerCurPort);
+    }
+
+    public static void Result_MailSystemRead(string lData)
+    {
+        if (SplitReply(ref lData, "M02") == string.Empty) ReadMailQty(0);
+    }
+
+    public static void MailSystemSend()
+    {
+        SendRequest("M03", LastMailNos(), true, gServerIP, gServerCurPort);
+    }
+
+    public static void Result_MailSystemSend(string lData)
+    {
+        if (SplitReply(ref lData, "M03") == string.Empty) ReadMailQty(0);
+    }
+
+    /// <summary>
+    /// MSG01 and MSG04 send the typed message to the chat server (gMSGIP : gMSGCurPort) with the
+    /// time of the last message held, as U12 does; MSG02 and MSG05 send only that time. Every
+    /// reply but MSG03's carries new messages in the public-message layout.
+    /// </summary>
+    static void SendChat(string lCode, bool lText)
+    {
+        var lExtra = PubF.gMsgUpdateTime + PubF.gSep;
+        if (lText) lExtra = lExtra + PubF.gStrToUTF8(MainScrF.gMsgSend) + PubF.gSep;
+        SendRequest(lCode, lExtra, lText, gMSGIP, gMSGCurPort);
+    }
+
+    /// <summary>
+    /// Reply to a chat request. "E" 1 on a send carries the seconds left before the user may speak
+    /// again, shown between Chat_AllowSpeak1 and Chat_AllowSpeak2.
+    /// </summary>
+    static void Result_Chat(string lData, string lRetryCode)
+    {
+        var lErrCode = SplitReply(ref lData, lRetryCode);
+        if (lErrCode == "E" && lRetryCode != string.Empty && PubF.ArrayNum(PubF.gArr, 0) == 1)
+            MsgBoxF.Start_MsgBox(TxtF.Chat_AllowSpeak1 + PubF.CStr(PubF.ArrayNum(PubF.gArr, 1)) + TxtF.Chat_AllowSpeak2, 1);
+        else if (lErrCode == string.Empty) PushPublicMsg(PubF.gArr, 0);
+    }
+
+    public static void MessageSend()
+    {
+        SendChat("MSG01", true);
+    }
+
+    public static void Result_MessageSend(string lData)
+    {
+        Result_Chat(lData, "MSG01");
+    }
+
+    public static void MessageGet()
+    {
+        SendChat("MSG02", false);
+    }
+
+    public static void Result_MessageGet(string lData)
+    {
+        Result_Chat(lData, string.Empty);
+    }
+
+    /// <summary>
+    /// MSG03 asks the chat server for its rooms. Nothing in the client holds a room list, so only
+    /// the status of the reply is used.
+    /// </summary>
+    public static void RoomList()
+    {
+        SendRequest("MSG03", string.Empty, false, gMSGIP, gMSGCurPort);
+    }
+
+    public static void Result_RoomList(string lData)
+    {
+        SplitReply(ref lData, string.Empty);
+    }
+
+    public static void RoomMsgSend()
+    {
+        SendChat("MSG04", true);
+    }
+
+    public static void Result_RoomMsgSend(string lData)
+    {
+        Result_Chat(lData, "MSG04");
+    }
+
+    public static void RoomMsgGet()
+    {
+        SendChat("MSG05", false);
+    }
+
+    public static void Result_RoomMsgGet(string lData)
+    {
+        Result_Chat(lData, string.Empty);
     }
 }

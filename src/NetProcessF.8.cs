@@ -3,6 +3,29 @@ using Boo.Lang;
 
 public partial class NetProcessF : MonoBehaviour {
     /// <summary>
+    /// Sends N01. The reply is this user's group as FillGroupInfo reads it, or a group ID of 0 when
+    /// the user is in none. gGroup_UpdateTime stamps the read (login back-dates it to force one).
+    /// </summary>
+    public static void GroupList() {
+        SendRequest("N01", PubF.CStr(PubF.gGRPID) + PubF.gSep, false, gServerIP, gGroupCurPort);
+    }
+
+    public static void Result_GroupList(string lData) {
+        if (SplitReply(ref lData, string.Empty) != string.Empty) return;
+        UserGroupF.gGroup_UpdateTime = System.DateTime.Now;
+        if ((long)PubF.ArrayNum(PubF.gArr, 0) > 0) FillGroupInfo(0);
+        else UserGroupF.QuitGroupProcess();
+    }
+
+    /// <summary>
+    /// Sends N02 to create a group named gInputGroupName. The handler below reads that name again,
+    /// so it must not change before the reply.
+    /// </summary>
+    public static void GroupCreate() {
+        SendRequest("N02", PubF.gStrToUTF8((string)UserGroupF.gInputGroupName) + PubF.gSep, true, gServerIP, gGroupCurPort);
+    }
+
+    /// <summary>
     /// Every reply starts with a header field. "E" means a numeric error code follows, "C" means a
     /// connection fault, any other non-empty header goes to CheckStandardError, and an empty header
     /// means success.
@@ -504,5 +527,162 @@ public partial class NetProcessF : MonoBehaviour {
             else CheckStandardError(lStr, lData);
         }
         else if (lStr == string.Empty) UserGroupF.DeleteUserGroupRequest(UserGroupF.gGroupRequestDelete_UserID);
+    }
+
+    /// <summary>
+    /// Fills the local group state from PubF.gArr, starting at lNo: the block a reply carries when
+    /// the user turns out to be in another group, or this group's data on N01. It holds the group
+    /// ID and the user's position, then every gGroupInfo_ value the creator starts at in
+    /// Result_GroupCreate, in that order. The group info screen is shown and the member list is
+    /// read again.
+    /// </summary>
+    public static void FillGroupInfo(int lNo) {
+        PubF.gGRPID = (long)PubF.ArrayNum(PubF.gArr, lNo); lNo++;
+        PubF.gGRPPosition = (int)PubF.ArrayNum(PubF.gArr, lNo); lNo++;
+        UserGroupF.gGroupInfo_UserID = (long)PubF.ArrayNum(PubF.gArr, lNo); lNo++;
+        UserGroupF.gGroupInfo_UserName = (string)PubF.ArrayStr(PubF.gArr, lNo, true); lNo++;
+        UserGroupF.gGroupInfo_Name = (string)PubF.ArrayStr(PubF.gArr, lNo, true); lNo++;
+        UserGroupF.gGroupInfo_Member = (int)PubF.ArrayNum(PubF.gArr, lNo); lNo++;
+        UserGroupF.gGroupInfo_InviteMember = (int)PubF.ArrayNum(PubF.gArr, lNo); lNo++;
+        UserGroupF.gGroupInfo_WorldRank = (long)PubF.ArrayNum(PubF.gArr, lNo); lNo++;
+        UserGroupF.gGroupInfo_INT = (int)PubF.ArrayNum(PubF.gArr, lNo); lNo++;
+        UserGroupF.gGroupInfo_G1 = (int)PubF.ArrayNum(PubF.gArr, lNo); lNo++;
+        UserGroupF.gGroupInfo_G2 = (int)PubF.ArrayNum(PubF.gArr, lNo); lNo++;
+        UserGroupF.gGroupInfo_G3 = (int)PubF.ArrayNum(PubF.gArr, lNo); lNo++;
+        UserGroupF.gGroupInfo_First = (int)PubF.ArrayNum(PubF.gArr, lNo); lNo++;
+        UserGroupF.gGroupInfo_Second = (int)PubF.ArrayNum(PubF.gArr, lNo); lNo++;
+        UserGroupF.gGroupInfo_Third = (int)PubF.ArrayNum(PubF.gArr, lNo); lNo++;
+        UserGroupF.gGroupInfo_Fourth = (int)PubF.ArrayNum(PubF.gArr, lNo); lNo++;
+        UserGroupF.gGroupInfo_Lost = (int)PubF.ArrayNum(PubF.gArr, lNo); lNo++;
+        UserGroupF.gGroupInfo_CurPoint = (int)PubF.ArrayNum(PubF.gArr, lNo); lNo++;
+        UserGroupF.gGroupInfo_CurINT = (int)PubF.ArrayNum(PubF.gArr, lNo); lNo++;
+        UserGroupF.gGroupInfo_CurG1 = (int)PubF.ArrayNum(PubF.gArr, lNo); lNo++;
+        UserGroupF.gGroupInfo_CurG2 = (int)PubF.ArrayNum(PubF.gArr, lNo); lNo++;
+        UserGroupF.gGroupInfo_CurG3 = (int)PubF.ArrayNum(PubF.gArr, lNo); lNo++;
+        UserGroupF.gGroupInfo_CurFirst = (int)PubF.ArrayNum(PubF.gArr, lNo); lNo++;
+        UserGroupF.gGroupInfo_CurSecond = (int)PubF.ArrayNum(PubF.gArr, lNo); lNo++;
+        UserGroupF.gGroupInfo_CurThird = (int)PubF.ArrayNum(PubF.gArr, lNo); lNo++;
+        UserGroupF.gGroupInfo_CurFourth = (int)PubF.ArrayNum(PubF.gArr, lNo); lNo++;
+        UserGroupF.gGroupInfo_CurLost = (int)PubF.ArrayNum(PubF.gArr, lNo); lNo++;
+        UserGroupF.gGroupInfo_NoofTopGroup = (int)PubF.ArrayNum(PubF.gArr, lNo); lNo++;
+        UserGroupF.gGroupInfo_TopCup5 = (int)PubF.ArrayNum(PubF.gArr, lNo); lNo++;
+        UserGroupF.gGroupInfo_TopCup6 = (int)PubF.ArrayNum(PubF.gArr, lNo); lNo++;
+        UserGroupF.gGroupInfo_TopCup12 = (int)PubF.ArrayNum(PubF.gArr, lNo); lNo++;
+        UserGroupF.gGroupInfo_InviteOpen = (int)PubF.ArrayNum(PubF.gArr, lNo); lNo++;
+        UserGroupF.gGroupInfo_PrivateNotice = (string)PubF.ArrayStr(PubF.gArr, lNo, true); lNo++;
+        UserGroupF.gGroupInfo_Credits = (long)PubF.ArrayNum(PubF.gArr, lNo); lNo++;
+        UserGroupF.gGroupInfo_Coin = (int)PubF.ArrayNum(PubF.gArr, lNo); lNo++;
+        UserGroupF.gGroupInfo_Food1 = (int)PubF.ArrayNum(PubF.gArr, lNo); lNo++;
+        UserGroupF.gGroupInfo_Food15 = (int)PubF.ArrayNum(PubF.gArr, lNo); lNo++;
+        UserGroupF.gGroupInfo_Food16 = (int)PubF.ArrayNum(PubF.gArr, lNo); lNo++;
+        UserGroupF.gGroupInfo_Food17 = (int)PubF.ArrayNum(PubF.gArr, lNo); lNo++;
+        UserGroupF.gGroupInfo_Food18 = (int)PubF.ArrayNum(PubF.gArr, lNo); lNo++;
+        UserGroupF.gGroupInfo_Item1 = (int)PubF.ArrayNum(PubF.gArr, lNo); lNo++;
+        UserGroupF.gGroupInfo_Item2 = (int)PubF.ArrayNum(PubF.gArr, lNo); lNo++;
+        UserGroupF.gGroupInfo_Item3 = (int)PubF.ArrayNum(PubF.gArr, lNo); lNo++;
+        UserGroupF.gGroupInfo_Item4 = (int)PubF.ArrayNum(PubF.gArr, lNo); lNo++;
+        UserGroupF.gGroupInfo_JockeyCoupon = (int)PubF.ArrayNum(PubF.gArr, lNo); lNo++;
+        // The championship counts get their start times the same way as in the race-card reply.
+        UserGroupF.gGroupInfo_ChampIn_Count = (long)PubF.ArrayNum(PubF.gArr, lNo); lNo++;
+        if (UserGroupF.gGroupInfo_ChampIn_Count > RaceF.gRAICount) UserGroupF.gGroupInfo_ChampIn_StartTime = RaceF.getDateTimeFromRacCount(UserGroupF.gGroupInfo_ChampIn_Count);
+        UserGroupF.gGroupInfo_ChampFight_Count = (long)PubF.ArrayNum(PubF.gArr, lNo); lNo++;
+        if (UserGroupF.gGroupInfo_ChampFight_Count > RaceF.gRAICount) UserGroupF.gGroupInfo_ChampFight_StartTime = RaceF.getDateTimeFromRacCount(UserGroupF.gGroupInfo_ChampFight_Count);
+        UserGroupF.gGroupInfo_GroupMemberRefresh = false;
+        UserGroupF.gUserGroupInfo = 1;
+    }
+
+    /// <summary>
+    /// The group-check errors every group request can get: 1, the user has left the group, and 2,
+    /// the user is in another group, whose block follows. Returns false for any other code.
+    /// </summary>
+    static bool GroupCheckError(double l, int lNo) {
+        if (l == 1) {
+            MsgBoxF.Start_MsgBox(TxtF.getMsg("Group_QuitAlready"), 1);
+            UserGroupF.QuitGroupProcess();
+        }
+        else if (l == 2) {
+            MsgBoxF.Start_MsgBox(TxtF.getMsg("Group_ChangeGroup"), 1);
+            FillGroupInfo(lNo);
+        }
+        else return false;
+        return true;
+    }
+
+    /// <summary>
+    /// Sends N08 for the member list of group gGRPID.
+    /// </summary>
+    public static void GroupMemberList() {
+        SendRequest("N08", PubF.CStr(PubF.gGRPID) + PubF.gSep, false, gServerIP, gGroupCurPort);
+    }
+
+    /// <summary>
+    /// The reply is a count, then for each member one field per array below, in this order. The
+    /// arrays are refilled from slot 1; slot 0 holds a placeholder 0, as in the other lists.
+    /// </summary>
+    public static void Result_GroupMemberList(string lData) {
+        string lStr = SplitReply(ref lData, string.Empty);
+        if (lStr == "E") GroupCheckError(PubF.ArrayNum(PubF.gArr, 0), 1);
+        else if (lStr == string.Empty) {
+            UnityScript.Lang.Array[] lList = {
+                UserGroupF.gGroupMember_UserID, UserGroupF.gGroupMember_Position,
+                UserGroupF.gGroupMember_CreditsOut, UserGroupF.gGroupMember_CoinOut,
+                UserGroupF.gGroupMember_INT, UserGroupF.gGroupMember_G1, UserGroupF.gGroupMember_G2, UserGroupF.gGroupMember_G3,
+                UserGroupF.gGroupMember_First, UserGroupF.gGroupMember_Second, UserGroupF.gGroupMember_Third,
+                UserGroupF.gGroupMember_Fourth, UserGroupF.gGroupMember_Lost,
+                UserGroupF.gGroupMember_INT_G1, UserGroupF.gGroupMember_G1_G1, UserGroupF.gGroupMember_G2_G1, UserGroupF.gGroupMember_G3_G1,
+                UserGroupF.gGroupMember_First_G1, UserGroupF.gGroupMember_Second_G1, UserGroupF.gGroupMember_Third_G1,
+                UserGroupF.gGroupMember_Fourth_G1, UserGroupF.gGroupMember_Lost_G1,
+                UserGroupF.gGroupMember_CupINT, UserGroupF.gGroupMember_CupG1, UserGroupF.gGroupMember_CupG2, UserGroupF.gGroupMember_CupG3 };
+            int lNo = 0;
+            int r = (int)PubF.ArrayNum(PubF.gArr, lNo);
+            lNo++;
+            foreach (UnityScript.Lang.Array a in lList) {
+                a.Clear();
+                a.Push(0);
+            }
+            for (int r1 = 1; r1 <= r; r1++) {
+                foreach (UnityScript.Lang.Array a in lList) {
+                    a.Push(PubF.ArrayNum(PubF.gArr, lNo));
+                    lNo++;
+                }
+            }
+            UserGroupF.gGroupInfo_Member = r;
+            UserGroupF.gGroupInfo_GroupMemberRefresh = true;
+        }
+    }
+
+    /// <summary>
+    /// Sends N10, the leader's request to put member gGroupLeaderQuitMember_UserID out of the group.
+    /// </summary>
+    public static void GroupLeaderQuitMember() {
+        SendRequest("N10", PubF.CStr(PubF.gGRPID) + PubF.gSep + PubF.CStr(UserGroupF.gGroupLeaderQuitMember_UserID) + PubF.gSep, true, gServerIP, gGroupCurPort);
+    }
+
+    public static void Result_GroupLeaderQuitMember(string lData) {
+        string lStr = SplitReply(ref lData, "N10");
+        if (lStr == "E") {
+            double l = PubF.ArrayNum(PubF.gArr, 0);
+            if (GroupCheckError(l, 1)) return;
+            if (l == 3) MsgBoxF.Start_MsgBox(TxtF.getMsg("Group_DeleteRight"), 1);
+            else if (l == 4) {
+                MsgBoxF.Start_MsgBox(TxtF.getMsg("Group_MemberQuitAlready", UserGroupF.gGroupLeaderQuitMember_UserName), 1);
+                UserGroupF.DeleteGroupMemberList(UserGroupF.gGroupLeaderQuitMember_UserID);
+            }
+        }
+        else if (lStr == string.Empty) UserGroupF.DeleteGroupMemberList(UserGroupF.gGroupLeaderQuitMember_UserID);
+    }
+
+    /// <summary>
+    /// Sends N11, the user's own request to leave group gGRPID. On success the local group state is
+    /// torn down.
+    /// </summary>
+    public static void GroupMemberQuit() {
+        SendRequest("N11", PubF.CStr(PubF.gGRPID) + PubF.gSep, true, gServerIP, gGroupCurPort);
+    }
+
+    public static void Result_GroupMemberQuit(string lData) {
+        string lStr = SplitReply(ref lData, "N11");
+        if (lStr == "E") GroupCheckError(PubF.ArrayNum(PubF.gArr, 0), 1);
+        else if (lStr == string.Empty) UserGroupF.QuitGroupProcess();
     }
 }

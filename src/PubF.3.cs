@@ -767,4 +767,31 @@ public partial class PubF : MonoBehaviour
 		}
 		return a;
 	}
+
+	/// <summary>
+	/// Recomputes horse lHorseNo's display ratios (0 to 1) from its stats: speed, power,
+	/// starting, turning and control each against the horse's own maximum (0 while the maximum is
+	/// 0), and the born flag out of 100. The sort keys add speed and power (SP) and starting,
+	/// turning and control (STC). gHORBornFlagRatio, which the horse lists do not grow, is grown
+	/// here to reach the horse.
+	/// </summary>
+	public static void CalDisplayRatio(int lHorseNo)
+	{
+		float Ratio(UnityScript.Lang.Array lValue, UnityScript.Lang.Array lMax)
+		{
+			return ObjVal(lMax[lHorseNo]) > 0 ? (float)(ObjVal(lValue[lHorseNo]) / ObjVal(lMax[lHorseNo])) : 0f;
+		}
+		while (gHORBornFlagRatio.length <= lHorseNo)
+		{
+			gHORBornFlagRatio.Push(0.0f);
+		}
+		gHORSpeedRatio[lHorseNo] = Ratio(gHORSpeedPer, gHORMaxSpeedPer);
+		gHORPowerRatio[lHorseNo] = Ratio(gHORPower, gHORMaxPower);
+		gHORStartingRatio[lHorseNo] = Ratio(gHORStarting, gHORMaxStarting);
+		gHORTurnRoundRatio[lHorseNo] = Ratio(gHORTurnRound, gHORMaxTurnRound);
+		gHORControlRatio[lHorseNo] = Ratio(gHORControl, gHORMaxControl);
+		gHORSortSPRatio[lHorseNo] = (float)gHORSpeedRatio[lHorseNo] + (float)gHORPowerRatio[lHorseNo];
+		gHORSortSTCRatio[lHorseNo] = (float)gHORStartingRatio[lHorseNo] + (float)gHORTurnRoundRatio[lHorseNo] + (float)gHORControlRatio[lHorseNo];
+		gHORBornFlagRatio[lHorseNo] = (float)(ObjVal(gHORBornFlag[lHorseNo]) / 100);
+	}
 }

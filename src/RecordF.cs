@@ -5,6 +5,199 @@ using UnityScript.Lang;
 public partial class RecordF : MonoBehaviour
 {
 	/// <summary>
+	/// Screen state: the page shown of lMaxPage, the height of one row, and the scrolling list.
+	/// Rows are hit-tested in screen space at x 80 and y 190, where the list sits.
+	/// </summary>
+	public int lCurPage = 1;
+	public int lMaxPage = 1;
+	public int gColHeight = 70;
+	public Vector2 lRecordDetailScrollPos = Vector2.zero;
+	public Rect lRecordDetailScrollArea = new Rect(0, 0, 1100, 0);
+	public Rect lRecordDetailScrollDispArea = new Rect(80, 190, 1120, 490);
+	/// <summary>
+	/// Add-friend buttons of rows 1 to 100 (slot 0 unused), and the reload prompt.
+	/// </summary>
+	public Rect[] ButAddFriend = new Rect[100 + 1];
+	public bool[] lMDAddFriend = new bool[100 + 1];
+	public Rect ButPressReload;
+	public Texture2D TexRD_bar_new_tag;
+	public Texture2D TexRD_btn_img_magnifier;
+	public Texture2D TexRD_type_jackpot_102x60;
+	public Texture2D TexRD_GI_grand_prix_box;
+	public Texture2D TexRD_GI_grand_prix_box_green;
+	public Texture2D TexRD_GI_grand_prix_box_blue;
+
+	/// <summary>
+	/// The prize of each rank (1-based, one row per record row): credits, coin, horses and the
+	/// item list, with the magnifier buttons and their pressed flags. Push_GiftList sizes them.
+	/// </summary>
+	[System.NonSerialized] public static Array gRecordGift_Credits = new Array();
+	[System.NonSerialized] public static Array gRecordGift_Coin = new Array();
+	[System.NonSerialized] public static Array gRecordGift_NoofHorse = new Array();
+	[System.NonSerialized] public static Array gRecordGift_ItemList = new Array();
+	[System.NonSerialized] public static Array lMDRecordGift_Horse = new Array();
+	[System.NonSerialized] public static Array lMDRecordGift_Item = new Array();
+	[System.NonSerialized] public static Array ButRecordGift_Horse = new Array();
+	[System.NonSerialized] public static Array ButRecordGift_Item = new Array();
+
+	/// <summary>
+	/// The record lists below are parallel and 1-based: slot 0 is a blank placeholder, and each
+	/// Push method grows every list of its record by one.
+	/// </summary>
+	[System.NonSerialized] public static int gRecordGroupNoofG1_Start;
+	[System.NonSerialized] public static int gRecordUserG2Champ_Start;
+	[System.NonSerialized] public static long gRecordGroupNoofG1_RefreshCount;
+	[System.NonSerialized] public static Array gRecordGroupNoofG1_Count = new Array();
+	[System.NonSerialized] public static Array gRecordGroupNoofG1_GRPID = new Array();
+	[System.NonSerialized] public static Array gRecordGroupNoofG1_GRPName = new Array();
+	[System.NonSerialized] public static Array gRecordGroupNoofG1_UserID = new Array();
+	[System.NonSerialized] public static Array gRecordGroupNoofG1_FBID = new Array();
+	[System.NonSerialized] public static Array gRecordGroupNoofG1_UserName = new Array();
+	[System.NonSerialized] public static Array gRecordGroupNoofG1_Member = new Array();
+	[System.NonSerialized] public static Array gRecordGroupNoofG1_INT = new Array();
+	[System.NonSerialized] public static Array gRecordGroupNoofG1_G1 = new Array();
+	[System.NonSerialized] public static Array gRecordGroupNoofG1_G2 = new Array();
+	[System.NonSerialized] public static Array gRecordGroupNoofG1_G3 = new Array();
+	[System.NonSerialized] public static Array gRecordGroupNoofG1_First = new Array();
+	[System.NonSerialized] public static Array gRecordGroupNoofG1_Second = new Array();
+	[System.NonSerialized] public static Array gRecordGroupNoofG1_Third = new Array();
+	[System.NonSerialized] public static Array gRecordGroupNoofG1_Fourth = new Array();
+	[System.NonSerialized] public static Array gRecordGroupNoofG1_Lost = new Array();
+	[System.NonSerialized] public static string gRecordUserBet_RefreshTime = "";
+	[System.NonSerialized] public static Array gRecordUserBet_DateTime = new Array();
+	[System.NonSerialized] public static Array gRecordUserBet_UserID = new Array();
+	[System.NonSerialized] public static Array gRecordUserBet_FBID = new Array();
+	[System.NonSerialized] public static Array gRecordUserBet_UserName = new Array();
+	[System.NonSerialized] public static Array gRecordUserBet_BetCredits = new Array();
+	[System.NonSerialized] public static Array gRecordUserBet_WinCredits = new Array();
+	[System.NonSerialized] public static Array gRecordUserBet_NetWin = new Array();
+	[System.NonSerialized] public static string gRecordUserBetHistory_RefreshTime = "";
+	[System.NonSerialized] public static Array gRecordUserBetHistory_DateTime = new Array();
+	[System.NonSerialized] public static Array gRecordUserBetHistory_UserID = new Array();
+	[System.NonSerialized] public static Array gRecordUserBetHistory_FBID = new Array();
+	[System.NonSerialized] public static Array gRecordUserBetHistory_UserName = new Array();
+	[System.NonSerialized] public static Array gRecordUserBetHistory_BetCredits = new Array();
+	[System.NonSerialized] public static Array gRecordUserBetHistory_WinCredits = new Array();
+	[System.NonSerialized] public static Array gRecordUserBetHistory_NetWin = new Array();
+	[System.NonSerialized] public static string gRecordUserAccBet_RefreshTime = "";
+	[System.NonSerialized] public static Array gRecordUserAccBet_Count = new Array();
+	[System.NonSerialized] public static Array gRecordUserAccBet_UserID = new Array();
+	[System.NonSerialized] public static Array gRecordUserAccBet_FBID = new Array();
+	[System.NonSerialized] public static Array gRecordUserAccBet_UserName = new Array();
+	[System.NonSerialized] public static Array gRecordUserAccBet_AccWinCredits = new Array();
+	[System.NonSerialized] public static Array gRecordUserAccBet_NoofWin = new Array();
+	[System.NonSerialized] public static string gRecordUserAccBetHistory_RefreshTime = "";
+	[System.NonSerialized] public static Array gRecordUserAccBetHistory_UserID = new Array();
+	[System.NonSerialized] public static Array gRecordUserAccBetHistory_FBID = new Array();
+	[System.NonSerialized] public static Array gRecordUserAccBetHistory_UserName = new Array();
+	[System.NonSerialized] public static Array gRecordUserAccBetHistory_AccWinCredits = new Array();
+	[System.NonSerialized] public static Array gRecordUserAccBetHistory_NoofWin = new Array();
+	[System.NonSerialized] public static int gRecordCurBet_RefreshRacNo;
+	[System.NonSerialized] public static Array gRecordCurBet_UserID = new Array();
+	[System.NonSerialized] public static Array gRecordCurBet_FBID = new Array();
+	[System.NonSerialized] public static Array gRecordCurBet_UserName = new Array();
+	[System.NonSerialized] public static Array gRecordCurBet_Point = new Array();
+	[System.NonSerialized] public static Array gRecordCurBet_Jackpot = new Array();
+
+	public static void PushRecordGroupNoofG1()
+	{
+		gRecordGroupNoofG1_Count.Push(0);
+		gRecordGroupNoofG1_GRPID.Push(0);
+		gRecordGroupNoofG1_GRPName.Push(string.Empty);
+		gRecordGroupNoofG1_UserID.Push(0);
+		gRecordGroupNoofG1_FBID.Push(string.Empty);
+		gRecordGroupNoofG1_UserName.Push(string.Empty);
+		gRecordGroupNoofG1_Member.Push(0);
+		gRecordGroupNoofG1_INT.Push(0);
+		gRecordGroupNoofG1_G1.Push(0);
+		gRecordGroupNoofG1_G2.Push(0);
+		gRecordGroupNoofG1_G3.Push(0);
+		gRecordGroupNoofG1_First.Push(0);
+		gRecordGroupNoofG1_Second.Push(0);
+		gRecordGroupNoofG1_Third.Push(0);
+		gRecordGroupNoofG1_Fourth.Push(0);
+		gRecordGroupNoofG1_Lost.Push(0);
+	}
+
+	public static void PushRecordUserBet()
+	{
+		gRecordUserBet_DateTime.Push(string.Empty);
+		gRecordUserBet_UserID.Push(0);
+		gRecordUserBet_FBID.Push(string.Empty);
+		gRecordUserBet_UserName.Push(string.Empty);
+		gRecordUserBet_BetCredits.Push(0);
+		gRecordUserBet_WinCredits.Push(0);
+		gRecordUserBet_NetWin.Push(0);
+	}
+
+	public static void PushRecordUserBetHistory()
+	{
+		gRecordUserBetHistory_DateTime.Push(string.Empty);
+		gRecordUserBetHistory_UserID.Push(0);
+		gRecordUserBetHistory_FBID.Push(string.Empty);
+		gRecordUserBetHistory_UserName.Push(string.Empty);
+		gRecordUserBetHistory_BetCredits.Push(0);
+		gRecordUserBetHistory_WinCredits.Push(0);
+		gRecordUserBetHistory_NetWin.Push(0);
+	}
+
+	public static void PushRecordUserAccBet()
+	{
+		gRecordUserAccBet_Count.Push(0);
+		gRecordUserAccBet_UserID.Push(0);
+		gRecordUserAccBet_FBID.Push(string.Empty);
+		gRecordUserAccBet_UserName.Push(string.Empty);
+		gRecordUserAccBet_AccWinCredits.Push(0);
+		gRecordUserAccBet_NoofWin.Push(0);
+	}
+
+	public static void PushRecordUserAccBetHistory()
+	{
+		gRecordUserAccBetHistory_UserID.Push(0);
+		gRecordUserAccBetHistory_FBID.Push(string.Empty);
+		gRecordUserAccBetHistory_UserName.Push(string.Empty);
+		gRecordUserAccBetHistory_AccWinCredits.Push(0);
+		gRecordUserAccBetHistory_NoofWin.Push(0);
+	}
+
+	public static void PushRecordCurBet()
+	{
+		gRecordCurBet_UserID.Push(0);
+		gRecordCurBet_FBID.Push(string.Empty);
+		gRecordCurBet_UserName.Push(string.Empty);
+		gRecordCurBet_Point.Push(0);
+		gRecordCurBet_Jackpot.Push(0);
+	}
+
+	/// <summary>
+	/// Gives the gift lists a blank row for each of the lCount rows of record lType (7 bet
+	/// winners, 8 accumulated wins) and the placeholder slot 0. The prizes themselves are in no
+	/// reply the code reads, so every rank starts with none.
+	/// </summary>
+	public static void Push_GiftList(int lType, int lCount)
+	{
+		gRecordGift_Credits.Clear();
+		gRecordGift_Coin.Clear();
+		gRecordGift_NoofHorse.Clear();
+		gRecordGift_ItemList.Clear();
+		lMDRecordGift_Horse.Clear();
+		lMDRecordGift_Item.Clear();
+		ButRecordGift_Horse.Clear();
+		ButRecordGift_Item.Clear();
+		for (int i = 0; i <= lCount; i++)
+		{
+			gRecordGift_Credits.Push(0);
+			gRecordGift_Coin.Push(0);
+			gRecordGift_NoofHorse.Push(0);
+			gRecordGift_ItemList.Push(string.Empty);
+			lMDRecordGift_Horse.Push(false);
+			lMDRecordGift_Item.Push(false);
+			ButRecordGift_Horse.Push(new Rect(0, 0, 0, 0));
+			ButRecordGift_Item.Push(new Rect(0, 0, 0, 0));
+		}
+	}
+
+	/// <summary>
 	/// Draws the group ranking screen. Its columns change with lCurPage (1 to 3). Every data array
 	/// is 1-based: index 0 is never drawn, so a list with n rows has length n + 1.
 	/// </summary>

@@ -527,6 +527,29 @@ public class ShopF : UnityEngine.MonoBehaviour
 		Draw_Button(2, 930, 110, 2);
 		Draw_Button(3, 715, 390, 2);
 		Draw_Button(4, 930, 390, 2);
+		ButPaymentGift1 = Draw_PaymentGift(1, 50, 110);
+		ButPaymentGift2 = Draw_PaymentGift(2, 265, 110);
+		ButPaymentGift3 = Draw_PaymentGift(3, 480, 110);
+		ButPaymentGift4 = Draw_PaymentGift(4, 50, 390);
+		ButPaymentGift5 = Draw_PaymentGift(5, 265, 390);
+		ButPaymentGift6 = Draw_PaymentGift(6, 480, 390);
+		ButPaymentGift7 = Draw_PaymentGift(7, 715, 110);
+		ButPaymentGift8 = Draw_PaymentGift(8, 930, 110);
+	}
+
+	/// <summary>
+	/// The payment-gift button on the card of purchase item lNo: the free horse that purchase gives,
+	/// two items to a horse as DisplayPaymentGift pairs them. None while the promotion is off, the
+	/// player has no first horse or the horse slot is empty, as MouseUp tests.
+	/// </summary>
+	public virtual UnityEngine.Rect Draw_PaymentGift(int lNo, int lLeft, int lTop)
+	{
+		if (!(PubF.gPaymentHorseEvents > 0 && PubF.gFirstHorse != 0) || gPayHorseGrade[(lNo + 1) / 2] <= 0)
+		{
+			return new UnityEngine.Rect(0f, 0f, 0f, 0f);
+		}
+		Draw_PaymentHorseText((lNo + 1) / 2, lLeft + 30, lTop + 150);
+		return PubF.ARect(lLeft + 30, lTop + 148, 147, 38);
 	}
 
 	public virtual string getPaymentHorseDesc(int x)

@@ -440,10 +440,13 @@ namespace UnityEngine
 
 	public static class Resources
 	{
-		/// <summary>The art is not here: a blank texture named after the resource.</summary>
+		/// <summary>
+		/// The art is not here: a blank texture named after the resource, with a nominal size so
+		/// that a button drawn at the texture's size can be hit.
+		/// </summary>
 		public static Object Load(string path)
 		{
-			return new Texture2D { name = path };
+			return new Texture2D(40, 40) { name = path };
 		}
 
 		public static Object Load(string path, Type systemTypeInstance)

@@ -1,0 +1,22 @@
+// Runs the game server stand-in (Server.cs) with a reply file until the process is stopped (Ctrl+C).
+//   dotnet run --project stubs/GameServer [reply file]   (default: replies.txt beside the program)
+using System;
+using System.IO;
+using System.Threading;
+
+namespace GameServer
+{
+	public static class Program
+	{
+		public static int Main(string[] args)
+		{
+			string file = args.Length > 0 ? args[0] : Path.Combine(AppContext.BaseDirectory, "replies.txt");
+			Server server = new Server();
+			server.Load(File.ReadAllLines(file));
+			server.Start();
+			Console.WriteLine("[server] 127.0.0.1:" + Server.StartPort + "-" + Server.EndPort + ", " + server.Replies.Count + " replies from " + file);
+			Thread.Sleep(Timeout.Infinite);
+			return 0;
+		}
+	}
+}
