@@ -234,9 +234,8 @@ public partial class BreedF : MonoBehaviour
 		ButSortDirt = DrawSortButton(TxtF.Horse_Dirt, 8, 890, 70, lMDSortDirt);
 		ButSortRain = DrawSortButton(TxtF.Horse_Rain, 9, 960, 70, lMDSortRain);
 		ButHorseListClose = DrawCloseButton(1060, 77, lMDHorseListClose);
-		// One 70 high row a foal; Unity's scroll view keeps the position inside the content.
+		// One 70 high row a foal.
 		gBreedScrollArea.height = Math.Max(0, gBHO_ID.length - 1) * 70;
-		gBreedScrollPos.y = Math.Max(0, Math.Min(gBreedScrollArea.height - gBreedScrollDispArea.height, gBreedScrollPos.y));
 		GUI.matrix = Matrix4x4.Scale(new Vector3(PubF.ALeft(1), PubF.ATop(1), 1));
 		gBreedScrollPos = GUI.BeginScrollView(gBreedScrollDispArea, gBreedScrollPos, gBreedScrollArea, false, false);
 		for (x = 1; x < ButBreed.length; x++)
@@ -332,7 +331,6 @@ public partial class BreedF : MonoBehaviour
 		PubF.SetHeaderArr(TxtF.Horse_BornFigure, 170);
 		PubF.Draw_New_Bar_Heading(1, 0, 72);
 		lSelectBornScrollArea.height = (ButSelectBorn.length - 1) * 70;
-		lSelectBornScrollPos.y = Math.Max(0, Math.Min(lSelectBornScrollArea.height - lSelectBornScrollDispArea.height, lSelectBornScrollPos.y));
 		GUI.matrix = Matrix4x4.Scale(new Vector3(PubF.ALeft(1), PubF.ATop(1), 1));
 		lSelectBornScrollPos = GUI.BeginScrollView(lSelectBornScrollDispArea, lSelectBornScrollPos, lSelectBornScrollArea, false, false);
 		for (x = 1; x < ButSelectBorn.length; x++)
@@ -370,7 +368,6 @@ public partial class BreedF : MonoBehaviour
 		PubF.SetHeaderArr(TxtF.Horse_BornFigure, 279);
 		PubF.Draw_New_Bar_Heading(1, 20, 70);
 		lRecoverScrollArea.height = (ButRecover.length - 1) * 70;
-		lRecoverScrollPos.y = Math.Max(0, Math.Min(lRecoverScrollArea.height - lRecoverScrollDispArea.height, lRecoverScrollPos.y));
 		GUI.matrix = Matrix4x4.Scale(new Vector3(PubF.ALeft(1), PubF.ATop(1), 1));
 		lRecoverScrollPos = GUI.BeginScrollView(lRecoverScrollDispArea, lRecoverScrollPos, lRecoverScrollArea, false, false);
 		for (x = 1; x < ButRecover.length; x++)

@@ -47,7 +47,7 @@ public static class ServerHelper
 		return server;
 	}
 
-	/// <summary>Request codes the server received, in order.</summary>
+	/// <summary>Request codes the server received, in order (the first three characters of each tag).</summary>
 	public static List<string> Codes(GameServer.Server s)
 	{
 		return s.Requests.ConvertAll(r => r.Substring(0, 3));

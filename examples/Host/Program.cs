@@ -6,7 +6,9 @@
 // that drew the same as the one before and logged nothing is not printed).
 //
 //   Host [--scene LoginScr] [--frames 100] [--dt 33] [--server 127.0.0.1]
-//        [--click FRAME:X:Y]... [--request FRAME:CODE]...
+//        [--click FRAME:X:Y]... [--request FRAME:CODE]... [--go FRAME:SCENE]...
+// --go stands for a button of a screen this code lacks that opens a scene (LoadingBoxF.GoScene).
+// In a scene whose script is not in this code, the host runs the per-frame step in its place.
 // X and Y are in the 1280x720 design space, top left origin. --dt is the frame time in ms; frames
 // are paced in real time, so network replies arrive as they would in the game.
 using System;
@@ -40,6 +42,7 @@ namespace Host
 			int dt = 33;
 			var clicks = new List<(int frame, float x, float y)>();
 			var requests = new List<(int frame, string code)>();
+			var goes = new List<(int frame, string scene)>();
 			for (int i = 0; i < args.Length; i++)
 			{
 				string value = i + 1 < args.Length ? args[i + 1] : "";
@@ -57,6 +60,11 @@ namespace Host
 					case "--request":
 						string[] r = value.Split(':');
 						requests.Add((int.Parse(r[0]), r[1]));
+						i++;
+						break;
+					case "--go":
+						string[] g = value.Split(':');
+						goes.Add((int.Parse(g[0]), g[1]));
 						i++;
 						break;
 					default:
@@ -94,9 +102,19 @@ namespace Host
 					NetProcessF.gConnectType = request.code;
 					NetProcessF.gNetProcessStart = true;
 				}
+				foreach (var go in goes.Where(q => q.frame == frame))
+				{
+					LoadingBoxF.GoScene(go.scene);
+				}
 				GUI.Clear();
 				Call("Update");
 				Call("OnGUI");
+				if (script == null)
+				{
+					PubF.gTimeElapsed = dt;
+					PubF.CheckSystemProcess();
+					PubF.Draw_PublicBox(PubF.gDefaultColor);
+				}
 				Input.mouseDown[0] = false;
 				Input.mouseUp[0] = false;
 				Flush(output, frame, captured, ref lastDrawn);

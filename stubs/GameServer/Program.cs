@@ -1,5 +1,6 @@
 // Runs the game server stand-in (Server.cs) with a reply file until the process is stopped (Ctrl+C).
-//   dotnet run --project stubs/GameServer [reply file]   (default: replies.txt beside the program)
+//   dotnet run --project stubs/GameServer [reply file ...]   (default: replies.txt beside the program)
+// With several files, a code in a later file replaces the same code in an earlier one.
 using System;
 using System.IO;
 using System.Threading;
@@ -10,11 +11,14 @@ namespace GameServer
 	{
 		public static int Main(string[] args)
 		{
-			string file = args.Length > 0 ? args[0] : Path.Combine(AppContext.BaseDirectory, "replies.txt");
+			string[] files = args.Length > 0 ? args : new[] { Path.Combine(AppContext.BaseDirectory, "replies.txt") };
 			Server server = new Server();
-			server.Load(File.ReadAllLines(file));
+			foreach (string file in files)
+			{
+				server.Load(File.ReadAllLines(file));
+			}
 			server.Start();
-			Console.WriteLine("[server] 127.0.0.1:" + Server.StartPort + "-" + Server.EndPort + ", " + server.Replies.Count + " replies from " + file);
+			Console.WriteLine("[server] 127.0.0.1:" + Server.StartPort + "-" + Server.EndPort + ", " + server.Replies.Count + " replies from " + string.Join(", ", files));
 			Thread.Sleep(Timeout.Infinite);
 			return 0;
 		}

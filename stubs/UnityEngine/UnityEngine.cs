@@ -372,8 +372,11 @@ namespace UnityEngine
 			Record("Box", text, position);
 		}
 
+		/// <summary>As in Unity, the scroll position is kept within the content.</summary>
 		public static Vector2 BeginScrollView(Rect position, Vector2 scrollPosition, Rect viewRect, bool alwaysShowHorizontal, bool alwaysShowVertical)
 		{
+			scrollPosition.x = Math.Max(0, Math.Min(scrollPosition.x, viewRect.width - position.width));
+			scrollPosition.y = Math.Max(0, Math.Min(scrollPosition.y, viewRect.height - position.height));
 			offsets.Add(new Vector2(position.x - scrollPosition.x, position.y - scrollPosition.y));
 			return scrollPosition;
 		}
