@@ -139,7 +139,7 @@ public class BreedTests
 		}
 		Frame(b, 1);
 		Assert.Equal(1, MsgBoxF.gMessageMode);
-		Assert.Equal(TxtF.getMsg("Breed_Result_Msg_1_2"), MsgBoxF.gMessageText);
+		Assert.Equal("Breeding result 1/2: a new foal is born.", MsgBoxF.gMessageText);
 		Assert.Equal(1, BreedF.gBreedScreen);
 		Frame(b);
 		Assert.Contains(GUI.Drawn, d => d.Name == "Dusk");

@@ -5,9 +5,12 @@
 // screens this code lacks, scripted requests. It prints what each frame drew and logged (a frame
 // that drew the same as the one before and logged nothing is not printed).
 //
-//   Host [--scene LoginScr] [--frames 100] [--dt 33] [--server 127.0.0.1]
+//   Host [--scene LoginScr] [--frames 100] [--dt 33] [--server 127.0.0.1] [--lang 2]
 //        [--click FRAME:X:Y]... [--request FRAME:CODE]... [--go FRAME:SCENE]...
-// --go stands for a button of a screen this code lacks that opens a scene (LoadingBoxF.GoScene).
+// --lang (1, 2 or 3; 2 English by default) stands for the language choice, whose screen this code
+// lacks; the game keeps it in its saved settings, which start empty here.
+// --go stands for a button of a screen this code lacks that opens a scene (LoadingBoxF.GoScene);
+// --go FRAME:Record:D15 also says which record view the button opens (RecordF.gRecordScreen).
 // In a scene whose script is not in this code, the host runs the per-frame step in its place.
 // X and Y are in the 1280x720 design space, top left origin. --dt is the frame time in ms; frames
 // are paced in real time, so network replies arrive as they would in the game.
@@ -43,6 +46,7 @@ namespace Host
 			var clicks = new List<(int frame, float x, float y)>();
 			var requests = new List<(int frame, string code)>();
 			var goes = new List<(int frame, string scene)>();
+			PubF.gLang = 2;
 			for (int i = 0; i < args.Length; i++)
 			{
 				string value = i + 1 < args.Length ? args[i + 1] : "";
@@ -52,6 +56,7 @@ namespace Host
 					case "--frames": frames = int.Parse(value); i++; break;
 					case "--dt": dt = int.Parse(value); i++; break;
 					case "--server": LangF.gSysIPAddress = value; i++; break;
+					case "--lang": PubF.gLang = int.Parse(value); i++; break;
 					case "--click":
 						string[] c = value.Split(':');
 						clicks.Add((int.Parse(c[0]), float.Parse(c[1], CultureInfo.InvariantCulture), float.Parse(c[2], CultureInfo.InvariantCulture)));
@@ -65,6 +70,10 @@ namespace Host
 					case "--go":
 						string[] g = value.Split(':');
 						goes.Add((int.Parse(g[0]), g[1]));
+						if (g.Length > 2)
+						{
+							RecordF.gRecordScreen = g[2];
+						}
 						i++;
 						break;
 					default:
