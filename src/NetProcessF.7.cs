@@ -565,11 +565,11 @@ public partial class NetProcessF : MonoBehaviour
     }
 
     /// <summary>
-    /// F03 sends a friend request.
+    /// F03 sends a friend request to RecordF.gAddFriendUserID.
     /// </summary>
     public static void FriendRequest()
     {
-        SendRequest("F03", string.Empty, true, gServerIP, gGroupCurPort);
+        SendRequest("F03", PubF.CStr(RecordF.gAddFriendUserID) + PubF.gSep, true, gServerIP, gGroupCurPort);
     }
 
     public static void Result_FriendRequest(string lData)

@@ -1,0 +1,117 @@
+using System;
+using System.IO;
+using System.Runtime.CompilerServices;
+using Xunit;
+
+// The group (N), friend (F), mail (M) and chat (MSG) requests against the game server stand-in,
+// with the replies of stubs/GameServer/replies-groups.txt: group 77 "Blue Riders" led by 10001.
+public class GroupRequestTests
+{
+	static GameServer.Server server;
+
+	static string[] Replies([CallerFilePath] string lTest = "")
+	{
+		return File.ReadAllLines(Path.Combine(Path.GetDirectoryName(lTest), "../stubs/GameServer/replies-groups.txt"));
+	}
+
+	static void Serve(params string[] lReplies)
+	{
+		TxtF.Init_English();
+		server = ServerHelper.Serve(lReplies);
+		NetProcessF.gServerIP = NetProcessF.gMSGIP = "127.0.0.1";
+		NetProcessF.gGroupCurPort = NetProcessF.gServerCurPort = NetProcessF.gMSGCurPort = 3000;
+		PubF.gUserID = 10001;
+	}
+
+	// Sends lCode, runs the cycle to its end and gives the message shown ("" for none).
+	static string Send(string lCode)
+	{
+		MsgBoxF.gMessageText = "";
+		MsgBoxF.gMessageMode = 0;
+		NetProcessF.gConnectType = lCode;
+		NetProcessF.gNetProcessStart = true;
+		ServerHelper.RunFrames();
+		Assert.NotEqual(TxtF.getMsg("Sys_DataTransferError"), MsgBoxF.gMessageText);
+		return MsgBoxF.gMessageText;
+	}
+
+	[Fact]
+	public void EachRequestFillsItsState()
+	{
+		Serve(Replies());
+		Send("N01");
+		Assert.Equal(77, PubF.gGRPID);
+		Assert.Equal("Blue Riders", UserGroupF.gGroupInfo_Name);
+		Assert.Equal(5000, UserGroupF.gGroupInfo_Credits);
+		Assert.Equal(110024, UserGroupF.gGroupInfo_ChampFight_Count);
+		Send("N04");
+		Assert.Equal("Lucky Hoof", UserGroupF.gGroupRequest_UserName[2]);
+		UserGroupF.gGroupRequestAccept_UserID = 10005;
+		Assert.Equal("Swift Rider has joined the group.", Send("N05"));
+		Assert.Equal(2, UserGroupF.gGroupRequest_UserID.length);
+		Assert.Equal(4, UserGroupF.gGroupInfo_Member);
+		Send("N08");
+		Assert.Equal(10005.0, UserGroupF.gGroupMember_UserID[2]);
+		UserGroupF.gGroupLeaderPaidMember_UserID = 10005;
+		UserGroupF.gGroupLeaderPaidMember_Credits = "100";
+		UserGroupF.gGroupLeaderPaidMember_Coin = "5";
+		Send("N12");
+		Assert.Equal(4900, UserGroupF.gGroupInfo_Credits);
+		Assert.Equal(200.0, UserGroupF.gGroupMember_CreditsOut[2]);
+		UserGroupF.gGroupChangeLeader_UserID = 10005;
+		Send("N13");
+		Assert.Equal(0, PubF.gGRPPosition);
+		Assert.Equal(9, UserGroupF.gGroupMember_Position[2]);
+		Send("N16");
+		Assert.Equal("Swift Rider", UserGroupF.gGroupChampIn_UserName[2]);
+		Send("N18");
+		Assert.Equal("Gold Manes", UserGroupF.gGroupChampFight_GRP_Name[2]);
+		UserGroupF.gGroupTempChampFight_Count = 110048;
+		UserGroupF.gInputChampFight_Credits = "1000";
+		Send("N19");
+		Assert.Equal(110048, UserGroupF.gGroupInfo_ChampFight_Count);
+		Assert.Equal(3900, UserGroupF.gGroupInfo_Credits);
+		Assert.Equal(2, UserGroupF.gGroupChampFight_Count.length);
+		Send("N22");
+		Assert.Equal("Swift Rider", UserGroupF.gChampFightDetail_USR_Name_1[2]);
+		Assert.Equal("Red Fox", UserGroupF.gChampFightDetail_USR_Name_2[1]);
+		Assert.Equal(9, UserGroupF.gUserGroupInfo);
+		Send("N11");
+		Assert.Equal(0, PubF.gGRPID);
+		Send("F04");
+		Assert.Equal(3, PubF.gFriendRequest);
+		Send("F05");
+		Assert.Equal(2, PubF.gFriendRequest);
+		Assert.True(FriendF.gFriendListUpdateTime < DateTime.Now.AddMinutes(-9));
+		Send("M01");
+		Assert.Equal(120, PubF.gLastMailSysNo);
+		Assert.Equal(2, MailF.gMailQty);
+		Send("M02");
+		Assert.Equal(0, MailF.gMailQty);
+		Send("MSG02");
+		Assert.Equal("Well run", PubF.gMsgText[PubF.gMsgText.length - 1]);
+		Assert.Equal("2025-01-01 10:00:10", PubF.gMsgUpdateTime);
+		foreach (string c in new[] { "N02", "N03", "N06", "N07", "N10", "N14", "N15", "N17", "N21", "F01", "F06", "M03", "MSG01", "MSG03", "MSG04", "MSG05" })
+		{
+			Send(c);
+		}
+		Assert.Equal(32, server.Requests.Count);
+	}
+
+	[Fact]
+	public void ChallengeRefusedForTooFewCoinsKeepsTheStake()
+	{
+		Serve("N19 E|8|3|");
+		UserGroupF.gGroupInfo_Credits = 5000;
+		UserGroupF.gGroupInfo_ChampFight_Count = 0;
+		UserGroupF.gGroupTempChampFight_Count = 110048;
+		UserGroupF.gInputChampFight_Credits = "1000";
+		UserGroupF.gInputChampFight_Coin = "5";
+		UserGroupF.gGroupChampFightSelectMember = true;
+		Assert.Equal("The group does not have enough coins. It has 3.", Send("N19"));
+		Assert.Equal(3, UserGroupF.gGroupInfo_Coin);
+		Assert.Equal(5000, UserGroupF.gGroupInfo_Credits);
+		Assert.Equal(0, UserGroupF.gGroupInfo_ChampFight_Count);
+		Assert.False(UserGroupF.gGroupChampFightSelectMember);
+	}
+}
