@@ -3,7 +3,7 @@ using UnityEngine;
 
 /// <summary>
 /// The gift box. The gUGT_ lists are parallel and 1-based: one index is one gift in every list,
-/// and slot 0 is a blank placeholder. gCurUGTArrNo is the gift that U13 is taking.
+/// and slot 0 is a blank placeholder. gCurUGTArrNo is the gift that G02 is taking.
 /// </summary>
 [Serializable]
 public class GiftF : MonoBehaviour
