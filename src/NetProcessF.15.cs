@@ -82,7 +82,7 @@ public partial class NetProcessF : MonoBehaviour
             }
 
             if(lHorseResultType == 4){
-                MsgBoxF.Start_MsgBox(TxtF.getMsg("",PubF.CStr(PubF.gCoin)),1);
+                MsgBoxF.Start_MsgBox(TxtF.getMsg("User_NoCoin",PubF.CStr(PubF.gCoin)),1);
             }
         } else if (lCode != "") {
             // A "C" code resends H09 at most twice, since gTranRetry goes 0 to 1 to 2. After that
