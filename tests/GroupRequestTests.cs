@@ -1,6 +1,4 @@
 using System;
-using System.IO;
-using System.Runtime.CompilerServices;
 using Xunit;
 
 // The group (N), friend (F), mail (M) and chat (MSG) requests against the game server stand-in,
@@ -9,9 +7,9 @@ public class GroupRequestTests
 {
 	static GameServer.Server server;
 
-	static string[] Replies([CallerFilePath] string lTest = "")
+	static string[] Replies()
 	{
-		return File.ReadAllLines(Path.Combine(Path.GetDirectoryName(lTest), "../stubs/GameServer/replies-groups.txt"));
+		return ServerHelper.ReplyFile("replies-groups.txt");
 	}
 
 	static void Serve(params string[] lReplies)

@@ -1,7 +1,5 @@
 using System;
-using System.IO;
 using System.Linq;
-using System.Runtime.CompilerServices;
 using System.Threading;
 using Xunit;
 
@@ -11,9 +9,9 @@ using Xunit;
 // Night Gale 502 selected).
 public class HorseRequestTests
 {
-	static string[] Replies([CallerFilePath] string lTest = "")
+	static string[] Replies()
 	{
-		return File.ReadAllLines(Path.Combine(Path.GetDirectoryName(lTest), "../stubs/GameServer/replies-horses.txt"));
+		return ServerHelper.ReplyFile("replies-horses.txt");
 	}
 
 	static GameServer.Server Serve(params string[] lReplies)

@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Runtime.CompilerServices;
 using UnityEngine;
 using Xunit;
 
@@ -12,9 +11,9 @@ public class RaceRequestTests
 {
 	static GameServer.Server server;
 
-	static string[] Replies([CallerFilePath] string lTest = "")
+	static string[] Replies()
 	{
-		return File.ReadAllLines(Path.Combine(Path.GetDirectoryName(lTest), "../stubs/GameServer/replies-races.txt"));
+		return ServerHelper.ReplyFile("replies-races.txt");
 	}
 
 	static void Login(params string[] lReplies)

@@ -13,7 +13,13 @@ public static class ServerHelper
 	/// <summary>The reply file shipped with the server stand-in ('|' for gSep).</summary>
 	public static string[] ShippedReplies
 	{
-		get { return File.ReadAllLines(Path.Combine(AppContext.BaseDirectory, "replies.txt")); }
+		get { return ReplyFile("replies.txt"); }
+	}
+
+	/// <summary>A reply file shipped with the server stand-in (stubs/GameServer/replies*.txt).</summary>
+	public static string[] ReplyFile(string name)
+	{
+		return File.ReadAllLines(Path.Combine(AppContext.BaseDirectory, name));
 	}
 
 	/// <summary>
