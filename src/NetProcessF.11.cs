@@ -528,25 +528,8 @@ public partial class NetProcessF : MonoBehaviour
 	
 	public static void RanchEventBuyHorse()
 	{
-		string lSendData = string.Empty;
-		
-		lSendData = "B01" + PubF.gSep;
-		
-		lSendData = lSendData + PubF.RndShortStrNo() + PubF.gSep;
-		lSendData = lSendData + PubF.gVersion + PubF.gSep;
-		lSendData = lSendData + PubF.CStr(PubF.gLang) + PubF.gSep;
-		lSendData = lSendData + PubF.CStr(PubF.gDeviceType) + PubF.gSep;
-		lSendData = lSendData + PubF.CStr(PubF.gUserID) + PubF.gSep;
-		lSendData = lSendData + PubF.gPWD + PubF.gSep;
-		lSendData = lSendData + PubF.gLoginCode + PubF.gSep;
-		lSendData = lSendData + PubF.CStr(gTranNo) + PubF.gSep;
-		lSendData = lSendData + gConnectCheckKey + PubF.gSep;
-		lSendData = lSendData + gConnectTime + PubF.gSep;
-		
-		lSendData = "B01" + PubF.gSep + PubF.EncodeStr(lSendData) + PubF.gInd;
-		
 		// Buying horses, with or without the event, goes to the buy-horse port.
-		NetF.NetConnect(gServerIP,gBuyHorseCurPort,lSendData,30);
+		SendRequest("B01", string.Empty, true, gServerIP, gBuyHorseCurPort);
 	}
 	
 	public static void Result_RanchEventBuyHorse(string lData)
@@ -556,24 +539,7 @@ public partial class NetProcessF : MonoBehaviour
 	
 	public static void RanchBuyHorse()
 	{
-		string lSendData = string.Empty;
-		
-		lSendData = "B02" + PubF.gSep;
-		
-		lSendData = lSendData + PubF.RndShortStrNo() + PubF.gSep;
-		lSendData = lSendData + PubF.gVersion + PubF.gSep;
-		lSendData = lSendData + PubF.CStr(PubF.gLang) + PubF.gSep;
-		lSendData = lSendData + PubF.CStr(PubF.gDeviceType) + PubF.gSep;
-		lSendData = lSendData + PubF.CStr(PubF.gUserID) + PubF.gSep;
-		lSendData = lSendData + PubF.gPWD + PubF.gSep;
-		lSendData = lSendData + PubF.gLoginCode + PubF.gSep;
-		lSendData = lSendData + PubF.CStr(gTranNo) + PubF.gSep;
-		lSendData = lSendData + gConnectCheckKey + PubF.gSep;
-		lSendData = lSendData + gConnectTime + PubF.gSep;
-		
-		lSendData = "B02" + PubF.gSep + PubF.EncodeStr(lSendData) + PubF.gInd;
-		
-		NetF.NetConnect(gServerIP,gBuyHorseCurPort,lSendData,30);
+		SendRequest("B02", string.Empty, true, gServerIP, gBuyHorseCurPort);
 	}
 	
 	public static void Result_RanchBuyHorse(string lData)
@@ -586,33 +552,16 @@ public partial class NetProcessF : MonoBehaviour
 	// the ranch list.
 	static void ReadBuyHorseReply(string lData, string lConnectType)
 	{
-		string gWord = string.Empty;
 		int wordNo = 0;
-		
-		PubF.gGDArr = PubF.getData(lData,PubF.gSep);
-		lData = PubF.gGDArr[1];
-		gWord = PubF.gGDArr[0];
+		string gWord = SplitReply(ref lData, lConnectType);
 		
 		if ( gWord == "E") {
-			PubF.gArr = PubF.getData2(lData,PubF.gSep);
-			wordNo=0;
 			double lErrorNo = PubF.ArrayNum(PubF.gArr, wordNo); wordNo ++;
 			if (lErrorNo == 1) {
 				PubF.gCoin = (long) PubF.ArrayNum(PubF.gArr, wordNo); wordNo ++;
 				MsgBoxF.Start_MsgBox(TxtF.getMsg("User_NoCoin", PubF.CStr(PubF.gCoin)),1);
 			}
-		} else if ( gWord != string.Empty) {
-			if ( gWord == "C" && gTranRetry < 2) {
-				gTranRetry ++;
-				gTranReset = false;
-				gConnectType = lConnectType;
-				gNetProcessStartAgain = true;
-			} else {
-				CheckStandardError(gWord,lData);
-			}
 		} else if ( gWord == string.Empty) {
-			PubF.gArr = PubF.getData2(lData,PubF.gSep);
-			wordNo=0;
 			PubF.gCoin = (long) PubF.ArrayNum(PubF.gArr, wordNo); wordNo ++;
 			PubF.gRanchHorse = (int) PubF.ArrayNum(PubF.gArr, wordNo); wordNo ++;
 			int lCount = (int) PubF.ArrayNum(PubF.gArr, wordNo); wordNo ++;
@@ -624,57 +573,22 @@ public partial class NetProcessF : MonoBehaviour
 	
 	public static void RanchTransfer()
 	{
-		string lSendData = string.Empty;
-		
-		lSendData = "B03" + PubF.gSep;
-		
-		lSendData = lSendData + PubF.RndShortStrNo() + PubF.gSep;
-		lSendData = lSendData + PubF.gVersion + PubF.gSep;
-		lSendData = lSendData + PubF.CStr(PubF.gLang) + PubF.gSep;
-		lSendData = lSendData + PubF.CStr(PubF.gDeviceType) + PubF.gSep;
-		lSendData = lSendData + PubF.CStr(PubF.gUserID) + PubF.gSep;
-		lSendData = lSendData + PubF.gPWD + PubF.gSep;
-		lSendData = lSendData + PubF.gLoginCode + PubF.gSep;
-		lSendData = lSendData + PubF.CStr(gTranNo) + PubF.gSep;
 		// The selected ranch horse, through the sort order as in the foal requests.
-		lSendData = lSendData + PubF.CStr(RanchF.gRanchID[SelectedRanchNo()]) + PubF.gSep;
-		lSendData = lSendData + gConnectCheckKey + PubF.gSep;
-		lSendData = lSendData + gConnectTime + PubF.gSep;
-		
-		lSendData = "B03" + PubF.gSep + PubF.EncodeStr(lSendData) + PubF.gInd;
-		
-		NetF.NetConnect(gServerIP,gRanchCurPort,lSendData,30);
+		SendRequest("B03", PubF.CStr(RanchF.gRanchID[SelectedRanchNo()]) + PubF.gSep, true, gServerIP, gRanchCurPort);
 	}
 	
 	public static void Result_RanchTransfer(string lData)
 	{
-		string gWord = string.Empty;
 		int wordNo = 0;
-		
-		PubF.gGDArr = PubF.getData(lData,PubF.gSep);
-		lData = PubF.gGDArr[1];
-		gWord = PubF.gGDArr[0];
+		string gWord = SplitReply(ref lData, "B03");
 		
 		if ( gWord == "E") {
-			PubF.gArr = PubF.getData2(lData,PubF.gSep);
-			wordNo=0;
 			double lErrorNo = PubF.ArrayNum(PubF.gArr, wordNo); wordNo ++;
 			if (lErrorNo == 1) {
 				PubF.gCredits = (long) PubF.ArrayNum(PubF.gArr, wordNo); wordNo ++;
 				MsgBoxF.Start_MsgBox(TxtF.getMsg("User_NoCredits", PubF.CStr(PubF.gCredits)),1);
 			}
-		} else if ( gWord != string.Empty) {
-			if ( gWord == "C" && gTranRetry < 2) {
-				gTranRetry ++;
-				gTranReset = false;
-				gConnectType = "B03";
-				gNetProcessStartAgain = true;
-			} else {
-				CheckStandardError(gWord,lData);
-			}
 		} else if ( gWord == string.Empty) {
-			PubF.gArr = PubF.getData2(lData,PubF.gSep);
-			wordNo=0;
 			PubF.gCredits = (long) PubF.ArrayNum(PubF.gArr, wordNo); wordNo ++;
 			RanchF.gRanchTransferHorse[SelectedRanchNo()] = (int) PubF.ArrayNum(PubF.gArr, wordNo); wordNo ++;
 		}
@@ -682,91 +596,30 @@ public partial class NetProcessF : MonoBehaviour
 	
 	public static void RanchRetire()
 	{
-		string lSendData = string.Empty;
-		
-		lSendData = "B04" + PubF.gSep;
-		
-		lSendData = lSendData + PubF.RndShortStrNo() + PubF.gSep;
-		lSendData = lSendData + PubF.gVersion + PubF.gSep;
-		lSendData = lSendData + PubF.CStr(PubF.gLang) + PubF.gSep;
-		lSendData = lSendData + PubF.CStr(PubF.gDeviceType) + PubF.gSep;
-		lSendData = lSendData + PubF.CStr(PubF.gUserID) + PubF.gSep;
-		lSendData = lSendData + PubF.gPWD + PubF.gSep;
-		lSendData = lSendData + PubF.gLoginCode + PubF.gSep;
-		lSendData = lSendData + PubF.CStr(gTranNo) + PubF.gSep;
-		lSendData = lSendData + PubF.CStr(RanchF.gRanchID[SelectedRanchNo()]) + PubF.gSep;
-		lSendData = lSendData + gConnectCheckKey + PubF.gSep;
-		lSendData = lSendData + gConnectTime + PubF.gSep;
-		
-		lSendData = "B04" + PubF.gSep + PubF.EncodeStr(lSendData) + PubF.gInd;
-		
-		NetF.NetConnect(gServerIP,gRanchCurPort,lSendData,30);
+		SendRequest("B04", PubF.CStr(RanchF.gRanchID[SelectedRanchNo()]) + PubF.gSep, true, gServerIP, gRanchCurPort);
 	}
 	
 	public static void Result_RanchRetire(string lData)
 	{
-		string gWord = string.Empty;
 		int wordNo = 0;
+		if (SplitReply(ref lData, "B04") != string.Empty) return;
 		
-		PubF.gGDArr = PubF.getData(lData,PubF.gSep);
-		lData = PubF.gGDArr[1];
-		gWord = PubF.gGDArr[0];
-		
-		if ( gWord == "E") return;
-		
-		if ( gWord != string.Empty) {
-			if ( gWord == "C" && gTranRetry < 2) {
-				gTranRetry ++;
-				gTranReset = false;
-				gConnectType = "B04";
-				gNetProcessStartAgain = true;
-			} else {
-				CheckStandardError(gWord,lData);
-			}
-		} else if ( gWord == string.Empty) {
-			PubF.gArr = PubF.getData2(lData,PubF.gSep);
-			wordNo=0;
-			PubF.gRanchHorse = (int) PubF.ArrayNum(PubF.gArr, wordNo); wordNo ++;
-			PubF.gCredits = (long) PubF.ArrayNum(PubF.gArr, wordNo); wordNo ++;
-			DeleteRanchHorse(SelectedRanchNo());
-		}
+		PubF.gRanchHorse = (int) PubF.ArrayNum(PubF.gArr, wordNo); wordNo ++;
+		PubF.gCredits = (long) PubF.ArrayNum(PubF.gArr, wordNo); wordNo ++;
+		DeleteRanchHorse(SelectedRanchNo());
 	}
 	
 	public static void RanchToRace()
 	{
-		string lSendData = string.Empty;
-		
-		lSendData = "B08" + PubF.gSep;
-		
-		lSendData = lSendData + PubF.RndShortStrNo() + PubF.gSep;
-		lSendData = lSendData + PubF.gVersion + PubF.gSep;
-		lSendData = lSendData + PubF.CStr(PubF.gLang) + PubF.gSep;
-		lSendData = lSendData + PubF.CStr(PubF.gDeviceType) + PubF.gSep;
-		lSendData = lSendData + PubF.CStr(PubF.gUserID) + PubF.gSep;
-		lSendData = lSendData + PubF.gPWD + PubF.gSep;
-		lSendData = lSendData + PubF.gLoginCode + PubF.gSep;
-		lSendData = lSendData + PubF.CStr(gTranNo) + PubF.gSep;
-		lSendData = lSendData + PubF.CStr(RanchF.gRanchID[SelectedRanchNo()]) + PubF.gSep;
-		lSendData = lSendData + gConnectCheckKey + PubF.gSep;
-		lSendData = lSendData + gConnectTime + PubF.gSep;
-		
-		lSendData = "B08" + PubF.gSep + PubF.EncodeStr(lSendData) + PubF.gInd;
-		
-		NetF.NetConnect(gServerIP,gRanchCurPort,lSendData,30);
+		SendRequest("B08", PubF.CStr(RanchF.gRanchID[SelectedRanchNo()]) + PubF.gSep, true, gServerIP, gRanchCurPort);
 	}
 	
 	public static void Result_RanchToRace(string lData)
 	{
-		string gWord = string.Empty;
 		int wordNo = 0;
-		
-		PubF.gGDArr = PubF.getData(lData,PubF.gSep);
-		lData = PubF.gGDArr[1];
-		gWord = PubF.gGDArr[0];
+		string gWord = SplitReply(ref lData, "B08");
 		
 		if ( gWord == "E") {
-			PubF.gArr = PubF.getData2(lData,PubF.gSep);
-			wordNo=0;
 			double lErrorNo = PubF.ArrayNum(PubF.gArr, wordNo); wordNo ++;
 			if (lErrorNo == 1) {
 				// The stable is full.
@@ -774,18 +627,7 @@ public partial class NetProcessF : MonoBehaviour
 				PubF.gMaxHorse = (int) PubF.ArrayNum(PubF.gArr, wordNo); wordNo ++;
 				MsgBoxF.Start_MsgBox(TxtF.getMsg("Horse_SpaceFull"),1);
 			}
-		} else if ( gWord != string.Empty) {
-			if ( gWord == "C" && gTranRetry < 2) {
-				gTranRetry ++;
-				gTranReset = false;
-				gConnectType = "B08";
-				gNetProcessStartAgain = true;
-			} else {
-				CheckStandardError(gWord,lData);
-			}
 		} else if ( gWord == string.Empty) {
-			PubF.gArr = PubF.getData2(lData,PubF.gSep);
-			wordNo=0;
 			PubF.gRanchHorse = (int) PubF.ArrayNum(PubF.gArr, wordNo); wordNo ++;
 			PubF.gHorse = (int) PubF.ArrayNum(PubF.gArr, wordNo); wordNo ++;
 			// As with a foal sent to breeding, the stable list takes the new horse only once it
@@ -797,55 +639,21 @@ public partial class NetProcessF : MonoBehaviour
 	
 	public static void RanchAddSpace()
 	{
-		string lSendData = string.Empty;
-		
-		lSendData = "B11" + PubF.gSep;
-		
-		lSendData = lSendData + PubF.RndShortStrNo() + PubF.gSep;
-		lSendData = lSendData + PubF.gVersion + PubF.gSep;
-		lSendData = lSendData + PubF.CStr(PubF.gLang) + PubF.gSep;
-		lSendData = lSendData + PubF.CStr(PubF.gDeviceType) + PubF.gSep;
-		lSendData = lSendData + PubF.CStr(PubF.gUserID) + PubF.gSep;
-		lSendData = lSendData + PubF.gPWD + PubF.gSep;
-		lSendData = lSendData + PubF.gLoginCode + PubF.gSep;
-		lSendData = lSendData + PubF.CStr(gTranNo) + PubF.gSep;
-		lSendData = lSendData + gConnectCheckKey + PubF.gSep;
-		lSendData = lSendData + gConnectTime + PubF.gSep;
-		
-		lSendData = "B11" + PubF.gSep + PubF.EncodeStr(lSendData) + PubF.gInd;
-		
-		NetF.NetConnect(gServerIP,gRanchCurPort,lSendData,30);
+		SendRequest("B11", string.Empty, true, gServerIP, gRanchCurPort);
 	}
 	
 	public static void Result_RanchAddSpace(string lData)
 	{
-		string gWord = string.Empty;
 		int wordNo = 0;
-		
-		PubF.gGDArr = PubF.getData(lData,PubF.gSep);
-		lData = PubF.gGDArr[1];
-		gWord = PubF.gGDArr[0];
+		string gWord = SplitReply(ref lData, "B11");
 		
 		if ( gWord == "E") {
-			PubF.gArr = PubF.getData2(lData,PubF.gSep);
-			wordNo=0;
 			double lErrorNo = PubF.ArrayNum(PubF.gArr, wordNo); wordNo ++;
 			if (lErrorNo == 1) {
 				PubF.gCoin = (long) PubF.ArrayNum(PubF.gArr, wordNo); wordNo ++;
 				MsgBoxF.Start_MsgBox(TxtF.getMsg("User_NoCoin", PubF.CStr(PubF.gCoin)),1);
 			}
-		} else if ( gWord != string.Empty) {
-			if ( gWord == "C" && gTranRetry < 2) {
-				gTranRetry ++;
-				gTranReset = false;
-				gConnectType = "B11";
-				gNetProcessStartAgain = true;
-			} else {
-				CheckStandardError(gWord,lData);
-			}
 		} else if ( gWord == string.Empty) {
-			PubF.gArr = PubF.getData2(lData,PubF.gSep);
-			wordNo=0;
 			PubF.gCoin = (long) PubF.ArrayNum(PubF.gArr, wordNo); wordNo ++;
 			PubF.gMaxRanchHorse = (int) PubF.ArrayNum(PubF.gArr, wordNo); wordNo ++;
 		}
@@ -853,96 +661,33 @@ public partial class NetProcessF : MonoBehaviour
 	
 	public static void RanchBreedInfo()
 	{
-		string lSendData = string.Empty;
-		
-		lSendData = "B12" + PubF.gSep;
-		
-		lSendData = lSendData + PubF.gVersion + PubF.gSep;
-		lSendData = lSendData + PubF.CStr(PubF.gLang) + PubF.gSep;
-		lSendData = lSendData + PubF.CStr(PubF.gDeviceType) + PubF.gSep;
-		lSendData = lSendData + PubF.CStr(PubF.gUserID) + PubF.gSep;
-		lSendData = lSendData + PubF.RndShortStrNo() + PubF.gSep;
-		lSendData = lSendData + PubF.gPWD + PubF.gSep;
-		lSendData = lSendData + PubF.gLoginCode + PubF.gSep;
-		lSendData = lSendData + PubF.CStr(BreedF.gFather_BHO_ID) + PubF.gSep;
-		lSendData = lSendData + PubF.CStr(BreedF.gMother_BHO_ID) + PubF.gSep;
-		lSendData = lSendData + gConnectCheckKey + PubF.gSep;
-		lSendData = lSendData + gConnectTime + PubF.gSep;
-		
-		lSendData = "B12" + PubF.gSep + PubF.EncodeStr(lSendData) + PubF.gInd;
-		
-		NetF.NetConnect(gServerIP,gRanchCurPort,lSendData,30);
+		SendRequest("B12", PubF.CStr(BreedF.gFather_BHO_ID) + PubF.gSep + PubF.CStr(BreedF.gMother_BHO_ID) + PubF.gSep, false, gServerIP, gRanchCurPort);
 	}
 	
 	public static void Result_RanchBreedInfo(string lData)
 	{
-		string gWord = string.Empty;
-		
-		PubF.gGDArr = PubF.getData(lData,PubF.gSep);
-		lData = PubF.gGDArr[1];
-		gWord = PubF.gGDArr[0];
-		
 		// An enquiry, like the lists above: "E" is dropped and nothing in the reply is kept.
-		if ( gWord == "E") return;
-		
-		if ( gWord != string.Empty) {
-			CheckStandardError(gWord,lData);
-		}
+		SplitReply(ref lData, string.Empty);
 	}
 	
 	public static void RanchToBorn()
 	{
-		string lSendData = string.Empty;
-		
-		lSendData = "B13" + PubF.gSep;
-		
-		lSendData = lSendData + PubF.RndShortStrNo() + PubF.gSep;
-		lSendData = lSendData + PubF.gVersion + PubF.gSep;
-		lSendData = lSendData + PubF.CStr(PubF.gLang) + PubF.gSep;
-		lSendData = lSendData + PubF.CStr(PubF.gDeviceType) + PubF.gSep;
-		lSendData = lSendData + PubF.CStr(PubF.gUserID) + PubF.gSep;
-		lSendData = lSendData + PubF.gPWD + PubF.gSep;
-		lSendData = lSendData + PubF.gLoginCode + PubF.gSep;
-		lSendData = lSendData + PubF.CStr(gTranNo) + PubF.gSep;
-		lSendData = lSendData + PubF.CStr(RanchF.gRanchID[SelectedRanchNo()]) + PubF.gSep;
-		lSendData = lSendData + gConnectCheckKey + PubF.gSep;
-		lSendData = lSendData + gConnectTime + PubF.gSep;
-		
-		lSendData = "B13" + PubF.gSep + PubF.EncodeStr(lSendData) + PubF.gInd;
-		
-		NetF.NetConnect(gServerIP,gRanchCurPort,lSendData,30);
+		SendRequest("B13", PubF.CStr(RanchF.gRanchID[SelectedRanchNo()]) + PubF.gSep, true, gServerIP, gRanchCurPort);
 	}
 	
 	public static void Result_RanchToBorn(string lData)
 	{
-		string gWord = string.Empty;
 		int wordNo = 0;
-		
-		PubF.gGDArr = PubF.getData(lData,PubF.gSep);
-		lData = PubF.gGDArr[1];
-		gWord = PubF.gGDArr[0];
+		string gWord = SplitReply(ref lData, "B13");
 		
 		if ( gWord == "E") {
-			PubF.gArr = PubF.getData2(lData,PubF.gSep);
-			wordNo=0;
 			double lErrorNo = PubF.ArrayNum(PubF.gArr, wordNo); wordNo ++;
 			if (lErrorNo == 1) {
 				PubF.gBornHorse = (int) PubF.ArrayNum(PubF.gArr, wordNo); wordNo ++;
 				PubF.gMaxBornHorse = (int) PubF.ArrayNum(PubF.gArr, wordNo); wordNo ++;
 				MsgBoxF.Start_MsgBox(TxtF.getMsg("Breed_Full", PubF.CStr(PubF.gMaxBornHorse)),1);
 			}
-		} else if ( gWord != string.Empty) {
-			if ( gWord == "C" && gTranRetry < 2) {
-				gTranRetry ++;
-				gTranReset = false;
-				gConnectType = "B13";
-				gNetProcessStartAgain = true;
-			} else {
-				CheckStandardError(gWord,lData);
-			}
 		} else if ( gWord == string.Empty) {
-			PubF.gArr = PubF.getData2(lData,PubF.gSep);
-			wordNo=0;
 			PubF.gRanchHorse = (int) PubF.ArrayNum(PubF.gArr, wordNo); wordNo ++;
 			PubF.gBornHorse = (int) PubF.ArrayNum(PubF.gArr, wordNo); wordNo ++;
 			// The foal list takes the horse only once it has been loaded, as in HorseToBorn.
@@ -953,120 +698,46 @@ public partial class NetProcessF : MonoBehaviour
 	
 	public static void RanchBornRetire()
 	{
-		string lSendData = string.Empty;
-		
-		lSendData = "B14" + PubF.gSep;
-		
-		lSendData = lSendData + PubF.RndShortStrNo() + PubF.gSep;
-		lSendData = lSendData + PubF.gVersion + PubF.gSep;
-		lSendData = lSendData + PubF.CStr(PubF.gLang) + PubF.gSep;
-		lSendData = lSendData + PubF.CStr(PubF.gDeviceType) + PubF.gSep;
-		lSendData = lSendData + PubF.CStr(PubF.gUserID) + PubF.gSep;
-		lSendData = lSendData + PubF.gPWD + PubF.gSep;
-		lSendData = lSendData + PubF.gLoginCode + PubF.gSep;
-		lSendData = lSendData + PubF.CStr(gTranNo) + PubF.gSep;
 		// The foal shown in BreedF, through the sort order as in UserCoinToRecover.
-		lSendData = lSendData + PubF.CStr(BreedF.gBHO_ID[SelectedBornNo()]) + PubF.gSep;
-		lSendData = lSendData + gConnectCheckKey + PubF.gSep;
-		lSendData = lSendData + gConnectTime + PubF.gSep;
-		
-		lSendData = "B14" + PubF.gSep + PubF.EncodeStr(lSendData) + PubF.gInd;
-		
-		NetF.NetConnect(gServerIP,gRanchCurPort,lSendData,30);
+		SendRequest("B14", PubF.CStr(BreedF.gBHO_ID[SelectedBornNo()]) + PubF.gSep, true, gServerIP, gRanchCurPort);
 	}
 	
 	public static void Result_RanchBornRetire(string lData)
 	{
-		string gWord = string.Empty;
-		int wordNo = 0;
+		if (SplitReply(ref lData, "B14") != string.Empty) return;
 		
-		PubF.gGDArr = PubF.getData(lData,PubF.gSep);
-		lData = PubF.gGDArr[1];
-		gWord = PubF.gGDArr[0];
-		
-		if ( gWord == "E") return;
-		
-		if ( gWord != string.Empty) {
-			if ( gWord == "C" && gTranRetry < 2) {
-				gTranRetry ++;
-				gTranReset = false;
-				gConnectType = "B14";
-				gNetProcessStartAgain = true;
-			} else {
-				CheckStandardError(gWord,lData);
-			}
-		} else if ( gWord == string.Empty) {
-			PubF.gArr = PubF.getData2(lData,PubF.gSep);
-			wordNo=0;
-			PubF.gBornHorse = (int) PubF.ArrayNum(PubF.gArr, wordNo); wordNo ++;
-			DeleteBornHorse(SelectedBornNo());
-		}
+		PubF.gBornHorse = (int) PubF.ArrayNum(PubF.gArr, 0);
+		DeleteBornHorse(SelectedBornNo());
 	}
 	
 	public static void RanchBornRecover()
 	{
-		string lSendData = string.Empty;
-		int i = 0;
-		
-		lSendData = "B15" + PubF.gSep;
-		
-		lSendData = lSendData + PubF.RndShortStrNo() + PubF.gSep;
-		lSendData = lSendData + PubF.gVersion + PubF.gSep;
-		lSendData = lSendData + PubF.CStr(PubF.gLang) + PubF.gSep;
-		lSendData = lSendData + PubF.CStr(PubF.gDeviceType) + PubF.gSep;
-		lSendData = lSendData + PubF.CStr(PubF.gUserID) + PubF.gSep;
-		lSendData = lSendData + PubF.gPWD + PubF.gSep;
-		lSendData = lSendData + PubF.gLoginCode + PubF.gSep;
-		lSendData = lSendData + PubF.CStr(gTranNo) + PubF.gSep;
 		// The horse to recover, then the six horses given for it (0 where a slot is unused).
-		lSendData = lSendData + PubF.CStr(BreedF.gRecoverToBHO_ID) + PubF.gSep;
-		for (i=0;i<6;i++) {
-			lSendData = lSendData + PubF.CStr(BreedF.gRecoverFromBHO_ID[i]) + PubF.gSep;
+		string lExtra = PubF.CStr(BreedF.gRecoverToBHO_ID) + PubF.gSep;
+		for (int i=0;i<6;i++) {
+			lExtra = lExtra + PubF.CStr(BreedF.gRecoverFromBHO_ID[i]) + PubF.gSep;
 		}
-		lSendData = lSendData + gConnectCheckKey + PubF.gSep;
-		lSendData = lSendData + gConnectTime + PubF.gSep;
-		
-		lSendData = "B15" + PubF.gSep + PubF.EncodeStr(lSendData) + PubF.gInd;
-		
-		NetF.NetConnect(gServerIP,gRanchCurPort,lSendData,30);
+		SendRequest("B15", lExtra, true, gServerIP, gRanchCurPort);
 	}
 	
 	public static void Result_RanchBornRecover(string lData)
 	{
-		string gWord = string.Empty;
 		int wordNo = 0;
-		int i = 0;
-		
-		PubF.gGDArr = PubF.getData(lData,PubF.gSep);
-		lData = PubF.gGDArr[1];
-		gWord = PubF.gGDArr[0];
+		string gWord = SplitReply(ref lData, "B15");
 		
 		if ( gWord == "E") {
-			PubF.gArr = PubF.getData2(lData,PubF.gSep);
-			wordNo=0;
 			double lErrorNo = PubF.ArrayNum(PubF.gArr, wordNo); wordNo ++;
 			if (lErrorNo == 1) {
 				PubF.gCoin = (long) PubF.ArrayNum(PubF.gArr, wordNo); wordNo ++;
 				MsgBoxF.Start_MsgBox(TxtF.getMsg("User_NoCoin", PubF.CStr(PubF.gCoin)),1);
 			}
-		} else if ( gWord != string.Empty) {
-			if ( gWord == "C" && gTranRetry < 2) {
-				gTranRetry ++;
-				gTranReset = false;
-				gConnectType = "B15";
-				gNetProcessStartAgain = true;
-			} else {
-				CheckStandardError(gWord,lData);
-			}
 		} else if ( gWord == string.Empty) {
-			PubF.gArr = PubF.getData2(lData,PubF.gSep);
-			wordNo=0;
 			PubF.gCoin = (long) PubF.ArrayNum(PubF.gArr, wordNo); wordNo ++;
 			PubF.gBornHorse = (int) PubF.ArrayNum(PubF.gArr, wordNo); wordNo ++;
 			BreedF.gRecoverToBHO_BornFlag = (int) PubF.ArrayNum(PubF.gArr, wordNo); wordNo ++;
 			// The recovered horse takes its new flag; the horses given for it leave the list.
 			BreedF.gBHO_BornFlag[FindBornNo(BreedF.gRecoverToBHO_ID)] = BreedF.gRecoverToBHO_BornFlag;
-			for (i=0;i<6;i++) {
+			for (int i=0;i<6;i++) {
 				if (BreedF.gRecoverFromBHO_ID[i] != 0) DeleteBornHorse(FindBornNo(BreedF.gRecoverFromBHO_ID[i]));
 			}
 			BreedF.gRecoverMode = false;
@@ -1075,56 +746,21 @@ public partial class NetProcessF : MonoBehaviour
 	
 	public static void RanchAddBornSpace()
 	{
-		string lSendData = string.Empty;
-		
-		lSendData = "B16" + PubF.gSep;
-		
-		lSendData = lSendData + PubF.RndShortStrNo() + PubF.gSep;
-		lSendData = lSendData + PubF.gVersion + PubF.gSep;
-		lSendData = lSendData + PubF.CStr(PubF.gLang) + PubF.gSep;
-		lSendData = lSendData + PubF.CStr(PubF.gDeviceType) + PubF.gSep;
-		lSendData = lSendData + PubF.CStr(PubF.gUserID) + PubF.gSep;
-		lSendData = lSendData + PubF.gPWD + PubF.gSep;
-		lSendData = lSendData + PubF.gLoginCode + PubF.gSep;
-		lSendData = lSendData + PubF.CStr(BreedF.gHorseAddSpacePlan) + PubF.gSep;
-		lSendData = lSendData + PubF.CStr(gTranNo) + PubF.gSep;
-		lSendData = lSendData + gConnectCheckKey + PubF.gSep;
-		lSendData = lSendData + gConnectTime + PubF.gSep;
-		
-		lSendData = "B16" + PubF.gSep + PubF.EncodeStr(lSendData) + PubF.gInd;
-		
-		NetF.NetConnect(gServerIP,gRanchCurPort,lSendData,30);
+		SendRequest("B16", PubF.CStr(BreedF.gHorseAddSpacePlan) + PubF.gSep, true, gServerIP, gRanchCurPort);
 	}
 	
 	public static void Result_RanchAddBornSpace(string lData)
 	{
-		string gWord = string.Empty;
 		int wordNo = 0;
-		
-		PubF.gGDArr = PubF.getData(lData,PubF.gSep);
-		lData = PubF.gGDArr[1];
-		gWord = PubF.gGDArr[0];
+		string gWord = SplitReply(ref lData, "B16");
 		
 		if ( gWord == "E") {
-			PubF.gArr = PubF.getData2(lData,PubF.gSep);
-			wordNo=0;
 			double lErrorNo = PubF.ArrayNum(PubF.gArr, wordNo); wordNo ++;
 			if (lErrorNo == 1) {
 				PubF.gCoin = (long) PubF.ArrayNum(PubF.gArr, wordNo); wordNo ++;
 				MsgBoxF.Start_MsgBox(TxtF.getMsg("User_NoCoin", PubF.CStr(PubF.gCoin)),1);
 			}
-		} else if ( gWord != string.Empty) {
-			if ( gWord == "C" && gTranRetry < 2) {
-				gTranRetry ++;
-				gTranReset = false;
-				gConnectType = "B16";
-				gNetProcessStartAgain = true;
-			} else {
-				CheckStandardError(gWord,lData);
-			}
 		} else if ( gWord == string.Empty) {
-			PubF.gArr = PubF.getData2(lData,PubF.gSep);
-			wordNo=0;
 			PubF.gCoin = (long) PubF.ArrayNum(PubF.gArr, wordNo); wordNo ++;
 			PubF.gMaxBornHorse = (int) PubF.ArrayNum(PubF.gArr, wordNo); wordNo ++;
 		}
