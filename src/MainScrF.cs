@@ -699,12 +699,9 @@ public partial class MainScrF : MonoBehaviour
     /// </summary>
     public static void UpdateBettingPaid(long lRacCount, int lRacNo)
     {
-        int lCount = PlayerPrefs.GetInt("Bet_Count");
-        for (int i = 1; i <= lCount; i++)
-        {
-            if (PlayerPrefs.GetString("Bet_RacCount" + i) == PubF.CStr(lRacCount) && PlayerPrefs.GetInt("Bet_RacNo" + i) == lRacNo && PlayerPrefs.GetString("Bet_UserID" + i) == PubF.CStr(PubF.gUserID))
-                PlayerPrefs.SetInt("Bet_Paid" + i, 1);
-        }
+        int i = SaveDataF.getBettingNo(lRacCount, lRacNo, PubF.gUserID);
+        if (i <= PlayerPrefs.GetInt("Bet_Count"))
+            PlayerPrefs.SetInt("Bet_Paid" + i, 1);
         SaveDataF.DataSave();
     }
 }

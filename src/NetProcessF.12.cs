@@ -613,7 +613,6 @@ public partial class NetProcessF : MonoBehaviour
                 PubF.gUserRecordRank = Convert.ToInt64(RecordF.gRecordUserNoofG1_Count[RecordF.gRecordUserNoofG1_UserID.length - 1]);
             }
         }
-        RecordF.gRecordUserNoofG1_RefreshCount = RaceF.gRAICount;
     }
 
     public static void RecordUserG1Champ()

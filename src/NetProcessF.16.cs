@@ -146,8 +146,8 @@ public partial class NetProcessF : MonoBehaviour {
 
 	/// <summary>
 	/// R03 reply. Success carries the server seed and, for each runner that has finished, its race
-	/// number, result and winning distance, indexed by race number as in the R02 reply; a race
-	/// number outside gRAC_Result ends the list. The race on the card then runs.
+	/// number, result and winning distance, indexed by race number as in the R02 reply. The race on
+	/// the card then runs.
 	/// </summary>
 	public static void Result_RaceCardStart(string lData) {
 		string lServerCode = SplitReply(ref lData, string.Empty);
@@ -161,7 +161,6 @@ public partial class NetProcessF : MonoBehaviour {
 			int lCount = (int)PubF.ArrayNum(PubF.gArr, i); i = i + 1;
 			for ( int j = 1; j <= lCount; j++ ) {
 				int lRacNo = (int)PubF.ArrayNum(PubF.gArr, i); i = i + 1;
-				if ( lRacNo < 0 || lRacNo >= RaceF.gRAC_Result.Length ) break;
 				RaceF.gRAC_Result[lRacNo] = (int)PubF.ArrayNum(PubF.gArr, i); i = i + 1;
 				RaceF.gRAC_WinDistance[lRacNo] = (float)PubF.ArrayNum(PubF.gArr, i); i = i + 1;
 			}

@@ -15,7 +15,7 @@ public partial class NetProcessF : MonoBehaviour
 		if(SplitReply(ref lData,string.Empty)!=string.Empty) return;
 		int jj = 0;
 		int lCount = (int)PubF.ArrayNum(PubF.gArr,jj);jj++;
-		for(int i=1;i<=lCount && i<RaceF.gRAW_No.Length;i++){
+		for(int i=1;i<=lCount;i++){
 			RaceF.gRAW_No[i] = (int)PubF.ArrayNum(PubF.gArr,jj);jj++;
 			RaceF.gRAW_Weather[i] = PubF.ArrayNum(PubF.gArr,jj);jj++;
 		}

@@ -623,16 +623,7 @@ public partial class NetProcessF : MonoBehaviour {
         string lStr = SplitReply(ref lData, string.Empty);
         if (lStr == "E") GroupCheckError(PubF.ArrayNum(PubF.gArr, 0), 1);
         else if (lStr == string.Empty) {
-            UnityScript.Lang.Array[] lList = {
-                UserGroupF.gGroupMember_UserID, UserGroupF.gGroupMember_Position,
-                UserGroupF.gGroupMember_CreditsOut, UserGroupF.gGroupMember_CoinOut,
-                UserGroupF.gGroupMember_INT, UserGroupF.gGroupMember_G1, UserGroupF.gGroupMember_G2, UserGroupF.gGroupMember_G3,
-                UserGroupF.gGroupMember_First, UserGroupF.gGroupMember_Second, UserGroupF.gGroupMember_Third,
-                UserGroupF.gGroupMember_Fourth, UserGroupF.gGroupMember_Lost,
-                UserGroupF.gGroupMember_INT_G1, UserGroupF.gGroupMember_G1_G1, UserGroupF.gGroupMember_G2_G1, UserGroupF.gGroupMember_G3_G1,
-                UserGroupF.gGroupMember_First_G1, UserGroupF.gGroupMember_Second_G1, UserGroupF.gGroupMember_Third_G1,
-                UserGroupF.gGroupMember_Fourth_G1, UserGroupF.gGroupMember_Lost_G1,
-                UserGroupF.gGroupMember_CupINT, UserGroupF.gGroupMember_CupG1, UserGroupF.gGroupMember_CupG2, UserGroupF.gGroupMember_CupG3 };
+            UnityScript.Lang.Array[] lList = UserGroupF.GroupMemberLists();
             int lNo = 0;
             int r = (int)PubF.ArrayNum(PubF.gArr, lNo);
             lNo++;

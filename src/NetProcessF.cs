@@ -12,8 +12,7 @@ public partial class NetProcessF : MonoBehaviour
 
 	/// <summary>
 	/// Set by a result handler to run another request right after the current one; consumed in
-	/// ConnectProcess. Set true only together with gConnectType, when a race-card reply says more
-	/// runner pages follow.
+	/// ConnectProcess.
 	/// </summary>
 	[NonSerialized]
 	public static bool gNetProcessStartAgain;

@@ -772,18 +772,13 @@ public partial class PubF : MonoBehaviour
 	/// Recomputes horse lHorseNo's display ratios (0 to 1) from its stats: speed, power,
 	/// starting, turning and control each against the horse's own maximum (0 while the maximum is
 	/// 0), and the born flag out of 100. The sort keys add speed and power (SP) and starting,
-	/// turning and control (STC). gHORBornFlagRatio, which the horse lists do not grow, is grown
-	/// here to reach the horse.
+	/// turning and control (STC).
 	/// </summary>
 	public static void CalDisplayRatio(int lHorseNo)
 	{
 		float Ratio(UnityScript.Lang.Array lValue, UnityScript.Lang.Array lMax)
 		{
 			return ObjVal(lMax[lHorseNo]) > 0 ? (float)(ObjVal(lValue[lHorseNo]) / ObjVal(lMax[lHorseNo])) : 0f;
-		}
-		while (gHORBornFlagRatio.length <= lHorseNo)
-		{
-			gHORBornFlagRatio.Push(0.0f);
 		}
 		gHORSpeedRatio[lHorseNo] = Ratio(gHORSpeedPer, gHORMaxSpeedPer);
 		gHORPowerRatio[lHorseNo] = Ratio(gHORPower, gHORMaxPower);

@@ -239,15 +239,24 @@ public partial class PubF : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Draws the column headings set by SetHeaderArr on a 60 high bar at lLeft, lTop.
+	/// The width of all the columns set by SetHeaderArr.
 	/// </summary>
-	public static void Draw_New_Bar_Heading(int lStyle, int lLeft, int lTop)
+	static int HeaderTotalWidth()
 	{
 		int lTotal = 0;
 		for (int i = 0; i < gHeaderWidth.length; i++)
 		{
 			lTotal += RuntimeServices.UnboxInt32(gHeaderWidth[i]);
 		}
+		return lTotal;
+	}
+
+	/// <summary>
+	/// Draws the column headings set by SetHeaderArr on a 60 high bar at lLeft, lTop.
+	/// </summary>
+	public static void Draw_New_Bar_Heading(int lStyle, int lLeft, int lTop)
+	{
+		int lTotal = HeaderTotalWidth();
 		DrawF.DrawSimpleTexture(Texbox_title_space_bar[lStyle], lLeft, lTop, lTotal, 60, false);
 		for (int i = 0; i < gHeaderWidth.length; i++)
 		{
@@ -275,11 +284,7 @@ public partial class PubF : MonoBehaviour
 	public static void Draw_New_Bar_Detail(int lStyle, int lRow, bool lOwnRow, int lLeft, int lTop)
 	{
 		int lHeight = 70;
-		int lTotal = 0;
-		for (int i = 0; i < gHeaderWidth.length; i++)
-		{
-			lTotal += RuntimeServices.UnboxInt32(gHeaderWidth[i]);
-		}
+		int lTotal = HeaderTotalWidth();
 		if (lOwnRow)
 		{
 			DrawF.DrawSimpleTexture(Texbox_highlight_a, lLeft, lTop, lTotal, lHeight, true);

@@ -187,7 +187,6 @@ public partial class RecordF : MonoBehaviour
 	[System.NonSerialized] public static Array gRecordUserNoofG1_Fourth = new Array();
 	[System.NonSerialized] public static Array gRecordUserNoofG1_Lost = new Array();
 	[System.NonSerialized] public static int gRecordUserNoofG1_Start;
-	[System.NonSerialized] public static long gRecordUserNoofG1_RefreshCount;
 
 	// Owners who completed a full win (D07), with the date it was done.
 

@@ -42,47 +42,46 @@ public partial class RecordF : MonoBehaviour
 		// A list is asked for again only when its reply's refresh mark has passed; it is emptied
 		// first, as every handler appends to it.
 		string lNow = PubF.DateToStr(DateTime.Now);
-		bool lDue = false;
 		if (gRecordScreen == "D19" && (gRecordGroupNoofG1_UserID.length <= 0 || gRecordGroupNoofG1_RefreshCount != RaceF.gRAICount))
 		{
-			lDue = ClearRecord(gRecordGroupNoofG1_Count, gRecordGroupNoofG1_GRPID, gRecordGroupNoofG1_GRPName, gRecordGroupNoofG1_UserID, gRecordGroupNoofG1_FBID, gRecordGroupNoofG1_UserName, gRecordGroupNoofG1_Member, gRecordGroupNoofG1_INT,
+			ClearRecord(gRecordGroupNoofG1_Count, gRecordGroupNoofG1_GRPID, gRecordGroupNoofG1_GRPName, gRecordGroupNoofG1_UserID, gRecordGroupNoofG1_FBID, gRecordGroupNoofG1_UserName, gRecordGroupNoofG1_Member, gRecordGroupNoofG1_INT,
 				gRecordGroupNoofG1_G1, gRecordGroupNoofG1_G2, gRecordGroupNoofG1_G3, gRecordGroupNoofG1_First, gRecordGroupNoofG1_Second, gRecordGroupNoofG1_Third, gRecordGroupNoofG1_Fourth, gRecordGroupNoofG1_Lost);
 			gRecordGroupNoofG1_Start = 0;
 		}
 		else if (gRecordScreen == "D15" && string.Compare(gRecordUserBet_RefreshTime, lNow) < 0)
 		{
-			lDue = ClearRecord(gRecordUserBet_DateTime, gRecordUserBet_UserID, gRecordUserBet_FBID, gRecordUserBet_UserName, gRecordUserBet_BetCredits, gRecordUserBet_WinCredits, gRecordUserBet_NetWin);
+			ClearRecord(gRecordUserBet_DateTime, gRecordUserBet_UserID, gRecordUserBet_FBID, gRecordUserBet_UserName, gRecordUserBet_BetCredits, gRecordUserBet_WinCredits, gRecordUserBet_NetWin);
 		}
 		else if (gRecordScreen == "D15H" && string.Compare(gRecordUserBetHistory_RefreshTime, lNow) < 0)
 		{
-			lDue = ClearRecord(gRecordUserBetHistory_DateTime, gRecordUserBetHistory_UserID, gRecordUserBetHistory_FBID, gRecordUserBetHistory_UserName, gRecordUserBetHistory_BetCredits, gRecordUserBetHistory_WinCredits, gRecordUserBetHistory_NetWin);
+			ClearRecord(gRecordUserBetHistory_DateTime, gRecordUserBetHistory_UserID, gRecordUserBetHistory_FBID, gRecordUserBetHistory_UserName, gRecordUserBetHistory_BetCredits, gRecordUserBetHistory_WinCredits, gRecordUserBetHistory_NetWin);
 		}
 		else if (gRecordScreen == "D16" && string.Compare(gRecordUserAccBet_RefreshTime, lNow) < 0)
 		{
-			lDue = ClearRecord(gRecordUserAccBet_Count, gRecordUserAccBet_UserID, gRecordUserAccBet_FBID, gRecordUserAccBet_UserName, gRecordUserAccBet_AccWinCredits, gRecordUserAccBet_NoofWin);
+			ClearRecord(gRecordUserAccBet_Count, gRecordUserAccBet_UserID, gRecordUserAccBet_FBID, gRecordUserAccBet_UserName, gRecordUserAccBet_AccWinCredits, gRecordUserAccBet_NoofWin);
 		}
 		else if (gRecordScreen == "D16H" && string.Compare(gRecordUserAccBetHistory_RefreshTime, lNow) < 0)
 		{
-			lDue = ClearRecord(gRecordUserAccBetHistory_UserID, gRecordUserAccBetHistory_FBID, gRecordUserAccBetHistory_UserName, gRecordUserAccBetHistory_AccWinCredits, gRecordUserAccBetHistory_NoofWin);
+			ClearRecord(gRecordUserAccBetHistory_UserID, gRecordUserAccBetHistory_FBID, gRecordUserAccBetHistory_UserName, gRecordUserAccBetHistory_AccWinCredits, gRecordUserAccBetHistory_NoofWin);
 		}
 		else if (gRecordScreen == "D25" && (gRecordCurBet_UserID.length <= 0 || gRecordCurBet_RefreshRacNo != RaceF.gRAIRacNo))
 		{
-			lDue = ClearRecord(gRecordCurBet_UserID, gRecordCurBet_FBID, gRecordCurBet_UserName, gRecordCurBet_Point, gRecordCurBet_Jackpot);
+			ClearRecord(gRecordCurBet_UserID, gRecordCurBet_FBID, gRecordCurBet_UserName, gRecordCurBet_Point, gRecordCurBet_Jackpot);
 		}
-		if (lDue)
+		else
 		{
-			NetProcessF.gNetProcessStart = true;
-			NetProcessF.gConnectType = gRecordScreen;
+			return;
 		}
+		NetProcessF.gNetProcessStart = true;
+		NetProcessF.gConnectType = gRecordScreen;
 	}
 
-	static bool ClearRecord(params UnityScript.Lang.Array[] lList)
+	static void ClearRecord(params UnityScript.Lang.Array[] lList)
 	{
 		foreach (UnityScript.Lang.Array a in lList)
 		{
 			a.Clear();
 		}
-		return true;
 	}
 
 	public virtual void OnGUI()

@@ -47,11 +47,10 @@ public class SaveDataF : MonoBehaviour
 	}
 
 	/// <summary>
-	/// The bets the player holds on race (lRacCount, lRacNo), one string per pool (win, place,
-	/// quinella, quinella place, tierce). Bets are kept in slots 1 to Bet_Count; a race already
-	/// saved for the same player is overwritten, and its paid mark (Bet_Paid) is cleared.
+	/// The slot of the bet saved for race (lRacCount, lRacNo) and player lUserID, or Bet_Count + 1
+	/// when there is none.
 	/// </summary>
-	public static void SaveBetting(long lRacCount, int lRacNo, int lServerNo, long lUserID, string lWin, string lPlace, string lQ, string lPQ, string lT)
+	public static int getBettingNo(long lRacCount, int lRacNo, long lUserID)
 	{
 		int lCount = PlayerPrefs.GetInt("Bet_Count");
 		int i = 1;
@@ -59,7 +58,18 @@ public class SaveDataF : MonoBehaviour
 		{
 			i++;
 		}
-		if (i > lCount)
+		return i;
+	}
+
+	/// <summary>
+	/// The bets the player holds on race (lRacCount, lRacNo), one string per pool (win, place,
+	/// quinella, quinella place, tierce). Bets are kept in slots 1 to Bet_Count; a race already
+	/// saved for the same player is overwritten, and its paid mark (Bet_Paid) is cleared.
+	/// </summary>
+	public static void SaveBetting(long lRacCount, int lRacNo, int lServerNo, long lUserID, string lWin, string lPlace, string lQ, string lPQ, string lT)
+	{
+		int i = getBettingNo(lRacCount, lRacNo, lUserID);
+		if (i > PlayerPrefs.GetInt("Bet_Count"))
 		{
 			PlayerPrefs.SetInt("Bet_Count", i);
 		}

@@ -254,6 +254,21 @@ public class UserGroupF : MonoBehaviour
 	}
 
 	/// <summary>
+	/// The member lists, in the order of a member's fields in the N08 reply.
+	/// </summary>
+	public static UnityScript.Lang.Array[] GroupMemberLists()
+	{
+		return new UnityScript.Lang.Array[] {
+			gGroupMember_UserID, gGroupMember_Position, gGroupMember_CreditsOut, gGroupMember_CoinOut,
+			gGroupMember_INT, gGroupMember_G1, gGroupMember_G2, gGroupMember_G3,
+			gGroupMember_First, gGroupMember_Second, gGroupMember_Third, gGroupMember_Fourth,
+			gGroupMember_Lost, gGroupMember_INT_G1, gGroupMember_G1_G1, gGroupMember_G2_G1,
+			gGroupMember_G3_G1, gGroupMember_First_G1, gGroupMember_Second_G1, gGroupMember_Third_G1,
+			gGroupMember_Fourth_G1, gGroupMember_Lost_G1, gGroupMember_CupINT, gGroupMember_CupG1,
+			gGroupMember_CupG2, gGroupMember_CupG3 };
+	}
+
+	/// <summary>
 	/// Removes member lID from every member list.
 	/// </summary>
 	public static void DeleteGroupMemberList(object lID)
@@ -262,32 +277,10 @@ public class UserGroupF : MonoBehaviour
 		{
 			if (RuntimeServices.EqualityOperator(gGroupMember_UserID[i], lID))
 			{
-				gGroupMember_UserID.RemoveAt(i);
-				gGroupMember_Position.RemoveAt(i);
-				gGroupMember_CreditsOut.RemoveAt(i);
-				gGroupMember_CoinOut.RemoveAt(i);
-				gGroupMember_INT.RemoveAt(i);
-				gGroupMember_G1.RemoveAt(i);
-				gGroupMember_G2.RemoveAt(i);
-				gGroupMember_G3.RemoveAt(i);
-				gGroupMember_First.RemoveAt(i);
-				gGroupMember_Second.RemoveAt(i);
-				gGroupMember_Third.RemoveAt(i);
-				gGroupMember_Fourth.RemoveAt(i);
-				gGroupMember_Lost.RemoveAt(i);
-				gGroupMember_INT_G1.RemoveAt(i);
-				gGroupMember_G1_G1.RemoveAt(i);
-				gGroupMember_G2_G1.RemoveAt(i);
-				gGroupMember_G3_G1.RemoveAt(i);
-				gGroupMember_First_G1.RemoveAt(i);
-				gGroupMember_Second_G1.RemoveAt(i);
-				gGroupMember_Third_G1.RemoveAt(i);
-				gGroupMember_Fourth_G1.RemoveAt(i);
-				gGroupMember_Lost_G1.RemoveAt(i);
-				gGroupMember_CupINT.RemoveAt(i);
-				gGroupMember_CupG1.RemoveAt(i);
-				gGroupMember_CupG2.RemoveAt(i);
-				gGroupMember_CupG3.RemoveAt(i);
+				foreach (UnityScript.Lang.Array a in GroupMemberLists())
+				{
+					a.RemoveAt(i);
+				}
 				return;
 			}
 		}
@@ -376,32 +369,10 @@ public class UserGroupF : MonoBehaviour
 		PubF.gGRPID = 0;
 		PubF.gGRPPosition = 0;
 		ClearUserGroupRequest();
-		gGroupMember_UserID.Clear();
-		gGroupMember_Position.Clear();
-		gGroupMember_CreditsOut.Clear();
-		gGroupMember_CoinOut.Clear();
-		gGroupMember_INT.Clear();
-		gGroupMember_G1.Clear();
-		gGroupMember_G2.Clear();
-		gGroupMember_G3.Clear();
-		gGroupMember_First.Clear();
-		gGroupMember_Second.Clear();
-		gGroupMember_Third.Clear();
-		gGroupMember_Fourth.Clear();
-		gGroupMember_Lost.Clear();
-		gGroupMember_INT_G1.Clear();
-		gGroupMember_G1_G1.Clear();
-		gGroupMember_G2_G1.Clear();
-		gGroupMember_G3_G1.Clear();
-		gGroupMember_First_G1.Clear();
-		gGroupMember_Second_G1.Clear();
-		gGroupMember_Third_G1.Clear();
-		gGroupMember_Fourth_G1.Clear();
-		gGroupMember_Lost_G1.Clear();
-		gGroupMember_CupINT.Clear();
-		gGroupMember_CupG1.Clear();
-		gGroupMember_CupG2.Clear();
-		gGroupMember_CupG3.Clear();
+		foreach (UnityScript.Lang.Array a in GroupMemberLists())
+		{
+			a.Clear();
+		}
 		ClearGroupChampInList();
 		ClearGroupChampFightList();
 		gGroupInfo_Member = 0;

@@ -5,7 +5,7 @@
 // screens this code lacks, scripted requests. It prints what each frame drew and logged (a frame
 // that drew the same as the one before and logged nothing is not printed).
 //
-//   Host [--scene LoginScr] [--frames 100] [--dt 33] [--server 127.0.0.1] [--lang 2]
+//   Host [--scene LoginScr] [--frames 100] [--dt 33] [--server 127.0.0.1 (the default)] [--lang 2]
 //        [--click FRAME:X:Y]... [--request FRAME:CODE]... [--go FRAME:SCENE]...
 // --lang (1, 2 or 3; 2 English by default) stands for the language choice, whose screen this code
 // lacks; the game keeps it in its saved settings, which start empty here.
@@ -47,6 +47,8 @@ namespace Host
 			var requests = new List<(int frame, string code)>();
 			var goes = new List<(int frame, string scene)>();
 			PubF.gLang = 2;
+			// The first request goes to this machine unless --server says otherwise.
+			LangF.gSysIPAddress = "127.0.0.1";
 			for (int i = 0; i < args.Length; i++)
 			{
 				string value = i + 1 < args.Length ? args[i + 1] : "";
@@ -94,7 +96,6 @@ namespace Host
 			for (int frame = 1; frame <= frames; frame++)
 			{
 				Time.deltaTime = dt / 1000f;
-				Time.time += Time.deltaTime;
 				foreach (var click in clicks.Where(k => k.frame == frame))
 				{
 					Input.SetMouse(click.x * Screen.width / PubF.gScreenWidth, click.y * Screen.height / PubF.gScreenHeight);
@@ -150,7 +151,6 @@ namespace Host
 		static void Load(string name)
 		{
 			GameObject.ClearScene();
-			Application.loadedLevelName = name;
 			sceneName = name;
 			Type type;
 			script = Scenes.TryGetValue(name, out type) ? Activator.CreateInstance(type) : null;
@@ -176,7 +176,6 @@ namespace Host
 			string drawn = string.Join("; ", GUI.Drawn.Select(d => d.Kind == "Texture" ? d.Name + " " + d.Rect : d.Kind + " \"" + d.Name + "\" " + d.Rect));
 			string logged = captured.ToString().Replace(PubF.gSep, "|").Replace(PubF.gInd, "<EOT>");
 			captured.GetStringBuilder().Clear();
-			Debug.Logged.Clear();
 			if (drawn == lastDrawn && logged == "")
 			{
 				return;

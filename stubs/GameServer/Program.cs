@@ -18,7 +18,7 @@ namespace GameServer
 				server.Load(File.ReadAllLines(file));
 			}
 			server.Start();
-			Console.WriteLine("[server] 127.0.0.1:" + Server.StartPort + "-" + Server.EndPort + ", " + server.Replies.Count + " replies from " + string.Join(", ", files));
+			Console.WriteLine("[server] 127.0.0.1:" + LangF.gDefaultStartPort + "-" + LangF.gDefaultEndPort + ", " + server.Replies.Count + " replies from " + string.Join(", ", files));
 			Thread.Sleep(Timeout.Infinite);
 			return 0;
 		}

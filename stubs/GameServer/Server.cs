@@ -20,9 +20,6 @@ namespace GameServer
 {
 	public class Server
 	{
-		public const int StartPort = 3000;
-		public const int EndPort = 3009;
-
 		/// <summary>Request code (wire tag, or its first 3 characters) to payload, '|' for gSep.</summary>
 		public Dictionary<string, string> Replies = new Dictionary<string, string>();
 
@@ -56,7 +53,7 @@ namespace GameServer
 
 		public void Start()
 		{
-			for (int port = StartPort; port <= EndPort; port++)
+			for (int port = LangF.gDefaultStartPort; port <= LangF.gDefaultEndPort; port++)
 			{
 				TcpListener listener = new TcpListener(IPAddress.Loopback, port);
 				listener.Start();

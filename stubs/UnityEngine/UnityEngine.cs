@@ -30,7 +30,6 @@ namespace UnityEngine
 
 	public class Behaviour : Component
 	{
-		public bool enabled = true;
 	}
 
 	public class MonoBehaviour : Behaviour
@@ -92,19 +91,14 @@ namespace UnityEngine
 
 	public class AudioSource : Component
 	{
-		/// <summary>Names of the clips played, in order.</summary>
-		public static List<string> Played = new List<string>();
-
 		public AudioClip clip;
 		public float volume = 1;
 		public bool loop;
-		public bool mute;
 		public bool isPlaying;
 
 		public void Play()
 		{
 			isPlaying = true;
-			Played.Add(clip == null ? "" : clip.name);
 		}
 
 		public void Stop()
@@ -114,7 +108,6 @@ namespace UnityEngine
 
 		public void PlayOneShot(AudioClip c, float volumeScale = 1)
 		{
-			Played.Add(c == null ? "" : c.name);
 		}
 	}
 
@@ -187,10 +180,7 @@ namespace UnityEngine
 
 		public float xMin { get { return x; } }
 		public float yMin { get { return y; } }
-		public float xMax { get { return x + width; } }
-		public float yMax { get { return y + height; } }
 		public float top { get { return y; } }
-		public float left { get { return x; } }
 
 		public bool Contains(Vector2 p)
 		{
@@ -226,14 +216,7 @@ namespace UnityEngine
 		public static Color black { get { return new Color(0, 0, 0); } }
 		public static Color white { get { return new Color(1, 1, 1); } }
 		public static Color red { get { return new Color(1, 0, 0); } }
-		public static Color green { get { return new Color(0, 1, 0); } }
-		public static Color blue { get { return new Color(0, 0, 1); } }
 		public static Color yellow { get { return new Color(1, 0.92f, 0.016f); } }
-		public static Color cyan { get { return new Color(0, 1, 1); } }
-		public static Color magenta { get { return new Color(1, 0, 1); } }
-		public static Color gray { get { return new Color(0.5f, 0.5f, 0.5f); } }
-		public static Color grey { get { return gray; } }
-		public static Color clear { get { return new Color(0, 0, 0, 0); } }
 	}
 
 	/// <summary>Only scaling is used by the game, so only the diagonal is kept.</summary>
@@ -259,11 +242,6 @@ namespace UnityEngine
 		UpperLeft, UpperCenter, UpperRight, MiddleLeft, MiddleCenter, MiddleRight, LowerLeft, LowerCenter, LowerRight
 	}
 
-	public enum FontStyle
-	{
-		Normal, Bold, Italic, BoldAndItalic
-	}
-
 	public class GUIStyleState
 	{
 		public Color textColor = Color.black;
@@ -274,7 +252,6 @@ namespace UnityEngine
 		public int fontSize;
 		public TextAnchor alignment;
 		public bool wordWrap;
-		public FontStyle fontStyle;
 		public GUIStyleState normal = new GUIStyleState();
 
 		public GUIStyle()
@@ -286,7 +263,6 @@ namespace UnityEngine
 			fontSize = other.fontSize;
 			alignment = other.alignment;
 			wordWrap = other.wordWrap;
-			fontStyle = other.fontStyle;
 			normal = new GUIStyleState { textColor = other.normal.textColor };
 		}
 	}
@@ -294,8 +270,6 @@ namespace UnityEngine
 	public class GUISkin : Object
 	{
 		public GUIStyle label = new GUIStyle();
-		public GUIStyle button = new GUIStyle();
-		public GUIStyle box = new GUIStyle();
 	}
 
 	public static class Screen
@@ -312,20 +286,12 @@ namespace UnityEngine
 			public string Kind;
 			public string Name;
 			public Rect Rect;
-
-			public override string ToString()
-			{
-				return Kind + " " + Name + " " + Rect;
-			}
 		}
 
 		public static List<Item> Drawn = new List<Item>();
 		public static Matrix4x4 matrix = Matrix4x4.identity;
 		public static Color color = Color.white;
-		public static Color contentColor = Color.white;
 		public static GUISkin skin = new GUISkin();
-		public static int depth;
-		public static bool enabled = true;
 
 		// Offsets of the open groups and scroll views, in GUI units.
 		static List<Vector2> offsets = new List<Vector2>();
@@ -367,11 +333,6 @@ namespace UnityEngine
 			Record("Label", text, position);
 		}
 
-		public static void Box(Rect position, string text)
-		{
-			Record("Box", text, position);
-		}
-
 		/// <summary>As in Unity, the scroll position is kept within the content.</summary>
 		public static Vector2 BeginScrollView(Rect position, Vector2 scrollPosition, Rect viewRect, bool alwaysShowHorizontal, bool alwaysShowVertical)
 		{
@@ -404,7 +365,6 @@ namespace UnityEngine
 		public static bool[] mouseHeld = new bool[3];
 		public static bool[] mouseDown = new bool[3];
 		public static bool[] mouseUp = new bool[3];
-		public static int touchCount;
 		public static bool multiTouchEnabled = true;
 
 		public static bool GetMouseButton(int button)
@@ -438,7 +398,6 @@ namespace UnityEngine
 	public static class Time
 	{
 		public static float deltaTime;
-		public static float time;
 	}
 
 	public static class Resources
@@ -468,7 +427,6 @@ namespace UnityEngine
 
 	public static class Application
 	{
-		public static string loadedLevelName = "";
 		/// <summary>The scene the game asked for; the host loads it and clears this.</summary>
 		public static string RequestedLevel;
 		/// <summary>The operation handed out by the last LoadLevelAsync; the host completes it.</summary>
@@ -493,7 +451,6 @@ namespace UnityEngine
 
 		public static void SetString(string key, string value) { prefs[key] = value; }
 		public static void SetInt(string key, int value) { prefs[key] = value; }
-		public static void SetFloat(string key, float value) { prefs[key] = value; }
 
 		public static string GetString(string key, string defaultValue = "")
 		{
@@ -507,13 +464,6 @@ namespace UnityEngine
 			return prefs.TryGetValue(key, out v) && v is int ? (int)v : defaultValue;
 		}
 
-		public static float GetFloat(string key, float defaultValue = 0)
-		{
-			object v;
-			return prefs.TryGetValue(key, out v) && v is float ? (float)v : defaultValue;
-		}
-
-		public static bool HasKey(string key) { return prefs.ContainsKey(key); }
 		public static void DeleteKey(string key) { prefs.Remove(key); }
 		public static void DeleteAll() { prefs.Clear(); }
 		public static void Save() { }
@@ -521,12 +471,9 @@ namespace UnityEngine
 
 	public static class Debug
 	{
-		public static List<string> Logged = new List<string>();
-
 		public static void Log(object message)
 		{
 			string s = message == null ? "Null" : message.ToString();
-			Logged.Add(s);
 			Console.WriteLine(s);
 		}
 	}

@@ -123,11 +123,6 @@ namespace UnityScript.Lang
 			InnerList.Add(value);
 			return InnerList.Count;
 		}
-
-		public void Add(object value)
-		{
-			InnerList.Add(value);
-		}
 	}
 
 	public static class Extensions
