@@ -483,16 +483,10 @@ public partial class NetProcessF : MonoBehaviour
 
 	public static void Result_BornHorseProcess(string lData)
 	{
-		string gWord = string.Empty;
 		int wordNo = 0;
-		
-		PubF.gGDArr = PubF.getData(lData,PubF.gSep);
-		lData = PubF.gGDArr[1];
-		gWord = PubF.gGDArr[0];
+		string gWord = SplitReply(ref lData, "C04");
 		
 		if ( gWord == "E") {
-			PubF.gArr = PubF.getData2(lData,PubF.gSep);
-			wordNo=0;
 			double lErrorNo = PubF.ArrayNum(PubF.gArr, wordNo); wordNo ++;
 			if (lErrorNo == 1) {
 				// No room for the foal: the counts are refreshed before the message.
@@ -500,18 +494,7 @@ public partial class NetProcessF : MonoBehaviour
 				PubF.gMaxBornHorse = (int) PubF.ArrayNum(PubF.gArr, wordNo); wordNo ++;
 				MsgBoxF.Start_MsgBox(TxtF.getMsg("Breed_Full", PubF.CStr(PubF.gMaxBornHorse)),1);
 			}
-		} else if ( gWord != string.Empty) {
-			if ( gWord == "C" && gTranRetry < 2) {
-				gTranRetry ++;
-				gTranReset = false;
-				gConnectType = "C04";
-				gNetProcessStartAgain = true;
-			} else {
-				CheckStandardError(gWord,lData);
-			}
 		} else if ( gWord == string.Empty) {
-			PubF.gArr = PubF.getData2(lData,PubF.gSep);
-			wordNo=0;
 			
 			// The first two fields pick the message BreedF shows after the foaling animation:
 			// status 2 and result 5 give "2/5" and then Breed_Result_Msg_2_5.
@@ -666,7 +649,7 @@ public partial class NetProcessF : MonoBehaviour
 	
 	public static void Result_RanchBreedInfo(string lData)
 	{
-		// An enquiry, like the lists above: "E" is dropped and nothing in the reply is kept.
+		// An enquiry: "E" is dropped and nothing in the reply is kept.
 		SplitReply(ref lData, string.Empty);
 	}
 	
@@ -778,7 +761,7 @@ public partial class NetProcessF : MonoBehaviour
 		return RuntimeServices.UnboxInt32(BreedF.gBHO_SortNo[BreedF.gBHO_Select]);
 	}
 	
-	// The index of the foal with this ID, or -1 if it is not in the list.
+	// The index of the foal with this ID.
 	static int FindBornNo(long lID)
 	{
 		int i = 0;

@@ -5,8 +5,8 @@ public partial class NetProcessF : MonoBehaviour
 {
     public static void RecordGroupNoofG1()
     {
-        // The start offset of the page being asked for, as in D32. The reply hands back the start
-        // it used before the rows.
+        // The start offset of the page being asked for. The reply hands back the start it used
+        // before the rows.
         RecordRequest("D19", PubF.CStr(RecordF.gRecordGroupNoofG1_Start) + PubF.gSep);
     }
 
@@ -606,12 +606,6 @@ public partial class NetProcessF : MonoBehaviour
             l++;
             RecordF.gRecordUserNoofG1_Lost[RecordF.gRecordUserNoofG1_UserID.length - 1] = PubF.ArrayNum(PubF.gArr, l);
             l++;
-
-            // As in D19, the player's own row gives the player's world rank.
-            if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(PubF.gUserID, RecordF.gRecordUserNoofG1_UserID[RecordF.gRecordUserNoofG1_UserID.length - 1]))
-            {
-                PubF.gUserRecordRank = Convert.ToInt64(RecordF.gRecordUserNoofG1_Count[RecordF.gRecordUserNoofG1_UserID.length - 1]);
-            }
         }
     }
 

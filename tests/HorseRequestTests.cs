@@ -88,7 +88,7 @@ public class HorseRequestTests
 			("B02", null, null, () => PubF.gCoin == 20 && (string)RanchF.gRanchName[3] == "Silver Wind"),
 			("B04", "|605|", null, () => PubF.gCredits == 1100 && RanchF.gRanchID.length == 3),
 			("B11", null, null, () => PubF.gMaxRanchHorse == 12),
-			("B12", null, null, () => true),
+			("B12", null, null, null),
 			("B16", null, null, () => PubF.gMaxBornHorse == 8),
 		};
 		foreach (var (lCode, lSent, lMsg, lFilled) in steps)
@@ -98,7 +98,7 @@ public class HorseRequestTests
 			if (lSent != null) Assert.Contains(lSent, server.Requests.Last());
 			Assert.Equal(lMsg == null ? 0 : 1, MsgBoxF.gMessageMode);
 			if (lMsg != null) Assert.Equal(lMsg, MsgBoxF.gMessageText);
-			Assert.True(lFilled(), lCode);
+			if (lFilled != null) Assert.True(lFilled(), lCode);
 			MsgBoxF.gMessageMode = 0;
 		}
 	}

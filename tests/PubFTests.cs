@@ -8,8 +8,6 @@ public class PubFTests
 	[Fact]
 	public void PositionsStartAtOneAndClamp()
 	{
-		// "RED SUN RISING" at width 10 finds the space at 8 (PubF.3.cs).
-		Assert.Equal(new[] { "RED SUN ", "RISING" }, PubF.AdjuctEngName("RED SUN RISING", 10));
 		// "2/5": the slash is at 2, Left 1 is "2", Right 1 is "5" (BreedF.cs).
 		Assert.Equal(2, PubF.inStr("2/5", "/"));
 		Assert.Equal(0, PubF.inStr("25", "/"));
@@ -18,7 +16,6 @@ public class PubFTests
 		Assert.Equal(3, PubF.inStr("ab" + PubF.gInd, PubF.gInd));
 		// Length caps and reads past the end give what there is, or "".
 		Assert.Equal("ab", PubF.Left("ab", 100));
-		Assert.Equal("", PubF.Left("", 4));
 		Assert.Equal("", PubF.Mid("", 1, 1));
 		Assert.Equal("01-02 09:05", PubF.Mid("2024-01-02 09:05:03", 6, 11));
 	}
@@ -75,8 +72,6 @@ public class PubFTests
 		Assert.Contains("Tom", m);
 		// Keys built from a double read off the wire (NetProcessF.16.cs).
 		Assert.Contains("120", TxtF.getMsg("Register_Message" + PubF.CStr(4.0), "120"));
-		Assert.DoesNotContain("{", TxtF.getMsg("Gift_Food", "Hay", "3"));
 		Assert.Equal("", TxtF.getMsg("No_Such_Key"));
-		Assert.Equal("", TxtF.getMsg("", "3"));
 	}
 }

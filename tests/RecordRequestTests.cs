@@ -59,10 +59,9 @@ public class RecordRequestTests
 		}
 		Assert.Equal(new object[] { "Sunny Dash", "Blue Riders" }, new[] { Last2(RecordF.gRecordRaceSeries_HORName)[1], Last2(RecordF.gRecordGroupTopGroup_GRPName)[1] });
 
-		// D01 and D32 page: the reply's start offset, then rows until it ends; the player's D01 row is the world rank.
+		// D01 and D32 page: the reply's start offset, then rows until it ends.
 		Send("D01", lReplies);
 		Assert.Equal(20, RecordF.gRecordUserNoofG1_Start);
-		Assert.Equal(22, PubF.gUserRecordRank);
 		Assert.Equal(new object[] { 2.0, 0.0 }, Last2(RecordF.gRecordUserNoofG1_Lost));
 		Send("D32", lReplies);
 		Assert.Equal(10, RecordF.gRecordUserG2Champ_Start);

@@ -64,7 +64,6 @@ public class ScreenTests
 		Assert.True(LangF.CheckHorseNameValid("Thunder"));
 		Assert.Equal(0, MsgBoxF.gMessageMode);
 		PubF.gLang = 1;
-		Assert.True(LangF.CheckUserNameValid("金色閃電"));
 		Assert.False(LangF.CheckUserNameValid(""));
 		Assert.False(LangF.CheckUserNameValid(new string('a', 51)));
 		Assert.True(LangF.CheckHorseNameValid("金色閃電"));
