@@ -170,9 +170,17 @@ public partial class RecordF : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Gives the gift lists a blank row for each of the lCount rows of record lType (7 bet
-	/// winners, 8 accumulated wins) and the placeholder slot 0. The prizes themselves are in no
-	/// reply the code reads, so every rank starts with none.
+	/// The prizes of the top ranks of the bet winners (gGiftPrize_UserBet, record 7) and the
+	/// accumulated wins (gGiftPrize_UserAccBet, record 8), one row a rank from 1 (row 0 is the
+	/// placeholder): credits, coin, number of horses, then the count of items 1-4 (Horse_Item).
+	/// </summary>
+	static readonly int[,] gGiftPrize_UserBet = { {0, 0, 0, 0, 0, 0, 0}, {50000, 30, 1, 3, 3, 0, 0}, {30000, 20, 0, 2, 2, 0, 0}, {10000, 10, 0, 1, 1, 0, 0} };
+	static readonly int[,] gGiftPrize_UserAccBet = { {0, 0, 0, 0, 0, 0, 0}, {100000, 50, 1, 0, 0, 3, 3}, {50000, 30, 0, 0, 0, 2, 2}, {20000, 10, 0, 0, 0, 1, 1} };
+
+	/// <summary>
+	/// Gives the gift lists a row for each of the lCount rows of record lType (7 bet winners, 8
+	/// accumulated wins) and the placeholder slot 0: the prize of that rank, or none beyond the
+	/// ranks of its table. The item list is one line an item, "name x count".
 	/// </summary>
 	public static void Push_GiftList(int lType, int lCount)
 	{
@@ -184,12 +192,19 @@ public partial class RecordF : MonoBehaviour
 		lMDRecordGift_Item.Clear();
 		ButRecordGift_Horse.Clear();
 		ButRecordGift_Item.Clear();
+		int[,] lPrize = (lType == 7) ? gGiftPrize_UserBet : gGiftPrize_UserAccBet;
 		for (int i = 0; i <= lCount; i++)
 		{
-			gRecordGift_Credits.Push(0);
-			gRecordGift_Coin.Push(0);
-			gRecordGift_NoofHorse.Push(0);
-			gRecordGift_ItemList.Push(string.Empty);
+			bool lHasPrize = i < lPrize.GetLength(0);
+			gRecordGift_Credits.Push(lHasPrize ? lPrize[i, 0] : 0);
+			gRecordGift_Coin.Push(lHasPrize ? lPrize[i, 1] : 0);
+			gRecordGift_NoofHorse.Push(lHasPrize ? lPrize[i, 2] : 0);
+			string lItemList = string.Empty;
+			for (int j = 1; lHasPrize && j <= 4; j++)
+			{
+				if (lPrize[i, 2 + j] > 0) lItemList = lItemList + TxtF.Horse_Item[j] + " x " + PubF.CStr(lPrize[i, 2 + j]) + PubF.Chr(13);
+			}
+			gRecordGift_ItemList.Push(lItemList);
 			lMDRecordGift_Horse.Push(false);
 			lMDRecordGift_Item.Push(false);
 			ButRecordGift_Horse.Push(new Rect(0, 0, 0, 0));

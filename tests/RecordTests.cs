@@ -93,4 +93,22 @@ public class RecordTests
 		Assert.Equal(new[] { "D16", "F03" }, ServerHelper.Codes(server));
 		Assert.Contains("|42|", server.Requests[1]);
 	}
+
+	[Fact]
+	public void TheGiftPageShowsThePrizeOfEachRankAndItsBoxes()
+	{
+		TxtF.Init_English();
+		PubF.LoadPublicTexture();
+		RecordF r = Open("D15", "D15 |3|2025-01-02 10:20:00|42|fb|Alice|100|300|200|2025-01-02 11:00:00|43|fb|Bob|80|200|120|2025-01-02 12:00:00|10001|fb|Me|50|0|-50|");
+		Click(r, 1100, 80);
+		Frame(r);
+		Assert.Equal(2, r.lCurPage);
+		// Rank 1: 50000 credits and 30 coin, one horse and two kinds of items.
+		Assert.Contains("5000030", string.Concat(GUI.Drawn.Where(d => d.Name.StartsWith("PT_top_bar_no_")).Select(d => d.Name.Last())));
+		Click(r, 840, 220);
+		Assert.Equal(TxtF.Horse_Name + "x1", MsgBoxF.gMessageText);
+		MsgBoxF.gMessageMode = 0;
+		Click(r, 970, 220);
+		Assert.Equal("Calcium x 3" + PubF.Chr(13) + "Electrolytes x 3" + PubF.Chr(13), MsgBoxF.gMessageText);
+	}
 }
