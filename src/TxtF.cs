@@ -11,23 +11,27 @@ public partial class TxtF : MonoBehaviour {
 	[NonSerialized]
 	public static string Horse_NewShortHF;
 
-	// The message table, read from Msg.txt inside the game's assembly on first use.
+	// The message tables by file (Msg_Chinese.txt, Msg.txt, Msg_SimChinese.txt), each read from
+	// inside the game's assembly on first use.
 	[NonSerialized]
-	static Dictionary<string, string> gMsgTable;
+	static Dictionary<string, Dictionary<string, string>> gMsgTables = new Dictionary<string, Dictionary<string, string>>();
 
 	/// <summary>
-	/// The message for lKey from the message table, with {0} and {1} replaced by lArg1 and
-	/// lArg2. A key that is not in the table gives "".
+	/// The message for lKey from the message table of PubF.gLang (1 traditional Chinese, 3
+	/// simplified Chinese, any other English), with {0} and {1} replaced by lArg1 and lArg2. A key
+	/// that is not in the table gives "".
 	/// </summary>
 	public static string getMsg(string lKey, string lArg1 = "", string lArg2 = "")
 	{
-		if (gMsgTable == null)
+		string lFile = PubF.gLang == 1 ? ".Msg_Chinese.txt" : PubF.gLang == 3 ? ".Msg_SimChinese.txt" : ".Msg.txt";
+		Dictionary<string, string> lTable;
+		if (!gMsgTables.TryGetValue(lFile, out lTable))
 		{
-			gMsgTable = new Dictionary<string, string>();
+			lTable = gMsgTables[lFile] = new Dictionary<string, string>();
 			var lAsm = typeof(TxtF).Assembly;
 			foreach (string lName in lAsm.GetManifestResourceNames())
 			{
-				if (!lName.EndsWith("Msg.txt", StringComparison.Ordinal)) continue;
+				if (!lName.EndsWith(lFile, StringComparison.Ordinal)) continue;
 				using (var r = new StreamReader(lAsm.GetManifestResourceStream(lName)))
 				{
 					string l;
@@ -35,13 +39,13 @@ public partial class TxtF : MonoBehaviour {
 					{
 						// One "key=text" line a key.
 						int i = l.IndexOf('=');
-						if (i > 0) gMsgTable[l.Substring(0, i)] = l.Substring(i + 1);
+						if (i > 0) lTable[l.Substring(0, i)] = l.Substring(i + 1);
 					}
 				}
 			}
 		}
 		string a;
-		if (lKey == null || !gMsgTable.TryGetValue(lKey, out a)) return string.Empty;
+		if (lKey == null || !lTable.TryGetValue(lKey, out a)) return string.Empty;
 		return a.Replace("{0}", lArg1).Replace("{1}", lArg2);
 	}
 }

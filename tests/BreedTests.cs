@@ -17,6 +17,7 @@ public class BreedTests
 	static BreedF Open(params string[] lReplies)
 	{
 		TxtF.Init_English();
+		PubF.gLang = 2;
 		PubF.LoadPublicTexture();
 		server = ServerHelper.Serve(lReplies.Append("C03 |3|3|0|" + Foal(11, "Amber", "F", 100, 60) + Foal(12, "Blaze", "M", 100, 80) + Foal(13, "Comet", "F", 40, 70)).ToArray());
 		NetProcessF.gServerIP = "127.0.0.1";

@@ -15,6 +15,7 @@ public class GroupRequestTests
 	static void Serve(params string[] lReplies)
 	{
 		TxtF.Init_English();
+		PubF.gLang = 2;
 		server = ServerHelper.Serve(lReplies);
 		NetProcessF.gServerIP = NetProcessF.gMSGIP = "127.0.0.1";
 		NetProcessF.gGroupCurPort = NetProcessF.gServerCurPort = NetProcessF.gMSGCurPort = 3000;
