@@ -6,11 +6,13 @@
 // that drew the same as the one before and logged nothing is not printed).
 //
 //   Host [--scene LoginScr] [--frames 100] [--dt 33] [--server 127.0.0.1 (the default)] [--lang 2]
-//        [--click FRAME:X:Y]... [--request FRAME:CODE]... [--go FRAME:SCENE]...
+//        [--click FRAME:X:Y]... [--request FRAME:CODE]... [--go FRAME:SCENE]... [--set FRAME:Class.field=value]...
 // --lang (1, 2 or 3; 2 English by default) stands for the language choice, whose screen this code
 // lacks; the game keeps it in its saved settings, which start empty here.
 // --go stands for a button of a screen this code lacks that opens a scene (LoadingBoxF.GoScene);
 // --go FRAME:Record:D15 also says which record view the button opens (RecordF.gRecordScreen).
+// --set stands for the input of a screen this code lacks: it sets a static field of a game class
+// at that frame, before that frame's requests (e.g. --set 30:BuyItemF.gBuyItemPlanNo=12).
 // In a scene whose script is not in this code, the host runs the per-frame step in its place.
 // X and Y are in the 1280x720 design space, top left origin. --dt is the frame time in ms; frames
 // are paced in real time, so network replies arrive as they would in the game.
@@ -46,6 +48,7 @@ namespace Host
 			var clicks = new List<(int frame, float x, float y)>();
 			var requests = new List<(int frame, string code)>();
 			var goes = new List<(int frame, string scene)>();
+			var sets = new List<(int frame, FieldInfo field, string value)>();
 			PubF.gLang = 2;
 			// The first request goes to this machine unless --server says otherwise.
 			LangF.gSysIPAddress = "127.0.0.1";
@@ -78,6 +81,17 @@ namespace Host
 						}
 						i++;
 						break;
+					case "--set":
+						int colon = value.IndexOf(':'), equals = value.IndexOf('='), dot = value.LastIndexOf('.', equals);
+						FieldInfo field = typeof(PubF).Assembly.GetType(value.Substring(colon + 1, dot - colon - 1))?.GetField(value.Substring(dot + 1, equals - dot - 1), BindingFlags.Public | BindingFlags.Static);
+						if (field == null)
+						{
+							Console.Error.WriteLine("no static field " + value.Substring(colon + 1, equals - colon - 1) + " in the game");
+							return 2;
+						}
+						sets.Add((int.Parse(value.Substring(0, colon)), field, value.Substring(equals + 1)));
+						i++;
+						break;
 					default:
 						Console.Error.WriteLine("unknown option " + args[i]);
 						return 2;
@@ -106,6 +120,10 @@ namespace Host
 				{
 					Input.mouseUp[0] = true;
 					Input.mouseHeld[0] = false;
+				}
+				foreach (var set in sets.Where(q => q.frame == frame))
+				{
+					set.field.SetValue(null, Convert.ChangeType(set.value, set.field.FieldType, CultureInfo.InvariantCulture));
 				}
 				foreach (var request in requests.Where(q => q.frame == frame))
 				{
