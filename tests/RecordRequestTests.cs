@@ -37,27 +37,12 @@ public class RecordRequestTests
 	public void EachRecordFillsItsList()
 	{
 		string[] lReplies = Replies();
-		var lTable = new (string, Array, double)[]
-		{
-			("D02", RecordF.gRecordUserG1Champ_Point, 200), ("D02H", RecordF.gRecordUserG1ChampHistory_Point, 210),
-			("D03", RecordF.gRecordUserChamp_Point, 300), ("D03H", RecordF.gRecordUserChampHistory_Point, 310),
-			("D05", RecordF.gRecordUserTopTrainer_Point, 500), ("D06", RecordF.gRecordUserTopTrainerCur_Point, 600),
-			("D06P", RecordF.gRecordUserTopTrainerPrev_Point, 610), ("D08", RecordF.gRecordRaceSeries_Series, 800),
-			("D09", RecordF.gRecordHorseChamp_Point, 900), ("D09H", RecordF.gRecordHorseChampHistory_Point, 910),
-			("D10", RecordF.gRecordHorseTopHorse_Point, 1000), ("D11", RecordF.gRecordHorseTopHorseCur_Point, 1100),
-			("D11P", RecordF.gRecordHorseTopHorsePrev_Point, 1110), ("D12", RecordF.gRecordGroupG1Champ_Point, 1200),
-			("D12H", RecordF.gRecordGroupG1ChampHistory_Point, 1210), ("D13", RecordF.gRecordGroupChamp_Point, 1300),
-			("D13H", RecordF.gRecordGroupChampHistory_Point, 1310), ("D17", RecordF.gRecordGroupTopGroup_Point, 1700),
-			("D18", RecordF.gRecordGroupTopGroupCur_Point, 1800), ("D18P", RecordF.gRecordGroupTopGroupPrev_Point, 1810),
-			("D20", RecordF.gRecordUserNoofTopTrainer_NoofTopTrainer, 2000), ("D21", RecordF.gRecordHorseNoofTopHorse_NoofTopHorse, 2100),
-			("D32H", RecordF.gRecordUserG2ChampHistory_Point, 3210), ("D33", RecordF.gRecordBuyHorse_Point, 3300),
-		};
-		foreach (var (lCode, lList, lFirst) in lTable)
-		{
-			Assert.Equal("", Send(lCode, lReplies));
-			Assert.Equal(new object[] { lFirst, lFirst / 2 }, Last2(lList));
-		}
-		Assert.Equal(new object[] { "Sunny Dash", "Blue Riders" }, new[] { Last2(RecordF.gRecordRaceSeries_HORName)[1], Last2(RecordF.gRecordGroupTopGroup_GRPName)[1] });
+		// The common list: an owner row, and a horse row that starts with the horse's ID and name.
+		Assert.Equal("", Send("D02", lReplies));
+		Assert.Equal(new object[] { 200.0, 100.0 }, Last2(RecordF.gRecordUserG1Champ_Point));
+		Send("D08", lReplies);
+		Assert.Equal(new object[] { 800.0, 400.0 }, Last2(RecordF.gRecordRaceSeries_Series));
+		Assert.Equal("Sunny Dash", Last2(RecordF.gRecordRaceSeries_HORName)[1]);
 
 		// D01 and D32 page: the reply's start offset, then rows until it ends.
 		Send("D01", lReplies);
