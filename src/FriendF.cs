@@ -15,6 +15,11 @@ public class FriendF : MonoBehaviour
 	[NonSerialized] public static UnityScript.Lang.Array gFRD_UserID = new UnityScript.Lang.Array();
 	[NonSerialized] public static UnityScript.Lang.Array gFRD_FBID = new UnityScript.Lang.Array();
 	[NonSerialized] public static UnityScript.Lang.Array gFRD_UserName = new UnityScript.Lang.Array();
+	/// <summary>
+	/// The user that F05 (confirm a request) and F06 (delete a friend) act on, set by the friend
+	/// screen.
+	/// </summary>
+	[NonSerialized] public static long gFriendAct_UserID;
 
 	public static void ClearFriendList()
 	{

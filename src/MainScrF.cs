@@ -15,6 +15,11 @@ public partial class MainScrF : MonoBehaviour
     [NonSerialized] public static int gSelectEventNo;
     [NonSerialized] public static string gHorseComment = "";
     [NonSerialized] public static string gMsgSend = "";
+    /// <summary>
+    /// The chat room chosen in the room screen (a number of PubF.gMsgRoomNo), that MSG04 and MSG05
+    /// send.
+    /// </summary>
+    [NonSerialized] public static int gSelectRoomNo;
     [NonSerialized] public static bool gInitTrainingShirt;
     [NonSerialized] public static bool gCupList_Update;
     [NonSerialized] public static bool gUpdateStableCam;

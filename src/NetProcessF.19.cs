@@ -4,8 +4,8 @@ public partial class NetProcessF : MonoBehaviour
 {
 	/// <summary>
 	/// Asks for the world races now open. The reply is a count, then each race's number and
-	/// weather, kept from slot 1 in RaceF.gRAW_No and gRAW_Weather; a refresh asked for by W02
-	/// is then done.
+	/// weather, kept from slot 1 in RaceF.gRAW_No and gRAW_Weather as far as they hold (one
+	/// race); a refresh asked for by W02 is then done.
 	/// </summary>
 	public static void WorldRaceList(){
 		SendRequest("W01",string.Empty,false,gServerIP,gRaceCurPort);
@@ -15,7 +15,7 @@ public partial class NetProcessF : MonoBehaviour
 		if(SplitReply(ref lData,string.Empty)!=string.Empty) return;
 		int jj = 0;
 		int lCount = (int)PubF.ArrayNum(PubF.gArr,jj);jj++;
-		for(int i=1;i<=lCount;i++){
+		for(int i=1;i<=lCount&&i<RaceF.gRAW_No.Length;i++){
 			RaceF.gRAW_No[i] = (int)PubF.ArrayNum(PubF.gArr,jj);jj++;
 			RaceF.gRAW_Weather[i] = PubF.ArrayNum(PubF.gArr,jj);jj++;
 		}

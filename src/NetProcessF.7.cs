@@ -554,13 +554,24 @@ public partial class NetProcessF : MonoBehaviour
     }
 
     /// <summary>
-    /// F01 reply. The list is cleared and stamped with the time it was read, so the friend screen
+    /// F01 reply: a count, then each friend's user ID, Facebook ID and name, read into FriendF's
+    /// lists from slot 1. The list is stamped with the time it was read, so the friend screen
     /// knows when to ask again (login back-dates the stamp to force a read). "E" is dropped.
     /// </summary>
     public static void Result_FriendList(string lData)
     {
         if (SplitReply(ref lData, string.Empty) != string.Empty) return;
         FriendF.ClearFriendList();
+        FriendF.gFRD_UserID.Push(0);
+        FriendF.gFRD_FBID.Push(string.Empty);
+        FriendF.gFRD_UserName.Push(string.Empty);
+        int r = (int)PubF.ArrayNum(PubF.gArr, 0);
+        for (int r1 = 1; r1 <= r; r1++)
+        {
+            FriendF.gFRD_UserID.Push(PubF.ArrayNum(PubF.gArr, r1 * 3 - 2));
+            FriendF.gFRD_FBID.Push(PubF.ArrayStr(PubF.gArr, r1 * 3 - 1, false));
+            FriendF.gFRD_UserName.Push(PubF.ArrayStr(PubF.gArr, r1 * 3, true));
+        }
         FriendF.gFriendListUpdateTime = DateTime.Now;
     }
 
@@ -593,13 +604,13 @@ public partial class NetProcessF : MonoBehaviour
     }
 
     /// <summary>
-    /// F05 confirms a friend request. On success the reply's field 0 is the number of requests
-    /// still waiting, and the friend list is back-dated 10 minutes, as at login, so it is read
-    /// again.
+    /// F05 confirms the friend request of FriendF.gFriendAct_UserID. On success the reply's field 0
+    /// is the number of requests still waiting, and the friend list is back-dated 10 minutes, as at
+    /// login, so it is read again.
     /// </summary>
     public static void FriendRequestConfirm()
     {
-        SendRequest("F05", string.Empty, true, gServerIP, gGroupCurPort);
+        SendRequest("F05", PubF.CStr(FriendF.gFriendAct_UserID) + PubF.gSep, true, gServerIP, gGroupCurPort);
     }
 
     public static void Result_FriendRequestConfirm(string lData)
@@ -614,11 +625,12 @@ public partial class NetProcessF : MonoBehaviour
     }
 
     /// <summary>
-    /// F06 deletes a friend; on success the friend list is back-dated so it is read again.
+    /// F06 deletes the friend FriendF.gFriendAct_UserID; on success the friend list is back-dated
+    /// so it is read again.
     /// </summary>
     public static void FriendDelete()
     {
-        SendRequest("F06", string.Empty, true, gServerIP, gGroupCurPort);
+        SendRequest("F06", PubF.CStr(FriendF.gFriendAct_UserID) + PubF.gSep, true, gServerIP, gGroupCurPort);
     }
 
     public static void Result_FriendDelete(string lData)
@@ -655,7 +667,8 @@ public partial class NetProcessF : MonoBehaviour
 
     /// <summary>
     /// M01 asks for the mail after the last numbers read. The reply gives the new last numbers,
-    /// then the three new-mail counts. "E" is dropped.
+    /// saved for MailF.LoadMailFromPP at the next login, then the three new-mail counts. "E" is
+    /// dropped.
     /// </summary>
     public static void MailSystemList()
     {
@@ -668,6 +681,9 @@ public partial class NetProcessF : MonoBehaviour
         PubF.gLastMailSysNo = (long)PubF.ArrayNum(PubF.gArr, 0);
         PubF.gLastMailUserNo = (long)PubF.ArrayNum(PubF.gArr, 1);
         PubF.gLastMailGroupNo = (long)PubF.ArrayNum(PubF.gArr, 2);
+        PlayerPrefs.SetString("Mail_LastSysNo_" + PubF.CStr(PubF.gUserID), PubF.CStr(PubF.gLastMailSysNo));
+        PlayerPrefs.SetString("Mail_LastUserNo_" + PubF.CStr(PubF.gUserID), PubF.CStr(PubF.gLastMailUserNo));
+        PlayerPrefs.SetString("Mail_LastGroupNo_" + PubF.CStr(PubF.gUserID), PubF.CStr(PubF.gLastMailGroupNo));
         ReadMailQty(3);
     }
 
@@ -697,12 +713,14 @@ public partial class NetProcessF : MonoBehaviour
 
     /// <summary>
     /// MSG01 and MSG04 send the typed message to the chat server (gMSGIP : gMSGCurPort) with the
-    /// time of the last message held, as U12 does; MSG02 and MSG05 send only that time. Every
-    /// reply but MSG03's carries new messages in the public-message layout.
+    /// time of the last message held, as U12 does; MSG02 and MSG05 send only that time. MSG04 and
+    /// MSG05 send the chosen room, MainScrF.gSelectRoomNo, after the time. Every reply but
+    /// MSG03's carries new messages in the public-message layout.
     /// </summary>
-    static void SendChat(string lCode, bool lText)
+    static void SendChat(string lCode, bool lText, bool lRoom)
     {
         var lExtra = PubF.gMsgUpdateTime + PubF.gSep;
+        if (lRoom) lExtra = lExtra + PubF.CStr(MainScrF.gSelectRoomNo) + PubF.gSep;
         if (lText) lExtra = lExtra + PubF.gStrToUTF8(MainScrF.gMsgSend) + PubF.gSep;
         SendRequest(lCode, lExtra, lText, gMSGIP, gMSGCurPort);
     }
@@ -721,7 +739,7 @@ public partial class NetProcessF : MonoBehaviour
 
     public static void MessageSend()
     {
-        SendChat("MSG01", true);
+        SendChat("MSG01", true, false);
     }
 
     public static void Result_MessageSend(string lData)
@@ -731,7 +749,7 @@ public partial class NetProcessF : MonoBehaviour
 
     public static void MessageGet()
     {
-        SendChat("MSG02", false);
+        SendChat("MSG02", false, false);
     }
 
     public static void Result_MessageGet(string lData)
@@ -740,8 +758,9 @@ public partial class NetProcessF : MonoBehaviour
     }
 
     /// <summary>
-    /// MSG03 asks the chat server for its rooms. Nothing in the client holds a room list, so only
-    /// the status of the reply is used.
+    /// MSG03 asks the chat server for its rooms. The reply is a count, then each room's number and
+    /// name, kept from slot 1 in PubF.gMsgRoomNo and gMsgRoomName for the room screen. "E" is
+    /// dropped.
     /// </summary>
     public static void RoomList()
     {
@@ -750,12 +769,22 @@ public partial class NetProcessF : MonoBehaviour
 
     public static void Result_RoomList(string lData)
     {
-        SplitReply(ref lData, string.Empty);
+        if (SplitReply(ref lData, string.Empty) != string.Empty) return;
+        PubF.gMsgRoomNo.Clear();
+        PubF.gMsgRoomNo.Push(0);
+        PubF.gMsgRoomName.Clear();
+        PubF.gMsgRoomName.Push(string.Empty);
+        int r = (int)PubF.ArrayNum(PubF.gArr, 0);
+        for (int r1 = 1; r1 <= r; r1++)
+        {
+            PubF.gMsgRoomNo.Push(PubF.ArrayNum(PubF.gArr, r1 * 2 - 1));
+            PubF.gMsgRoomName.Push(PubF.ArrayStr(PubF.gArr, r1 * 2, true));
+        }
     }
 
     public static void RoomMsgSend()
     {
-        SendChat("MSG04", true);
+        SendChat("MSG04", true, true);
     }
 
     public static void Result_RoomMsgSend(string lData)
@@ -765,7 +794,7 @@ public partial class NetProcessF : MonoBehaviour
 
     public static void RoomMsgGet()
     {
-        SendChat("MSG05", false);
+        SendChat("MSG05", false, true);
     }
 
     public static void Result_RoomMsgGet(string lData)

@@ -609,6 +609,9 @@ public partial class PubF : MonoBehaviour
 	[System.NonSerialized] static public string gMsgUpdateTime="";
 	[System.NonSerialized] static public UnityScript.Lang.Array gMsgText= new UnityScript.Lang.Array();
 	[System.NonSerialized] static public UnityScript.Lang.Array gMsgUSRName= new UnityScript.Lang.Array();
+	// The chat rooms MSG03 lists, from slot 1: number and name.
+	[System.NonSerialized] static public UnityScript.Lang.Array gMsgRoomNo= new UnityScript.Lang.Array();
+	[System.NonSerialized] static public UnityScript.Lang.Array gMsgRoomName= new UnityScript.Lang.Array();
 	[System.NonSerialized] static public UnityScript.Lang.Array gTitleArr= new UnityScript.Lang.Array();
 	[System.NonSerialized] static public UnityScript.Lang.Array gTexArr= new UnityScript.Lang.Array();
 	[System.NonSerialized] static public UnityScript.Lang.Array gDetailDescArr= new UnityScript.Lang.Array();

@@ -76,20 +76,35 @@ public class GroupRequestTests
 		Assert.Equal(9, UserGroupF.gUserGroupInfo);
 		Send("N11");
 		Assert.Equal(0, PubF.gGRPID);
+		Send("F01");
+		Assert.Equal(3, FriendF.gFRD_UserID.length);
+		Assert.Equal("10006||Lucky Hoof", FriendF.gFRD_UserID[2] + "|" + FriendF.gFRD_FBID[2] + "|" + FriendF.gFRD_UserName[2]);
+		Assert.Equal("1000205", FriendF.gFRD_FBID[1]);
 		Send("F04");
 		Assert.Equal(3, PubF.gFriendRequest);
+		FriendF.gFriendAct_UserID = 10006;
 		Send("F05");
+		Assert.Equal("10006", server.Requests[^1].Split('|')[8]);
 		Assert.Equal(2, PubF.gFriendRequest);
 		Assert.True(FriendF.gFriendListUpdateTime < DateTime.Now.AddMinutes(-9));
+		Send("F06");
+		Assert.Equal("10006", server.Requests[^1].Split('|')[8]);
 		Send("M01");
-		Assert.Equal(120, PubF.gLastMailSysNo);
+		PubF.gLastMailSysNo = PubF.gLastMailUserNo = PubF.gLastMailGroupNo = 0;
+		MailF.LoadMailFromPP();
+		Assert.Equal("120|45|8", PubF.gLastMailSysNo + "|" + PubF.gLastMailUserNo + "|" + PubF.gLastMailGroupNo);
 		Assert.Equal(2, MailF.gMailQty);
 		Send("M02");
 		Assert.Equal(0, MailF.gMailQty);
 		Send("MSG02");
 		Assert.Equal("Well run", PubF.gMsgText[PubF.gMsgText.length - 1]);
 		Assert.Equal("2025-01-01 10:00:10", PubF.gMsgUpdateTime);
-		foreach (string c in new[] { "N02", "N03", "N06", "N07", "N10", "N14", "N15", "N17", "N21", "F01", "F06", "M03", "MSG01", "MSG03", "MSG04", "MSG05" })
+		Send("MSG03");
+		Assert.Equal("Paddock", PubF.gMsgRoomName[2]);
+		MainScrF.gSelectRoomNo = (int)PubF.ObjVal(PubF.gMsgRoomNo[2]);
+		Send("MSG04");
+		Assert.Equal("7", server.Requests[^1].Split('|')[9]);
+		foreach (string c in new[] { "N02", "N03", "N06", "N07", "N10", "N14", "N15", "N17", "N21", "M03", "MSG01", "MSG05" })
 		{
 			Send(c);
 		}

@@ -90,7 +90,7 @@ public class RaceRequestTests
 		Assert.Equal(4, MainScrF.gMainScreen);
 		Send("R06");
 		Assert.Equal("Moon Gate", PubF.gEVE_Series_HHC_Name2);
-		Send("W01");
+		Assert.Equal("", Send("W01"));
 		Assert.Equal(5, RaceF.gRAW_No[1]);
 		Send("W02");
 		Assert.Equal("Night Gale|Red Arrow", RaceF.gRAC_HOR_Name[1] + "|" + RaceF.gRAC_HOR_Name[2]);
