@@ -75,8 +75,32 @@ public class GroupRequestTests
 		Assert.Equal("Swift Rider", UserGroupF.gChampFightDetail_USR_Name_1[2]);
 		Assert.Equal("Red Fox", UserGroupF.gChampFightDetail_USR_Name_2[1]);
 		Assert.Equal(9, UserGroupF.gUserGroupInfo);
+		UserGroupF.gGroupChangeInfo_Type = 1;
+		UserGroupF.gGroupChangeInfo_PrivateNotice = "Ride on";
+		Send("N06");
+		Assert.Equal("Ride on", UserGroupF.gGroupInfo_PrivateNotice);
+		UserGroupF.gGroupRequestDelete_UserID = (long)PubF.ObjVal(UserGroupF.gGroupRequest_UserID[1]);
+		Send("N07");
+		Assert.Equal(1, UserGroupF.gGroupRequest_UserID.length);
+		UserGroupF.gGroupLeaderQuitMember_UserID = 10005;
+		Send("N10");
+		Assert.Equal(2, UserGroupF.gGroupMember_UserID.length);
+		UserGroupF.gGroupDeleteRecordType = 1;
+		Send("N14");
+		Assert.Equal(0.0, PubF.ObjVal(UserGroupF.gGroupMember_INT_G1[1]));
+		UserGroupF.gGroupTempChampIn_Count = 110030;
+		Send("N15");
+		Assert.Equal(110030, UserGroupF.gGroupInfo_ChampIn_Count);
+		Send("N17");
+		Assert.Equal(0, UserGroupF.gGroupInfo_ChampIn_Count);
+		UserGroupF.gGroupTempChampFight_Count = 110072;
+		Send("N21");
+		Assert.Equal(110072, UserGroupF.gGroupInfo_ChampFight_Count);
 		Send("N11");
 		Assert.Equal(0, PubF.gGRPID);
+		Send("N02");
+		Assert.Equal("77/40", PubF.gGRPID + "/" + PubF.gCoin);
+		Assert.Equal(TxtF.getMsg("Group_InviteSend"), Send("N03"));
 		Send("F01");
 		Assert.Equal(3, FriendF.gFRD_UserID.length);
 		Assert.Equal("10006||Lucky Hoof", FriendF.gFRD_UserID[2] + "|" + FriendF.gFRD_FBID[2] + "|" + FriendF.gFRD_UserName[2]);
@@ -97,6 +121,10 @@ public class GroupRequestTests
 		Assert.Equal(2, MailF.gMailQty);
 		Send("M02");
 		Assert.Equal(0, MailF.gMailQty);
+		Send("M03");
+		Assert.Equal(0, MailF.gMailUserQty);
+		Send("MSG01");
+		Assert.Equal("Hello all", PubF.gMsgText[PubF.gMsgText.length - 1]);
 		Send("MSG02");
 		Assert.Equal("Well run", PubF.gMsgText[PubF.gMsgText.length - 1]);
 		Assert.Equal("2025-01-01 10:00:10", PubF.gMsgUpdateTime);
@@ -105,11 +133,8 @@ public class GroupRequestTests
 		MainScrF.gSelectRoomNo = (int)PubF.ObjVal(PubF.gMsgRoomNo[2]);
 		Send("MSG04");
 		Assert.Equal("7", server.Requests[^1].Split('|')[9]);
-		foreach (string c in new[] { "N02", "N03", "N06", "N07", "N10", "N14", "N15", "N17", "N21", "M03", "MSG01", "MSG05" })
-		{
-			Send(c);
-		}
-		Assert.Equal(32, server.Requests.Count);
+		Send("MSG05");
+		Assert.Equal("Room reply", PubF.gMsgText[PubF.gMsgText.length - 1]);
 	}
 
 	[Fact]
