@@ -62,15 +62,6 @@ namespace GameServer
 			}
 		}
 
-		public void Stop()
-		{
-			foreach (TcpListener listener in listeners)
-			{
-				listener.Stop();
-			}
-			listeners.Clear();
-		}
-
 		async Task Accept(TcpListener listener)
 		{
 			while (true)

@@ -2,7 +2,7 @@
 // Nothing is rendered: GUI calls record what is drawn (kind, texture name or text, screen rect)
 // for the host to print; Resources.Load gives blank placeholders named after the resource;
 // GameObject.Find gives an object of that name; Input, Time and Screen hold what the host sets;
-// Application.LoadLevel/LoadLevelAsync hand the scene name to the host; PlayerPrefs is a dictionary.
+// Application.LoadLevelAsync hands the scene name to the host; PlayerPrefs is a dictionary.
 using System;
 using System.Collections.Generic;
 
@@ -17,11 +17,6 @@ namespace UnityEngine
 	public class Object
 	{
 		public string name = "";
-
-		public override string ToString()
-		{
-			return name;
-		}
 	}
 
 	public class Component : Object
@@ -101,11 +96,6 @@ namespace UnityEngine
 			isPlaying = true;
 		}
 
-		public void Stop()
-		{
-			isPlaying = false;
-		}
-
 		public void PlayOneShot(AudioClip c, float volumeScale = 1)
 		{
 		}
@@ -139,11 +129,6 @@ namespace UnityEngine
 			this.x = x;
 			this.y = y;
 			this.z = z;
-		}
-
-		public static implicit operator Vector2(Vector3 v)
-		{
-			return new Vector2(v.x, v.y);
 		}
 	}
 
@@ -187,11 +172,6 @@ namespace UnityEngine
 			return p.x >= x && p.x < x + width && p.y >= y && p.y < y + height;
 		}
 
-		public bool Contains(Vector3 p)
-		{
-			return Contains(new Vector2(p.x, p.y));
-		}
-
 		public override string ToString()
 		{
 			return string.Format(System.Globalization.CultureInfo.InvariantCulture, "({0:0.#},{1:0.#},{2:0.#},{3:0.#})", x, y, width, height);
@@ -219,16 +199,15 @@ namespace UnityEngine
 		public static Color yellow { get { return new Color(1, 0.92f, 0.016f); } }
 	}
 
-	/// <summary>Only scaling is used by the game, so only the diagonal is kept.</summary>
+	/// <summary>Only scaling in x and y is used by the game, so only m00 and m11 are kept.</summary>
 	public struct Matrix4x4
 	{
 		public float m00;
 		public float m11;
-		public float m22;
 
 		public static Matrix4x4 Scale(Vector3 v)
 		{
-			return new Matrix4x4 { m00 = v.x, m11 = v.y, m22 = v.z };
+			return new Matrix4x4 { m00 = v.x, m11 = v.y };
 		}
 
 		public static Matrix4x4 identity
@@ -321,11 +300,6 @@ namespace UnityEngine
 		public static void DrawTexture(Rect position, Texture image)
 		{
 			Record("Texture", image == null ? "" : image.name, position);
-		}
-
-		public static void Label(Rect position, string text)
-		{
-			Record("Label", text, position);
 		}
 
 		public static void Label(Rect position, string text, GUIStyle style)
@@ -431,11 +405,6 @@ namespace UnityEngine
 		public static string RequestedLevel;
 		/// <summary>The operation handed out by the last LoadLevelAsync; the host completes it.</summary>
 		public static AsyncOperation RequestedOperation;
-
-		public static void LoadLevel(string name)
-		{
-			RequestedLevel = name;
-		}
 
 		public static AsyncOperation LoadLevelAsync(string name)
 		{
