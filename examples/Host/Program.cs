@@ -1,7 +1,7 @@
 // Example host: does Unity's part for the game's scripts and no more. It loads a scene by name
 // (the scene's script, or nothing for a scene whose script is not in this code), calls Start,
 // then each frame sets Time.deltaTime, clears the GUI record and calls Update and OnGUI; it
-// follows Application.LoadLevel/LoadLevelAsync, applies scripted clicks and, standing in for
+// follows Application.LoadLevelAsync, applies scripted clicks and, standing in for
 // screens this code lacks, scripted requests. It prints what each frame drew and logged (a frame
 // that drew the same as the one before and logged nothing is not printed).
 //
