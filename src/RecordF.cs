@@ -29,7 +29,7 @@ public partial class RecordF : MonoBehaviour
 
 	/// <summary>
 	/// The prize of each rank (1-based, one row per record row): credits, coin, horses and the
-	/// item list, with the magnifier buttons and their pressed flags. Push_GiftList sizes them.
+	/// item list, with the magnifier buttons and their pressed flags. Push_GiftList fills them.
 	/// </summary>
 	[System.NonSerialized] public static Array gRecordGift_Credits = new Array();
 	[System.NonSerialized] public static Array gRecordGift_Coin = new Array();
