@@ -407,9 +407,9 @@ public partial class BreedF : MonoBehaviour
     public virtual void OnGUI()
     {
         bool isOn = true;
-        // Converts seconds to milliseconds. The animation timer below adds this value on every
-        // OnGUI call.
-        PubF.gTimeElapsed = Time.deltaTime * 1000;
+        // Converts seconds to milliseconds. OnGUI runs for several events a frame; only the repaint
+        // counts the frame's time, so the animation timer below adds it once a frame.
+        PubF.gTimeElapsed = (Event.current.type == EventType.Repaint) ? Time.deltaTime * 1000 : 0;
         PubF.CheckSystemProcess();
         Draw_BG();
         Draw_Main();

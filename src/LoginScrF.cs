@@ -64,7 +64,7 @@ public class LoginScrF : MonoBehaviour
 
 	public virtual void OnGUI()
 	{
-		PubF.gTimeElapsed = Time.deltaTime * 1000;
+		PubF.gTimeElapsed = (Event.current.type == EventType.Repaint) ? Time.deltaTime * 1000 : 0;
 		PubF.CheckSystemProcess();
 		PubF.Draw_PublicBox(PubF.gDefaultColor);
 		// A failed exchange opens a retry box; once it is answered, yes sends the same request

@@ -86,7 +86,7 @@ public partial class RecordF : MonoBehaviour
 
 	public virtual void OnGUI()
 	{
-		PubF.gTimeElapsed = Time.deltaTime * 1000f;
+		PubF.gTimeElapsed = (Event.current.type == EventType.Repaint) ? Time.deltaTime * 1000f : 0;
 		PubF.CheckSystemProcess();
 		if (gRecordScreen == "D19") Draw_GroupNoofG1();
 		else if (gRecordScreen == "D15") Draw_UserBet();

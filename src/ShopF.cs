@@ -410,8 +410,8 @@ public class ShopF : UnityEngine.MonoBehaviour
 	public virtual void OnGUI()
 	{
 		bool lAssignBD = true;
-		// Frame time is converted to milliseconds for PubF.
-		PubF.gTimeElapsed = UnityEngine.Time.deltaTime * 1000f;
+		// Frame time is converted to milliseconds for PubF, once a frame: on the repaint event.
+		PubF.gTimeElapsed = (UnityEngine.Event.current.type == UnityEngine.EventType.Repaint) ? UnityEngine.Time.deltaTime * 1000f : 0;
 		PubF.CheckSystemProcess();
 		// Drawing happens before input. The button rectangles used by the mouse handlers are
 		// therefore the ones from this frame's layout.

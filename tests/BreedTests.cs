@@ -132,9 +132,13 @@ public class BreedTests
 		Assert.Contains("Dusk", BreedF.gBHO_Name.Cast<object>());
 		Assert.True(b.ObjHorseFHPmodel.activeSelf && b.ObjHorseMHPmodel.activeSelf);
 		Assert.Equal(0, BreedF.gBornMode);
-		// Six seconds of foaling, then the result message and the foal's detail.
+		// Six seconds of foaling, then the result message and the foal's detail. OnGUI also runs for
+		// the layout event, which does not count the frame's time.
 		for (int i = 0; i < 6; i++)
 		{
+			Event.current.type = EventType.Layout;
+			b.OnGUI();
+			Event.current.type = EventType.Repaint;
 			Frame(b, 1);
 			Assert.Equal(0, MsgBoxF.gMessageMode);
 		}

@@ -374,6 +374,18 @@ namespace UnityEngine
 		public static float deltaTime;
 	}
 
+	/// <summary>
+	/// The event OnGUI is called for. The host calls OnGUI once a frame, as the repaint; a test may
+	/// set another type to call it as Unity does for layout and input.
+	/// </summary>
+	public class Event
+	{
+		public static Event current = new Event();
+		public EventType type = EventType.Repaint;
+	}
+
+	public enum EventType { Layout, Repaint }
+
 	public static class Resources
 	{
 		/// <summary>
