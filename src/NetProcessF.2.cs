@@ -90,7 +90,7 @@ public partial class NetProcessF : MonoBehaviour
 				MsgBoxF.Start_MsgBox(TxtF.getMsg("Login_LangError"), 1);
 				LoginScrF.gLoginScreen = 0;
 			} else if (RuntimeServices.EqualityOperator(lErrCode, "8")) {
-				int lMicroDeviceMaxPlayer = (int)PubF.ArrayNum(PubF.gArr, i);
+				int lMicroDeviceMaxPlayer = (int)PubF.ArrayNum(lArr, i + 1);
 				i += 1;
 				MsgBoxF.Start_MsgBox(TxtF.getMsg("Login_MaxLogin", PubF.CStr(lMicroDeviceMaxPlayer)), 1);
 				LoginScrF.gLoginScreen = 0;

@@ -57,6 +57,14 @@ public class LoginTests
 	}
 
 	[Fact]
+	public void TooManyPlayersOnTheDeviceSaysHowManyTheReplyGives()
+	{
+		ServerHelper.Serve(ServerHelper.ShippedReplies.Append("U01 E|8|5|").ToArray());
+		StartLogin();
+		Assert.Equal(TxtF.getMsg("Login_MaxLogin", "5"), MsgBoxF.gMessageText);
+	}
+
+	[Fact]
 	public void WithNoServerTheRetryBoxShowsAndYesSendsAgain()
 	{
 		GameServer.Server server = ServerHelper.Serve(ServerHelper.ShippedReplies);
