@@ -166,11 +166,11 @@ public partial class NetProcessF : UnityEngine.MonoBehaviour
                 FillGroupInfo(p);
             }else if(lErrCode == 3){
                 // Code 3 carries this user's position from the server, and this user's row in the
-                // member list is then reset to 0.
+                // member list is set to it.
                 PubF.gGRPPosition = (int)PubF.ArrayNum(PubF.gArr, p);p++;
 				for(i=1; i < UserGroupF.gGroupMember_UserID.length; i++)
                     if(RuntimeServices.EqualityOperator(UserGroupF.gGroupMember_UserID[i], PubF.gUserID))
-                        UserGroupF.gGroupMember_Position[i] = 0;
+                        UserGroupF.gGroupMember_Position[i] = PubF.gGRPPosition;
                 MsgBoxF.Start_MsgBox(TxtF.getMsg("Group_ChangeLeaderRight"), 1);
             }else if(lErrCode == 4){
                 MsgBoxF.Start_MsgBox(TxtF.getMsg("Group_MemberQuitAlready", UserGroupF.gGroupChangeLeader_UserName), 1);

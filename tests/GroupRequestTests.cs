@@ -58,6 +58,11 @@ public class GroupRequestTests
 		Assert.Equal(4900, UserGroupF.gGroupInfo_Credits);
 		Assert.Equal(200.0, UserGroupF.gGroupMember_CreditsOut[2]);
 		UserGroupF.gGroupChangeLeader_UserID = 10005;
+		// Refused: the reply gives the player's own position, for the row and the player alike.
+		server.Load(new[] { "N13 E|3|1|" });
+		Send("N13");
+		Assert.Equal("1/1", PubF.gGRPPosition + "/" + UserGroupF.gGroupMember_Position[1]);
+		server.Load(new[] { "N13 |" });
 		Send("N13");
 		Assert.Equal(0, PubF.gGRPPosition);
 		Assert.Equal(9, UserGroupF.gGroupMember_Position[2]);
