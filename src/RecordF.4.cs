@@ -39,6 +39,12 @@ public partial class RecordF : MonoBehaviour
 		// their prizes on a second page. The other views have one page.
 		lCurPage = 1;
 		lMaxPage = (gRecordScreen == "D19") ? 3 : ((gRecordScreen == "D15" || gRecordScreen == "D16") ? 2 : 1);
+		// The gift hit rects are static: only the views with gifts set them again, so a view opens
+		// without those of the last one.
+		for (int x = 1; x < ButRecordGift_Horse.length; x++)
+		{
+			ButRecordGift_Horse[x] = ButRecordGift_Item[x] = new Rect(0, 0, 0, 0);
+		}
 		// A list is asked for again only when its reply's refresh mark has passed; it is emptied
 		// first, as every handler appends to it.
 		string lNow = PubF.DateToStr(DateTime.Now);

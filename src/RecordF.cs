@@ -476,9 +476,6 @@ public partial class RecordF : MonoBehaviour
 				PubF.SetDetailArr(5, PubF.Mid((string) RuntimeServices.Coerce(gRecordUserBetHistory_DateTime[x], typeof(string)), 6, 11), 3, Color.white, 4);
 			}
 			PubF.Draw_New_Bar_Detail(1, x, RuntimeServices.EqualityOperator(gRecordUserBetHistory_UserID[x], PubF.gUserID), 0, (gColHeight * (x - 1)));
-			// The gift rects are not cleared in this method. Any gift hit areas set here keep
-			// whatever was stored earlier.
-			Draw_Detail_Gift(x, 440, (x - 1) * gColHeight);
 			if ((x <= 100) && !RuntimeServices.EqualityOperator(gRecordUserBetHistory_UserID[x], PubF.gUserID))
 			{
 				DrawF.DrawButtonDown(PubF.TexPT_icon_friend, 335, 16 + ((x - 1) * gColHeight), lMDAddFriend[x], true);

@@ -110,5 +110,12 @@ public class RecordTests
 		MsgBoxF.gMessageMode = 0;
 		Click(r, 970, 220);
 		Assert.Equal("Calcium x 3" + PubF.Chr(13) + "Electrolytes x 3" + PubF.Chr(13), MsgBoxF.gMessageText);
+		MsgBoxF.gMessageMode = 0;
+
+		// The bet history has no gifts: none drawn, and the gift page's boxes no longer open.
+		r = Open("D15H", "D15H |1|2025-01-01 10:20:00|42|fb|Alice|100|300|200|");
+		Assert.DoesNotContain(GUI.Drawn, d => d.Name == "RD_btn_img_magnifier");
+		Click(r, 840, 220);
+		Assert.Equal(0, MsgBoxF.gMessageMode);
 	}
 }
