@@ -454,8 +454,7 @@ namespace UnityEngine
 	{
 		public static void Log(object message)
 		{
-			string s = message == null ? "Null" : message.ToString();
-			Console.WriteLine(s);
+			Console.WriteLine(message == null ? "Null" : message.ToString());
 		}
 	}
 
