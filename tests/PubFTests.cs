@@ -70,7 +70,7 @@ public class PubFTests
 		string m = TxtF.getMsg("Register_Success", "Red Sun", "Tom");
 		Assert.Contains("Red Sun", m);
 		Assert.Contains("Tom", m);
-		// Keys built from a double read off the wire (NetProcessF.16.cs).
+		// Keys built from a double read off the wire (Result_RaceRegister).
 		Assert.Contains("120", TxtF.getMsg("Register_Message" + PubF.CStr(4.0), "120"));
 		Assert.Equal("", TxtF.getMsg("No_Such_Key"));
 	}

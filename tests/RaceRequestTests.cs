@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Linq;
-using UnityEngine;
 using Xunit;
 
 // The race, bet, gift and item requests against the game server stand-in, after the login of the
