@@ -5,39 +5,39 @@ public partial class NetProcessF : MonoBehaviour
 {
 	public static void Result_ItemUpgrade(string lData)
 	{
-		string text = string.Empty;
-		int num = 0;
+		string lStatus = string.Empty;
+		int i = 0;
 		// Index 0 is the status: empty means success, "E" means a game error with a numeric
 		// sub-code, and anything else is a standard error. Index 1 is the payload.
 		PubF.gGDArr = PubF.getData(lData, PubF.gSep);
 		lData = PubF.gGDArr[1];
-		text = PubF.gGDArr[0];
-		if (text == "E")
+		lStatus = PubF.gGDArr[0];
+		if (lStatus == "E")
 		{
 			PubF.gArr = PubF.getData2(lData, PubF.gSep);
-			num = 0;
-			double num2 = PubF.ArrayNum(PubF.gArr, num);
-			num++;
+			i = 0;
+			double lErrCode = PubF.ArrayNum(PubF.gArr, i);
+			i++;
 			// Code 1 means not enough credits and code 2 not enough coins. The server sends the
 			// current balance, which replaces the local one before it is shown.
-			if (num2 == 1)
+			if (lErrCode == 1)
 			{
-				PubF.gCredits = (long)PubF.ArrayNum(PubF.gArr, num);
-				num++;
+				PubF.gCredits = (long)PubF.ArrayNum(PubF.gArr, i);
+				i++;
 				MsgBoxF.Start_MsgBox(TxtF.getMsg("User_NoCredits", PubF.CStr(PubF.gCredits)), 1);
 			}
-			else if (num2 == 2)
+			else if (lErrCode == 2)
 			{
-				PubF.gCoin = (long)PubF.ArrayNum(PubF.gArr, num);
-				num++;
+				PubF.gCoin = (long)PubF.ArrayNum(PubF.gArr, i);
+				i++;
 				MsgBoxF.Start_MsgBox(TxtF.getMsg("User_NoCoin", PubF.CStr(PubF.gCoin)), 1);
 			}
 		}
-		else if (text != string.Empty)
+		else if (lStatus != string.Empty)
 		{
 			// A "C" reply re-sends the same request code, at most twice. On the third "C" the
 			// reply falls through to CheckStandardError.
-			if (text == "C" && gTranRetry < 2)
+			if (lStatus == "C" && gTranRetry < 2)
 			{
 				gTranRetry++;
 				gTranReset = false;
@@ -46,57 +46,57 @@ public partial class NetProcessF : MonoBehaviour
 			}
 			else
 			{
-				CheckStandardError(text, lData);
+				CheckStandardError(lStatus, lData);
 			}
 		}
-		else if (text == string.Empty)
+		else if (lStatus == string.Empty)
 		{
-			// The field order must match the server's reply exactly, because each read moves num
+			// The field order must match the server's reply exactly, because each read moves i
 			// on by one.
 			PubF.gArr = PubF.getData2(lData, PubF.gSep);
-			num = 0;
-			PubF.gCredits = (long)PubF.ArrayNum(PubF.gArr, num);
-			num++;
-			PubF.gCoin = (long)PubF.ArrayNum(PubF.gArr, num);
-			num++;
-			PubF.gDailyEventsCount[4] = (int)PubF.ArrayNum(PubF.gArr, num);
-			num++;
-			PubF.gDailyEventsCount[6] = (int)PubF.ArrayNum(PubF.gArr, num);
-			num++;
+			i = 0;
+			PubF.gCredits = (long)PubF.ArrayNum(PubF.gArr, i);
+			i++;
+			PubF.gCoin = (long)PubF.ArrayNum(PubF.gArr, i);
+			i++;
+			PubF.gDailyEventsCount[4] = (int)PubF.ArrayNum(PubF.gArr, i);
+			i++;
+			PubF.gDailyEventsCount[6] = (int)PubF.ArrayNum(PubF.gArr, i);
+			i++;
 			// The upgrade is written to the horse at gSelectHorseNo, so that selection must not
 			// change while the request is in flight.
-			PubF.gHORHA[MainScrF.gSelectHorseNo] = PubF.ArrayNum(PubF.gArr, num);
-			num++;
-			PubF.gHORHB[MainScrF.gSelectHorseNo] = PubF.ArrayNum(PubF.gArr, num);
-			num++;
-			PubF.gHORHC[MainScrF.gSelectHorseNo] = PubF.ArrayNum(PubF.gArr, num);
-			num++;
-			PubF.gHORHD[MainScrF.gSelectHorseNo] = PubF.ArrayNum(PubF.gArr, num);
-			num++;
-			PubF.gHORHE[MainScrF.gSelectHorseNo] = PubF.ArrayNum(PubF.gArr, num);
-			num++;
-			PubF.gHORHF[MainScrF.gSelectHorseNo] = PubF.ArrayNum(PubF.gArr, num);
-			num++;
-			PubF.gHORHG[MainScrF.gSelectHorseNo] = PubF.ArrayNum(PubF.gArr, num);
-			num++;
-			PubF.gHORHH[MainScrF.gSelectHorseNo] = PubF.ArrayNum(PubF.gArr, num);
-			num++;
-			PubF.gHORHI[MainScrF.gSelectHorseNo] = PubF.ArrayNum(PubF.gArr, num);
-			num++;
-			PubF.gHORHJ[MainScrF.gSelectHorseNo] = PubF.ArrayNum(PubF.gArr, num);
-			num++;
-			PubF.gHORHK[MainScrF.gSelectHorseNo] = PubF.ArrayNum(PubF.gArr, num);
-			num++;
-			PubF.gHORHL[MainScrF.gSelectHorseNo] = PubF.ArrayNum(PubF.gArr, num);
-			num++;
-			PubF.gHORHLColor[MainScrF.gSelectHorseNo] = PubF.ArrayNum(PubF.gArr, num);
-			num++;
-			PubF.gHORLineColor[MainScrF.gSelectHorseNo] = PubF.ArrayNum(PubF.gArr, num);
-			num++;
-			PubF.gHORMarkColor1[MainScrF.gSelectHorseNo] = PubF.ArrayNum(PubF.gArr, num);
-			num++;
-			PubF.gHORMarkColor2[MainScrF.gSelectHorseNo] = PubF.ArrayNum(PubF.gArr, num);
-			num++;
+			PubF.gHORHA[MainScrF.gSelectHorseNo] = PubF.ArrayNum(PubF.gArr, i);
+			i++;
+			PubF.gHORHB[MainScrF.gSelectHorseNo] = PubF.ArrayNum(PubF.gArr, i);
+			i++;
+			PubF.gHORHC[MainScrF.gSelectHorseNo] = PubF.ArrayNum(PubF.gArr, i);
+			i++;
+			PubF.gHORHD[MainScrF.gSelectHorseNo] = PubF.ArrayNum(PubF.gArr, i);
+			i++;
+			PubF.gHORHE[MainScrF.gSelectHorseNo] = PubF.ArrayNum(PubF.gArr, i);
+			i++;
+			PubF.gHORHF[MainScrF.gSelectHorseNo] = PubF.ArrayNum(PubF.gArr, i);
+			i++;
+			PubF.gHORHG[MainScrF.gSelectHorseNo] = PubF.ArrayNum(PubF.gArr, i);
+			i++;
+			PubF.gHORHH[MainScrF.gSelectHorseNo] = PubF.ArrayNum(PubF.gArr, i);
+			i++;
+			PubF.gHORHI[MainScrF.gSelectHorseNo] = PubF.ArrayNum(PubF.gArr, i);
+			i++;
+			PubF.gHORHJ[MainScrF.gSelectHorseNo] = PubF.ArrayNum(PubF.gArr, i);
+			i++;
+			PubF.gHORHK[MainScrF.gSelectHorseNo] = PubF.ArrayNum(PubF.gArr, i);
+			i++;
+			PubF.gHORHL[MainScrF.gSelectHorseNo] = PubF.ArrayNum(PubF.gArr, i);
+			i++;
+			PubF.gHORHLColor[MainScrF.gSelectHorseNo] = PubF.ArrayNum(PubF.gArr, i);
+			i++;
+			PubF.gHORLineColor[MainScrF.gSelectHorseNo] = PubF.ArrayNum(PubF.gArr, i);
+			i++;
+			PubF.gHORMarkColor1[MainScrF.gSelectHorseNo] = PubF.ArrayNum(PubF.gArr, i);
+			i++;
+			PubF.gHORMarkColor2[MainScrF.gSelectHorseNo] = PubF.ArrayNum(PubF.gArr, i);
+			i++;
 			MainScrF.gChangeItem = 0;
 			MsgBoxF.Start_MsgBox(TxtF.getMsg("Item_UpgradeFinish"), 1);
 			FlurryF.Flurry_logEvent("Euqipment Changed");
@@ -110,68 +110,68 @@ public partial class NetProcessF : MonoBehaviour
 	/// </summary>
 	public static void BetResult()
 	{
-		string text = string.Empty;
-		text = "E02A" + PubF.gSep;
-		text = text + PubF.RndShortStrNo() + PubF.gSep;
-		text = text + PubF.gVersion + PubF.gSep;
-		text = text + PubF.CStr(PubF.gLang) + PubF.gSep;
-		text = text + PubF.CStr(PubF.gDeviceType) + PubF.gSep;
-		text = text + PubF.CStr(PubF.gUserID) + PubF.gSep;
-		text = text + PubF.gPWD + PubF.gSep;
-		text = text + PubF.gLoginCode + PubF.gSep;
-		text = text + PubF.CStr(gTranNo) + PubF.gSep;
-		text = text + PubF.CStr(MainScrF.gBetRaceCount) + PubF.gSep;
-		text = text + PubF.CStr(MainScrF.gBetRaceNo) + PubF.gSep;
-		text = text + PubF.CStr(MainScrF.gBetServerNo) + PubF.gSep;
-		text = text + gConnectCheckKey + PubF.gSep;
-		text = text + gConnectTime + PubF.gSep;
+		string lSendData = string.Empty;
+		lSendData = "E02A" + PubF.gSep;
+		lSendData = lSendData + PubF.RndShortStrNo() + PubF.gSep;
+		lSendData = lSendData + PubF.gVersion + PubF.gSep;
+		lSendData = lSendData + PubF.CStr(PubF.gLang) + PubF.gSep;
+		lSendData = lSendData + PubF.CStr(PubF.gDeviceType) + PubF.gSep;
+		lSendData = lSendData + PubF.CStr(PubF.gUserID) + PubF.gSep;
+		lSendData = lSendData + PubF.gPWD + PubF.gSep;
+		lSendData = lSendData + PubF.gLoginCode + PubF.gSep;
+		lSendData = lSendData + PubF.CStr(gTranNo) + PubF.gSep;
+		lSendData = lSendData + PubF.CStr(MainScrF.gBetRaceCount) + PubF.gSep;
+		lSendData = lSendData + PubF.CStr(MainScrF.gBetRaceNo) + PubF.gSep;
+		lSendData = lSendData + PubF.CStr(MainScrF.gBetServerNo) + PubF.gSep;
+		lSendData = lSendData + gConnectCheckKey + PubF.gSep;
+		lSendData = lSendData + gConnectTime + PubF.gSep;
 		// The inner payload starts with "E02A" and is then encoded and wrapped in a plain "E02A"
 		// header ending with gInd. The field order above must match what the server parses.
-		text = "E02A" + PubF.gSep + PubF.EncodeStr(text) + PubF.gInd;
-		NetF.NetConnect(gServerIP, gRaceCurPort, text, 30);
+		lSendData = "E02A" + PubF.gSep + PubF.EncodeStr(lSendData) + PubF.gInd;
+		NetF.NetConnect(gServerIP, gRaceCurPort, lSendData, 30);
 	}
 
 	public static void Result_BetResult(string lData)
 	{
-		string text = string.Empty;
-		int num = 0;
+		string lStatus = string.Empty;
+		int i = 0;
 		PubF.gGDArr = PubF.getData(lData, PubF.gSep);
 		lData = PubF.gGDArr[1];
-		text = PubF.gGDArr[0];
+		lStatus = PubF.gGDArr[0];
 		Debug.Log("lData=" + lData);
-		if (text == "E")
+		if (lStatus == "E")
 		{
 			PubF.gArr = PubF.getData2(lData, PubF.gSep);
-			num = 0;
-			double num2 = PubF.ArrayNum(PubF.gArr, num);
-			num++;
+			i = 0;
+			double lErrCode = PubF.ArrayNum(PubF.gArr, i);
+			i++;
 			// Codes 1 and 2 change no state and leave the race unpaid, so it can be asked about
 			// again. Codes 3 to 5 mark it paid.
-			if (num2 == 1)
+			if (lErrCode == 1)
 			{
 				MsgBoxF.Start_MsgBox(TxtF.getMsg("Bet_PayNotConfirm"), 1);
 			}
-			else if (num2 == 2)
+			else if (lErrCode == 2)
 			{
 				MsgBoxF.Start_MsgBox(TxtF.getMsg("Bet_PayNotConfirm"), 1);
 			}
-			else if (num2 == 3)
+			else if (lErrCode == 3)
 			{
-				PubF.gCredits = (long)PubF.ArrayNum(PubF.gArr, num);
-				num++;
-				PubF.gSpecialPoint = (int)PubF.ArrayNum(PubF.gArr, num);
-				num++;
+				PubF.gCredits = (long)PubF.ArrayNum(PubF.gArr, i);
+				i++;
+				PubF.gSpecialPoint = (int)PubF.ArrayNum(PubF.gArr, i);
+				i++;
 				MainScrF.UpdateBettingPaid(MainScrF.gBetRaceCount, MainScrF.gBetRaceNo);
 				MsgBoxF.Start_MsgBox(TxtF.getMsg("Bet_Already"), 1);
 			}
-			else if (num2 == 4)
+			else if (lErrCode == 4)
 			{
-				PubF.gCredits = (long)PubF.ArrayNum(PubF.gArr, num);
-				num++;
+				PubF.gCredits = (long)PubF.ArrayNum(PubF.gArr, i);
+				i++;
 				MainScrF.UpdateBettingPaid(MainScrF.gBetRaceCount, MainScrF.gBetRaceNo);
 				MsgBoxF.Start_MsgBox(TxtF.getMsg("Bet_RaceCacnel"), 1);
 			}
-			else if (num2 == 5)
+			else if (lErrCode == 5)
 			{
 				MainScrF.UpdateBettingPaid(MainScrF.gBetRaceCount, MainScrF.gBetRaceNo);
 				MsgBoxF.Start_MsgBox(TxtF.getMsg("Bet_NotWinPay"), 1);
@@ -179,11 +179,11 @@ public partial class NetProcessF : MonoBehaviour
 			// Cleared after every "E" sub-code, including ones not listed above.
 			MainScrF.gCheckBetting = false;
 		}
-		else if (text != string.Empty)
+		else if (lStatus != string.Empty)
 		{
 			// gCheckBetting is left set during a retry, so the bet check stays pending until a
 			// final answer arrives.
-			if (text == "C" && gTranRetry < 2)
+			if (lStatus == "C" && gTranRetry < 2)
 			{
 				gTranRetry++;
 				gTranReset = false;
@@ -192,68 +192,68 @@ public partial class NetProcessF : MonoBehaviour
 			}
 			else
 			{
-				CheckStandardError(text, lData);
+				CheckStandardError(lStatus, lData);
 				MainScrF.gCheckBetting = false;
 			}
 		}
 		else
 		{
-			if (!(text == string.Empty))
+			if (!(lStatus == string.Empty))
 			{
 				return;
 			}
 			PubF.gArr = PubF.getData2(lData, PubF.gSep);
-			num = 0;
-			PubF.gCredits = (long)PubF.ArrayNum(PubF.gArr, num);
-			num++;
-			PubF.gSpecialPoint = (int)PubF.ArrayNum(PubF.gArr, num);
-			num++;
-			MainScrF.gBetSpecialPoint = (int)PubF.ArrayNum(PubF.gArr, num);
-			num++;
-			MainScrF.gBetResultNo1 = (int)PubF.ArrayNum(PubF.gArr, num);
-			num++;
-			MainScrF.gBetResultNo2 = (int)PubF.ArrayNum(PubF.gArr, num);
-			num++;
-			MainScrF.gBetResultNo3 = (int)PubF.ArrayNum(PubF.gArr, num);
-			num++;
-			MainScrF.gBetWinPay = (float)PubF.ArrayNum(PubF.gArr, num);
-			num++;
-			MainScrF.gBetPlacePay1 = (float)PubF.ArrayNum(PubF.gArr, num);
-			num++;
-			MainScrF.gBetPlacePay2 = (float)PubF.ArrayNum(PubF.gArr, num);
-			num++;
-			MainScrF.gBetPlacePay3 = (float)PubF.ArrayNum(PubF.gArr, num);
-			num++;
-			MainScrF.gBetQPay = (float)PubF.ArrayNum(PubF.gArr, num);
-			num++;
-			MainScrF.gBetPQPay1 = (float)PubF.ArrayNum(PubF.gArr, num);
-			num++;
-			MainScrF.gBetPQPay2 = (float)PubF.ArrayNum(PubF.gArr, num);
-			num++;
-			MainScrF.gBetPQPay3 = (float)PubF.ArrayNum(PubF.gArr, num);
-			num++;
-			MainScrF.gBetTierceOpen = (int)PubF.ArrayNum(PubF.gArr, num);
-			num++;
-			MainScrF.gBetTPay = (float)PubF.ArrayNum(PubF.gArr, num);
-			num++;
-			MainScrF.gBetWinBet = (int)PubF.ArrayNum(PubF.gArr, num);
-			num++;
-			MainScrF.gBetPlaceBet1 = (int)PubF.ArrayNum(PubF.gArr, num);
-			num++;
-			MainScrF.gBetPlaceBet2 = (int)PubF.ArrayNum(PubF.gArr, num);
-			num++;
-			MainScrF.gBetPlaceBet3 = (int)PubF.ArrayNum(PubF.gArr, num);
-			num++;
-			MainScrF.gBetQBet = (int)PubF.ArrayNum(PubF.gArr, num);
-			num++;
-			MainScrF.gBetPQBet1 = (int)PubF.ArrayNum(PubF.gArr, num);
-			num++;
-			MainScrF.gBetPQBet2 = (int)PubF.ArrayNum(PubF.gArr, num);
-			num++;
-			MainScrF.gBetPQBet3 = (int)PubF.ArrayNum(PubF.gArr, num);
-			num++;
-			MainScrF.gBetTBet = (int)PubF.ArrayNum(PubF.gArr, num);
-			num++;
+			i = 0;
+			PubF.gCredits = (long)PubF.ArrayNum(PubF.gArr, i);
+			i++;
+			PubF.gSpecialPoint = (int)PubF.ArrayNum(PubF.gArr, i);
+			i++;
+			MainScrF.gBetSpecialPoint = (int)PubF.ArrayNum(PubF.gArr, i);
+			i++;
+			MainScrF.gBetResultNo1 = (int)PubF.ArrayNum(PubF.gArr, i);
+			i++;
+			MainScrF.gBetResultNo2 = (int)PubF.ArrayNum(PubF.gArr, i);
+			i++;
+			MainScrF.gBetResultNo3 = (int)PubF.ArrayNum(PubF.gArr, i);
+			i++;
+			MainScrF.gBetWinPay = (float)PubF.ArrayNum(PubF.gArr, i);
+			i++;
+			MainScrF.gBetPlacePay1 = (float)PubF.ArrayNum(PubF.gArr, i);
+			i++;
+			MainScrF.gBetPlacePay2 = (float)PubF.ArrayNum(PubF.gArr, i);
+			i++;
+			MainScrF.gBetPlacePay3 = (float)PubF.ArrayNum(PubF.gArr, i);
+			i++;
+			MainScrF.gBetQPay = (float)PubF.ArrayNum(PubF.gArr, i);
+			i++;
+			MainScrF.gBetPQPay1 = (float)PubF.ArrayNum(PubF.gArr, i);
+			i++;
+			MainScrF.gBetPQPay2 = (float)PubF.ArrayNum(PubF.gArr, i);
+			i++;
+			MainScrF.gBetPQPay3 = (float)PubF.ArrayNum(PubF.gArr, i);
+			i++;
+			MainScrF.gBetTierceOpen = (int)PubF.ArrayNum(PubF.gArr, i);
+			i++;
+			MainScrF.gBetTPay = (float)PubF.ArrayNum(PubF.gArr, i);
+			i++;
+			MainScrF.gBetWinBet = (int)PubF.ArrayNum(PubF.gArr, i);
+			i++;
+			MainScrF.gBetPlaceBet1 = (int)PubF.ArrayNum(PubF.gArr, i);
+			i++;
+			MainScrF.gBetPlaceBet2 = (int)PubF.ArrayNum(PubF.gArr, i);
+			i++;
+			MainScrF.gBetPlaceBet3 = (int)PubF.ArrayNum(PubF.gArr, i);
+			i++;
+			MainScrF.gBetQBet = (int)PubF.ArrayNum(PubF.gArr, i);
+			i++;
+			MainScrF.gBetPQBet1 = (int)PubF.ArrayNum(PubF.gArr, i);
+			i++;
+			MainScrF.gBetPQBet2 = (int)PubF.ArrayNum(PubF.gArr, i);
+			i++;
+			MainScrF.gBetPQBet3 = (int)PubF.ArrayNum(PubF.gArr, i);
+			i++;
+			MainScrF.gBetTBet = (int)PubF.ArrayNum(PubF.gArr, i);
+			i++;
 			// The race is marked paid before switching to screen 6 and showing the rankings.
 			MainScrF.UpdateBettingPaid(MainScrF.gBetRaceCount, MainScrF.gBetRaceNo);
 			MainScrF.gMainScreen = 6;
@@ -268,9 +268,9 @@ public partial class NetProcessF : MonoBehaviour
 	/// </summary>
 	public static int AddHorseToRanchList(int lNo, int lHorseNo)
 	{
-		long num = (long)PubF.ArrayNum(PubF.gArr, lNo);
+		long lRanchID = (long)PubF.ArrayNum(PubF.gArr, lNo);
 		lNo++;
-		int num2 = (int)PubF.ArrayNum(PubF.gArr, lNo);
+		int lHHCNo = (int)PubF.ArrayNum(PubF.gArr, lNo);
 		lNo++;
 		BuyHorseF.gBuyHorseGrade[lHorseNo] = (int)PubF.ArrayNum(PubF.gArr, lNo);
 		lNo++;
@@ -309,8 +309,8 @@ public partial class NetProcessF : MonoBehaviour
 			RanchF.PushRanchList();
 		}
 		RanchF.PushRanchList();
-		RanchF.gRanchID[RanchF.gRanchID.length - 1] = num;
-		RanchF.gRanchHHCNo[RanchF.gRanchID.length - 1] = num2;
+		RanchF.gRanchID[RanchF.gRanchID.length - 1] = lRanchID;
+		RanchF.gRanchHHCNo[RanchF.gRanchID.length - 1] = lHHCNo;
 		RanchF.gRanchSortNo[RanchF.gRanchID.length - 1] = RanchF.gRanchID.length - 1;
 		RanchF.gRanchName[RanchF.gRanchID.length - 1] = BuyHorseF.gBuyHorseName[lHorseNo];
 		RanchF.gRanchGrade[RanchF.gRanchID.length - 1] = BuyHorseF.gBuyHorseGrade[lHorseNo];
