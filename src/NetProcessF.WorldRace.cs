@@ -42,71 +42,71 @@ public partial class NetProcessF : MonoBehaviour
 	/// the standard error handler, and an empty status means success.
 	/// </summary>
 	public static void Result_WorldRaceDetail(string lData){
-		string lRes = string.Empty;
+		string lStatus = string.Empty;
 		int jj = 0;
-		string fJoc = string.Empty;
+		string lJOCName = string.Empty;
 		PubF.gGDArr = PubF.getData(lData,PubF.gSep);
 		lData = PubF.gGDArr[1];
-		lRes = PubF.gGDArr[0];
-		if(lRes=="E"){
+		lStatus = PubF.gGDArr[0];
+		if(lStatus=="E"){
 			PubF.gArr = PubF.getData2(lData,PubF.gSep);
 			jj = 0;
 			// Element 0 of an error payload is the error code. Any further fields depend on that
 			// code and are read from jj = 1 onward.
-			double rst = PubF.ArrayNum(PubF.gArr,jj);jj++;
+			double lErrCode = PubF.ArrayNum(PubF.gArr,jj);jj++;
 			// Codes 22 and 27 are handled the same way: a message is shown and the world race list
 			// is flagged for refresh. Codes with no branch below, such as 3 or 12 to 15, show
 			// nothing.
-			if(rst==22){
+			if(lErrCode==22){
 				MsgBoxF.Start_MsgBox(TxtF.getMsg("WorldRace_ChangeCountry"),1);
 				RaceListF.gRefreshWorldRaceList=true;
 			}
-			else if(rst==23){
+			else if(lErrCode==23){
 				// The credits sent with code 23 are stored before the message is built, so the
 				// message shows the server's figure.
 				PubF.gCredits = (long)PubF.ArrayNum(PubF.gArr,jj);jj++;
 				MsgBoxF.Start_MsgBox(TxtF.getMsg("User_NoCredits",PubF.CStr(PubF.gCredits)),1);
 			}
-			else if(rst==24){
+			else if(lErrCode==24){
 				PubF.gUserJockeyCoupon = (int)PubF.ArrayNum(PubF.gArr,jj);jj++;
 				MsgBoxF.Start_MsgBox(TxtF.getMsg("User_NoJockeyCoupon"),1);
 			}
-			else if(rst==25){
+			else if(lErrCode==25){
 				// Both values must be stored before the recovery screen is opened, because they
 				// are read in order from jj = 1.
 				PubF.gActionCount = (long)PubF.ArrayNum(PubF.gArr,jj);jj++;
 				PubF.gActionRacNo = (int)PubF.ArrayNum(PubF.gArr,jj);jj++;
 				RecoverAPF.Start_RecoverAP();
 			}
-			else if(rst==1) MsgBoxF.Start_MsgBox(TxtF.getMsg("Register_Message"+PubF.CStr(rst)),1);
-			else if(rst==2){
+			else if(lErrCode==1) MsgBoxF.Start_MsgBox(TxtF.getMsg("Register_Message"+PubF.CStr(lErrCode)),1);
+			else if(lErrCode==2){
 				// ChangeHorseInfo receives jj, which is 1 at this point and marks the field right
 				// after the error code.
 				ChangeHorseInfo(jj,false,MainScrF.gSelectHorseNo);
 				// The jockey name is filled in only for ids from 1 to gJOCName.Length - 1. For id
-				// 0 or an id out of range, fJoc stays empty and the message shows no name.
+				// 0 or an id out of range, lJOCName stays empty and the message shows no name.
 				if(PubF.ObjVal(PubF.gHORRegisterJOC_ID[MainScrF.gSelectHorseNo])>0 &&
 				   PubF.ObjVal(PubF.gHORRegisterJOC_ID[MainScrF.gSelectHorseNo])<JockeyF.gJOCName.Length) 
-					fJoc = JockeyF.gJOCName[System.Convert.ToInt32(PubF.gHORRegisterJOC_ID[MainScrF.gSelectHorseNo])];
+					lJOCName = JockeyF.gJOCName[System.Convert.ToInt32(PubF.gHORRegisterJOC_ID[MainScrF.gSelectHorseNo])];
 				MsgBoxF.Start_MsgBox(TxtF.getMsg("Register_Message2",
-				                                 (string)PubF.gHORName[MainScrF.gSelectHorseNo],fJoc),1);
+				                                 (string)PubF.gHORName[MainScrF.gSelectHorseNo],lJOCName),1);
 			}
-			else if((rst>=4 && rst<=11) || (rst>=16 && rst<=19)){
+			else if((lErrCode>=4 && lErrCode<=11) || (lErrCode>=16 && lErrCode<=19)){
 				ChangeHorseInfo(jj,false,MainScrF.gSelectHorseNo);
 				// Codes 4 and 5 include the horse's point value in the message. That value is read
 				// after ChangeHorseInfo has run.
-				if(rst==4 || rst==5) MsgBoxF.Start_MsgBox(TxtF.getMsg("Register_Message"+PubF.CStr(rst),
+				if(lErrCode==4 || lErrCode==5) MsgBoxF.Start_MsgBox(TxtF.getMsg("Register_Message"+PubF.CStr(lErrCode),
 				                                                     PubF.gHORPoint[MainScrF.gSelectHorseNo].ToString()),1);
-				else MsgBoxF.Start_MsgBox(TxtF.getMsg("Register_Message"+PubF.CStr(rst)),1);
+				else MsgBoxF.Start_MsgBox(TxtF.getMsg("Register_Message"+PubF.CStr(lErrCode)),1);
 			}
-			else if(rst==27){
+			else if(lErrCode==27){
 				MsgBoxF.Start_MsgBox(TxtF.getMsg("WorldRace_ChangeCountry"),1);
 				RaceListF.gRefreshWorldRaceList=true;
 			}
 
 		}
-		else if(lRes!=string.Empty) CheckStandardError(lRes,lData);
-		else if(lRes==string.Empty){
+		else if(lStatus!=string.Empty) CheckStandardError(lStatus,lData);
+		else if(lStatus==string.Empty){
 			// These snapshots must be taken before the reads below, because those reads overwrite
 			// the same slots of the selected horse. After that, the pre-race values exist only in
 			// the gOld_ copies.
