@@ -232,13 +232,13 @@ public class JockeyF : UnityEngine.MonoBehaviour
 		gstrArr[147] = "147\u001F14 E897A4E5B48EE5A588E4B883E5AD90\u001D\u001F14 E897A4E5B48EE5A588E4B883E5AD90\u001D\u001FN Fueta\u001F5 E697A5E69CAC\u001D\u001F5 E697A5E69CAC\u001D\u001FJPN\u001F3\u001F15\u001F0\u001F1\u001F1\u001F0\u001F";
 		gstrArr[148] = "148\u001F11 E58B9DE6B5A6E79BB4E6A8B9\u001D\u001F11 E8839CE6B5A6E79BB4E6A091\u001D\u001FM Katsurada\u001F5 E697A5E69CAC\u001D\u001F5 E697A5E69CAC\u001D\u001FJPN\u001F5\u001F30\u001F2\u001F1\u001F1\u001F0\u001F";
 
-		((System.Collections.CollectionBase)gJOCGrade23).Clear();
-		((System.Collections.CollectionBase)gJOCGrade45).Clear();
-		((System.Collections.CollectionBase)gJOCGrade6).Clear();
-		((System.Collections.CollectionBase)gJOCGrade61).Clear();
-		((System.Collections.CollectionBase)gJOCGrade62).Clear();
-		((System.Collections.CollectionBase)gJOCGrade63).Clear();
-		((System.Collections.CollectionBase)gJOCGrade64).Clear();
+		gJOCGrade23.Clear();
+		gJOCGrade45.Clear();
+		gJOCGrade6.Clear();
+		gJOCGrade61.Clear();
+		gJOCGrade62.Clear();
+		gJOCGrade63.Clear();
+		gJOCGrade64.Clear();
 		// The 0 placeholder fills slot 0, so real IDs occupy 1..length-1. The random picks rely on
 		// this when they add 1 to the index.
 		gJOCGrade23.Push(0);
@@ -267,7 +267,7 @@ public class JockeyF : UnityEngine.MonoBehaviour
 			// ends at 4.
 			if (PubF.gLang == 1)
 			{
-				gJOCName[i] = (string)RuntimeServices.Coerce(PubF.ArrayStr(PubF.gArr, gArrCnt, true), typeof(string));
+				gJOCName[i] = (string)PubF.ArrayStr(PubF.gArr, gArrCnt, true);
 				gArrCnt++;
 				gArrCnt++;
 				gArrCnt++;
@@ -277,7 +277,7 @@ public class JockeyF : UnityEngine.MonoBehaviour
 				if (PubF.gLang == 3)
 				{
 					gArrCnt++;
-					gJOCName[i] = (string)RuntimeServices.Coerce(PubF.ArrayStr(PubF.gArr, gArrCnt, true), typeof(string));
+					gJOCName[i] = (string)PubF.ArrayStr(PubF.gArr, gArrCnt, true);
 					gArrCnt++;
 					gArrCnt++;
 				}
@@ -285,7 +285,7 @@ public class JockeyF : UnityEngine.MonoBehaviour
 				{
 					gArrCnt++;
 					gArrCnt++;
-					gJOCName[i] = (string)RuntimeServices.Coerce(PubF.ArrayStr(PubF.gArr, gArrCnt, true), typeof(string));
+					gJOCName[i] = (string)PubF.ArrayStr(PubF.gArr, gArrCnt, true);
 					gArrCnt++;
 				}
 			}
@@ -293,7 +293,7 @@ public class JockeyF : UnityEngine.MonoBehaviour
 			// moving from 4 to 7 in every branch.
 			if (PubF.gLang == 1)
 			{
-				gJOCLocation[i] = (string)RuntimeServices.Coerce(PubF.ArrayStr(PubF.gArr, gArrCnt, true), typeof(string));
+				gJOCLocation[i] = (string)PubF.ArrayStr(PubF.gArr, gArrCnt, true);
 				gArrCnt++;
 				gArrCnt++;
 				gArrCnt++;
@@ -304,7 +304,7 @@ public class JockeyF : UnityEngine.MonoBehaviour
 				{
 					gArrCnt++;
 					gJOCLocation[i] =
-						(string)RuntimeServices.Coerce(PubF.ArrayStr(PubF.gArr, gArrCnt, true), typeof(string));
+						(string)PubF.ArrayStr(PubF.gArr, gArrCnt, true);
 					gArrCnt++;
 					gArrCnt++;
 				}
@@ -313,7 +313,7 @@ public class JockeyF : UnityEngine.MonoBehaviour
 					gArrCnt++;
 					gArrCnt++;
 					gJOCLocation[i] =
-						(string)RuntimeServices.Coerce(PubF.ArrayStr(PubF.gArr, gArrCnt, true), typeof(string));
+						(string)PubF.ArrayStr(PubF.gArr, gArrCnt, true);
 					gArrCnt++;
 				}
 			}
