@@ -385,7 +385,6 @@ public class JockeyF : UnityEngine.MonoBehaviour
 	/// </summary>
 	public static int[] PrepareRaceCardJockey(long lRacCount, int lRacNo)
 	{
-		bool lgRTN = true;
 		int[] JOCID = new int[6 + 1];
 		bool lFlg = true;
 		int i = 0;
@@ -410,8 +409,8 @@ public class JockeyF : UnityEngine.MonoBehaviour
 			}
 		}
 
-		// lgRTN is always true, so this branch runs only when no saved slot matched.
-		if (lFlg == lgRTN)
+		// This branch runs only when no saved slot matched.
+		if (lFlg)
 		{
 			// Slot 1 comes from grades 2 and 3 and slot 2 from grades 4 and 5. Neither can clash
 			// with each other or with the grade-6 slots, so neither needs a duplicate check. The
@@ -542,7 +541,7 @@ public class JockeyF : UnityEngine.MonoBehaviour
 		// The draw works the same way as in PrepareRaceCardJockey. Pool 23 fills slot 1 and pool
 		// 45 fills slot 2. Slots 3 to 6 come from pools 61 to 64, and slots 4 to 6 are redrawn
 		// until they differ from the earlier grade-6 slots.
-		if (lFlg == true)
+		if (lFlg)
 		{
 			JOCID[1] =
 				RuntimeServices.UnboxInt32(gJOCGrade23[
