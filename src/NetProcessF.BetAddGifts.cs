@@ -70,26 +70,26 @@ public partial class NetProcessF : MonoBehaviour
             j = 0;
             // The first field of an error reply selects the case, and any extra fields follow it
             // in order.
-            double eDataCount = PubF.ArrayNum(PubF.gArr, j); j++;
+            double lErrCode = PubF.ArrayNum(PubF.gArr, j); j++;
 
             // Cases 1 and 2 call BetConfirmProcess with mode 3 and empty amounts.
-            if (eDataCount == 1) //下注已截止
+            if (lErrCode == 1) //下注已截止
             {
                 RaceCardF.BetConfirmProcess("", "", "", "", "", 3);
                 MsgBoxF.Start_MsgBox(TxtF.getMsg("Bet_NotStart"), 1);
             }
-            else if (eDataCount == 2) //停售貨取消全部下注
+            else if (lErrCode == 2) //停售貨取消全部下注
             {
                 RaceCardF.BetConfirmProcess("", "", "", "", "", 3);
                 MsgBoxF.Start_MsgBox(TxtF.getMsg("Bet_StopCancelTempBet"), 1);
             }
-            else if (eDataCount == 3) //金額不足
+            else if (lErrCode == 3) //金額不足
             {
                 // Only this case updates gCredits from the reply, before the message is shown.
                 PubF.gCredits = (long)PubF.ArrayNum(PubF.gArr, j); j++;
                 MsgBoxF.Start_MsgBox(TxtF.getMsg("Bet_CreditsNotEnough"), 1);
             }
-            else if (eDataCount == 4) //超過最高投注金額限制
+            else if (lErrCode == 4) //超過最高投注金額限制
             {
                 sBUY_WIN = (string)PubF.ArrayStr(PubF.gArr, j, false); j++;
                 sBUY_PLA = (string)PubF.ArrayStr(PubF.gArr, j, false); j++;
@@ -103,7 +103,7 @@ public partial class NetProcessF : MonoBehaviour
                 RaceCardF.BetConfirmProcess(sBUY_WIN, sBUY_PLA, sBUY_Q, sBUY_QP, sBUY_T, 2);
                 MsgBoxF.Start_MsgBox(TxtF.getMsg("Bet_BetOver", PubF.CStr(RaceCardF.gMaxBet)), 1);
             }
-            else if (eDataCount == 5) //新人普通賽金額不足
+            else if (lErrCode == 5) //新人普通賽金額不足
             {
                 // The needed amount is only displayed; credits are left unchanged.
                 double lNeed = PubF.ArrayNum(PubF.gArr, j);
@@ -315,12 +315,12 @@ public partial class NetProcessF : MonoBehaviour
         {
             PubF.gArr = PubF.getData2(lData, PubF.gSep);
             j = 0;
-            double eDataCount = PubF.ArrayNum(PubF.gArr, j); j++;
+            double lErrCode = PubF.ArrayNum(PubF.gArr, j); j++;
             // Case 2 arrives under the error code but still marks the gift as claimed, as the
             // success path does. The balances are not read here.
-            if (eDataCount == 1) //禮物過期或不存在
+            if (lErrCode == 1) //禮物過期或不存在
                 MsgBoxF.Start_MsgBox(TxtF.getMsg("Gift_Expired"), 1);
-            else if (eDataCount == 2) //接收成功
+            else if (lErrCode == 2) //接收成功
             {
                 GiftF.gUGT_Status[GiftF.gCurUGTArrNo] = 1;
                 MsgBoxF.Start_MsgBox(TxtF.getMsg("Gift_Get"), 1);
