@@ -13,8 +13,7 @@ public partial class NetProcessF : MonoBehaviour
     {
         // With lAdd true, a new entry is appended and the lArrayID passed in is ignored. With lAdd
         // false, lArrayID must already be a valid index, and that record is overwritten in place.
-        bool lAddF = true;
-        if (lAdd == lAddF)
+        if (lAdd)
         {
             // When the list is empty, two entries are pushed. The first pushed slot stays as
             // pushed and the new horse is written to the second, so it lands at index 1 rather
@@ -332,7 +331,7 @@ public partial class NetProcessF : MonoBehaviour
 
         // Only a newly added horse gets its sort and display numbers set to its own index and
         // becomes the selected horse. An update keeps the current order and selection.
-        if (lAdd == lAddF)
+        if (lAdd)
         {
             PubF.gHORSortID[lArrayID] = lArrayID;       // 開始
             PubF.gHORNo[lArrayID] = lArrayID;
@@ -350,8 +349,7 @@ public partial class NetProcessF : MonoBehaviour
     {
         // With lAdd true, a new foal entry is appended and the lArrayID passed in is ignored. With
         // lAdd false, the existing record at lArrayID is overwritten.
-        bool lAddF = true;
-        if (lAdd == lAddF)
+        if (lAdd)
         {
             // When the list is empty, two entries are pushed. The new foal is written to index 1,
             // and index 0 stays as pushed.
@@ -438,7 +436,7 @@ public partial class NetProcessF : MonoBehaviour
         lNo++;
         // Only a new foal sets its sort number, list scroll and selection. An update leaves the
         // list position and selection as they were.
-        if (lAdd == lAddF)
+        if (lAdd)
         {
             BreedF.gBHO_SortNo[lArrayID] = lArrayID;       // 開始
             // 新しい競走馬を表示
