@@ -59,29 +59,29 @@ public partial class NetProcessF : MonoBehaviour
 
 	public static void UserGetEventsGift()
 	{
-		string text = string.Empty;
-		text = RuntimeServices.op_Addition("U13", PubF.gSep);
+		string lSendData = string.Empty;
+		lSendData = RuntimeServices.op_Addition("U13", PubF.gSep);
 		// Fields are joined with gSep, and every field, including the last, is followed by a
 		// separator. A random short string leads each body.
-		text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(text, PubF.RndShortStrNo()), PubF.gSep);
-		text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(text, PubF.gVersion), PubF.gSep);
-		text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(text, PubF.CStr(PubF.gLang)), PubF.gSep);
-		text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(text, PubF.CStr(PubF.gDeviceType)), PubF.gSep);
-		text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(text, PubF.CStr(PubF.gUserID)), PubF.gSep);
-		text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(text, PubF.gPWD), PubF.gSep);
-		text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(text, PubF.gLoginCode), PubF.gSep);
+		lSendData = RuntimeServices.op_Addition(RuntimeServices.op_Addition(lSendData, PubF.RndShortStrNo()), PubF.gSep);
+		lSendData = RuntimeServices.op_Addition(RuntimeServices.op_Addition(lSendData, PubF.gVersion), PubF.gSep);
+		lSendData = RuntimeServices.op_Addition(RuntimeServices.op_Addition(lSendData, PubF.CStr(PubF.gLang)), PubF.gSep);
+		lSendData = RuntimeServices.op_Addition(RuntimeServices.op_Addition(lSendData, PubF.CStr(PubF.gDeviceType)), PubF.gSep);
+		lSendData = RuntimeServices.op_Addition(RuntimeServices.op_Addition(lSendData, PubF.CStr(PubF.gUserID)), PubF.gSep);
+		lSendData = RuntimeServices.op_Addition(RuntimeServices.op_Addition(lSendData, PubF.gPWD), PubF.gSep);
+		lSendData = RuntimeServices.op_Addition(RuntimeServices.op_Addition(lSendData, PubF.gLoginCode), PubF.gSep);
 		// The server answers for the event in gSelectEventNo, and the result handler writes back
 		// into that same index. The value must therefore not change while the request is pending.
-		text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(text, PubF.CStr(MainScrF.gSelectEventNo)), PubF.gSep);
-		text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(text, PubF.CStr(gTranNo)), PubF.gSep);
-		text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(text, gConnectCheckKey), PubF.gSep);
-		text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(text, gConnectTime), PubF.gSep);
+		lSendData = RuntimeServices.op_Addition(RuntimeServices.op_Addition(lSendData, PubF.CStr(MainScrF.gSelectEventNo)), PubF.gSep);
+		lSendData = RuntimeServices.op_Addition(RuntimeServices.op_Addition(lSendData, PubF.CStr(gTranNo)), PubF.gSep);
+		lSendData = RuntimeServices.op_Addition(RuntimeServices.op_Addition(lSendData, gConnectCheckKey), PubF.gSep);
+		lSendData = RuntimeServices.op_Addition(RuntimeServices.op_Addition(lSendData, gConnectTime), PubF.gSep);
 		Debug.Log("lSendData=U13");
 		// The whole field list, including the leading "U13", is encoded. The plain code is then
 		// prefixed again so the receiver can dispatch the request before decoding it, and gInd
 		// marks the end of the message.
-		text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("U13", PubF.gSep), PubF.EncodeStr(text)), PubF.gInd);
-		NetF.NetConnect(gServerIP, gServerCurPort, text, 30);
+		lSendData = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("U13", PubF.gSep), PubF.EncodeStr(lSendData)), PubF.gInd);
+		NetF.NetConnect(gServerIP, gServerCurPort, lSendData, 30);
 	}
 
 	public static void Result_UserGetEventsGift(string lData)
@@ -161,25 +161,25 @@ public partial class NetProcessF : MonoBehaviour
 
 	public static void UserFacebookLogin()
 	{
-		string text = string.Empty;
-		text = RuntimeServices.op_Addition("U14", PubF.gSep);
-		text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(text, PubF.RndShortStrNo()), PubF.gSep);
-		text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(text, PubF.gVersion), PubF.gSep);
-		text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(text, PubF.CStr(PubF.gLang)), PubF.gSep);
-		text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(text, PubF.CStr(PubF.gDeviceType)), PubF.gSep);
-		text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(text, PubF.CStr(PubF.gUserID)), PubF.gSep);
+		string lSendData = string.Empty;
+		lSendData = RuntimeServices.op_Addition("U14", PubF.gSep);
+		lSendData = RuntimeServices.op_Addition(RuntimeServices.op_Addition(lSendData, PubF.RndShortStrNo()), PubF.gSep);
+		lSendData = RuntimeServices.op_Addition(RuntimeServices.op_Addition(lSendData, PubF.gVersion), PubF.gSep);
+		lSendData = RuntimeServices.op_Addition(RuntimeServices.op_Addition(lSendData, PubF.CStr(PubF.gLang)), PubF.gSep);
+		lSendData = RuntimeServices.op_Addition(RuntimeServices.op_Addition(lSendData, PubF.CStr(PubF.gDeviceType)), PubF.gSep);
+		lSendData = RuntimeServices.op_Addition(RuntimeServices.op_Addition(lSendData, PubF.CStr(PubF.gUserID)), PubF.gSep);
 		// This request has a second random string after the user ID. Positions must match what the
 		// server expects, so fields must not be reordered.
-		text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(text, PubF.RndShortStrNo()), PubF.gSep);
-		text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(text, PubF.gPWD), PubF.gSep);
-		text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(text, PubF.gLoginCode), PubF.gSep);
-		text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(text, FBF.gFBMeID), PubF.gSep);
-		text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(text, PubF.CStr(gTranNo)), PubF.gSep);
-		text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(text, gConnectCheckKey), PubF.gSep);
-		text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(text, gConnectTime), PubF.gSep);
+		lSendData = RuntimeServices.op_Addition(RuntimeServices.op_Addition(lSendData, PubF.RndShortStrNo()), PubF.gSep);
+		lSendData = RuntimeServices.op_Addition(RuntimeServices.op_Addition(lSendData, PubF.gPWD), PubF.gSep);
+		lSendData = RuntimeServices.op_Addition(RuntimeServices.op_Addition(lSendData, PubF.gLoginCode), PubF.gSep);
+		lSendData = RuntimeServices.op_Addition(RuntimeServices.op_Addition(lSendData, FBF.gFBMeID), PubF.gSep);
+		lSendData = RuntimeServices.op_Addition(RuntimeServices.op_Addition(lSendData, PubF.CStr(gTranNo)), PubF.gSep);
+		lSendData = RuntimeServices.op_Addition(RuntimeServices.op_Addition(lSendData, gConnectCheckKey), PubF.gSep);
+		lSendData = RuntimeServices.op_Addition(RuntimeServices.op_Addition(lSendData, gConnectTime), PubF.gSep);
 		Debug.Log("lSendData=U14");
-		text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("U14", PubF.gSep), PubF.EncodeStr(text)), PubF.gInd);
-		NetF.NetConnect(gServerIP, gServerCurPort, text, 30);
+		lSendData = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("U14", PubF.gSep), PubF.EncodeStr(lSendData)), PubF.gInd);
+		NetF.NetConnect(gServerIP, gServerCurPort, lSendData, 30);
 	}
 
 	public static void Result_UserFacebookLogin(string lData)
@@ -247,24 +247,24 @@ public partial class NetProcessF : MonoBehaviour
 
 	public static void UserFacebookLogout()
 	{
-		string text = string.Empty;
-		text = RuntimeServices.op_Addition("U15", PubF.gSep);
-		text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(text, PubF.RndShortStrNo()), PubF.gSep);
-		text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(text, PubF.gVersion), PubF.gSep);
-		text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(text, PubF.CStr(PubF.gLang)), PubF.gSep);
-		text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(text, PubF.CStr(PubF.gDeviceType)), PubF.gSep);
-		text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(text, PubF.CStr(PubF.gUserID)), PubF.gSep);
-		text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(text, PubF.gPWD), PubF.gSep);
-		text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(text, PubF.gLoginCode), PubF.gSep);
+		string lSendData = string.Empty;
+		lSendData = RuntimeServices.op_Addition("U15", PubF.gSep);
+		lSendData = RuntimeServices.op_Addition(RuntimeServices.op_Addition(lSendData, PubF.RndShortStrNo()), PubF.gSep);
+		lSendData = RuntimeServices.op_Addition(RuntimeServices.op_Addition(lSendData, PubF.gVersion), PubF.gSep);
+		lSendData = RuntimeServices.op_Addition(RuntimeServices.op_Addition(lSendData, PubF.CStr(PubF.gLang)), PubF.gSep);
+		lSendData = RuntimeServices.op_Addition(RuntimeServices.op_Addition(lSendData, PubF.CStr(PubF.gDeviceType)), PubF.gSep);
+		lSendData = RuntimeServices.op_Addition(RuntimeServices.op_Addition(lSendData, PubF.CStr(PubF.gUserID)), PubF.gSep);
+		lSendData = RuntimeServices.op_Addition(RuntimeServices.op_Addition(lSendData, PubF.gPWD), PubF.gSep);
+		lSendData = RuntimeServices.op_Addition(RuntimeServices.op_Addition(lSendData, PubF.gLoginCode), PubF.gSep);
 		// Here the extra random string comes after the login code, a different position from the
 		// one used in U14.
-		text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(text, PubF.RndShortStrNo()), PubF.gSep);
-		text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(text, PubF.CStr(gTranNo)), PubF.gSep);
-		text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(text, gConnectCheckKey), PubF.gSep);
-		text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(text, gConnectTime), PubF.gSep);
+		lSendData = RuntimeServices.op_Addition(RuntimeServices.op_Addition(lSendData, PubF.RndShortStrNo()), PubF.gSep);
+		lSendData = RuntimeServices.op_Addition(RuntimeServices.op_Addition(lSendData, PubF.CStr(gTranNo)), PubF.gSep);
+		lSendData = RuntimeServices.op_Addition(RuntimeServices.op_Addition(lSendData, gConnectCheckKey), PubF.gSep);
+		lSendData = RuntimeServices.op_Addition(RuntimeServices.op_Addition(lSendData, gConnectTime), PubF.gSep);
 		Debug.Log("lSendData=U15");
-		text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("U15", PubF.gSep), PubF.EncodeStr(text)), PubF.gInd);
-		NetF.NetConnect(gServerIP, gServerCurPort, text, 30);
+		lSendData = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("U15", PubF.gSep), PubF.EncodeStr(lSendData)), PubF.gInd);
+		NetF.NetConnect(gServerIP, gServerCurPort, lSendData, 30);
 	}
 
 	public static void Result_UserFacebookLogout(string lData)
