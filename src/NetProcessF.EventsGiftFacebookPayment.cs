@@ -6,14 +6,14 @@ public partial class NetProcessF : MonoBehaviour
 {
 	public static void Result_UserSendPublicMsg(string lData)
 	{
-		string text = string.Empty;
+		string lStatus = string.Empty;
 		// getData splits the reply into a status code at [0] and a payload at [1]. "E" means a
 		// handled game error, any other non-empty status is a protocol error, and an empty status
 		// means success.
 		PubF.gGDArr = PubF.getData(lData, PubF.gSep);
 		lData = PubF.gGDArr[1];
-		text = PubF.gGDArr[0];
-		if (text == "E")
+		lStatus = PubF.gGDArr[0];
+		if (lStatus == "E")
 		{
 			PubF.gArr = PubF.getData2(lData, PubF.gSep);
 			int num = 0;
@@ -26,12 +26,12 @@ public partial class NetProcessF : MonoBehaviour
 				MsgBoxF.Start_MsgBox(TxtF.getMsg("User_NoCoin", PubF.CStr(PubF.gCoin)), 1);
 			}
 		}
-		else if (text != string.Empty)
+		else if (lStatus != string.Empty)
 		{
 			// A "C" status re-queues this same request. It sets gConnectType to its own code and
 			// raises gNetProcessStartAgain, and gTranRetry caps this at two retries. After that,
 			// or for any other non-empty status, the reply goes to CheckStandardError.
-			if (text == "C" && gTranRetry < 2)
+			if (lStatus == "C" && gTranRetry < 2)
 			{
 				gTranRetry++;
 				// gTranReset is cleared so that the retry is sent as part of the same transaction.
@@ -41,10 +41,10 @@ public partial class NetProcessF : MonoBehaviour
 			}
 			else
 			{
-				CheckStandardError(text, lData);
+				CheckStandardError(lStatus, lData);
 			}
 		}
-		else if (text == string.Empty)
+		else if (lStatus == string.Empty)
 		{
 			PubF.gArr = PubF.getData2(lData, PubF.gSep);
 			int num3 = 0;
@@ -87,11 +87,11 @@ public partial class NetProcessF : MonoBehaviour
 	public static void Result_UserGetEventsGift(string lData)
 	{
 		int lNo = 0;
-		string text = string.Empty;
+		string lStatus = string.Empty;
 		PubF.gGDArr = PubF.getData(lData, PubF.gSep);
 		lData = PubF.gGDArr[1];
-		text = PubF.gGDArr[0];
-		if (text == "E")
+		lStatus = PubF.gGDArr[0];
+		if (lStatus == "E")
 		{
 			PubF.gArr = PubF.getData2(lData, PubF.gSep);
 			int num = 0;
@@ -114,9 +114,9 @@ public partial class NetProcessF : MonoBehaviour
 				MsgBoxF.Start_MsgBox(TxtF.getMsg("DailyEvents_Error2"), 1);
 			}
 		}
-		else if (text != string.Empty)
+		else if (lStatus != string.Empty)
 		{
-			if (text == "C" && gTranRetry < 2)
+			if (lStatus == "C" && gTranRetry < 2)
 			{
 				gTranRetry++;
 				gTranReset = false;
@@ -125,10 +125,10 @@ public partial class NetProcessF : MonoBehaviour
 			}
 			else
 			{
-				CheckStandardError(text, lData);
+				CheckStandardError(lStatus, lData);
 			}
 		}
-		else if (text == string.Empty)
+		else if (lStatus == string.Empty)
 		{
 			PubF.gArr = PubF.getData2(lData, PubF.gSep);
 			int num3 = 0;
@@ -184,12 +184,12 @@ public partial class NetProcessF : MonoBehaviour
 
 	public static void Result_UserFacebookLogin(string lData)
 	{
-		string text = string.Empty;
+		string lStatus = string.Empty;
 		int num = 0;
 		PubF.gGDArr = PubF.getData(lData, PubF.gSep);
 		lData = PubF.gGDArr[1];
-		text = PubF.gGDArr[0];
-		if (text == "E")
+		lStatus = PubF.gGDArr[0];
+		if (lStatus == "E")
 		{
 			PubF.gArr = PubF.getData2(lData, PubF.gSep);
 			int num2 = 0;
@@ -218,9 +218,9 @@ public partial class NetProcessF : MonoBehaviour
 				MsgBoxF.Start_MsgBox(TxtF.getMsg("User_FacebookLoginRegisterError2"), 1);
 			}
 		}
-		else if (text != string.Empty)
+		else if (lStatus != string.Empty)
 		{
-			if (text == "C" && gTranRetry < 2)
+			if (lStatus == "C" && gTranRetry < 2)
 			{
 				gTranRetry++;
 				gTranReset = false;
@@ -229,10 +229,10 @@ public partial class NetProcessF : MonoBehaviour
 			}
 			else
 			{
-				CheckStandardError(text, lData);
+				CheckStandardError(lStatus, lData);
 			}
 		}
-		else if (text == string.Empty)
+		else if (lStatus == string.Empty)
 		{
 			PubF.gArr = PubF.getData2(lData, PubF.gSep);
 			int num4 = 0;
@@ -269,17 +269,17 @@ public partial class NetProcessF : MonoBehaviour
 
 	public static void Result_UserFacebookLogout(string lData)
 	{
-		string text = string.Empty;
+		string lStatus = string.Empty;
 		PubF.gGDArr = PubF.getData(lData, PubF.gSep);
 		lData = PubF.gGDArr[1];
-		text = PubF.gGDArr[0];
+		lStatus = PubF.gGDArr[0];
 		// No "E" codes are handled for logout, so such a reply is silently ignored.
-		if (text == "E")
+		if (lStatus == "E")
 		{
 		}
-		else if (text != string.Empty)
+		else if (lStatus != string.Empty)
 		{
-			if (text == "C" && gTranRetry < 2)
+			if (lStatus == "C" && gTranRetry < 2)
 			{
 				gTranRetry++;
 				gTranReset = false;
@@ -288,10 +288,10 @@ public partial class NetProcessF : MonoBehaviour
 			}
 			else
 			{
-				CheckStandardError(text, lData);
+				CheckStandardError(lStatus, lData);
 			}
 		}
-		else if (text == string.Empty)
+		else if (lStatus == string.Empty)
 		{
 			// The local Facebook ID and name are cleared only after the server confirms the
 			// unlink.
