@@ -16,13 +16,13 @@ public partial class NetProcessF : MonoBehaviour
 		if (lStatus == "E")
 		{
 			PubF.gArr = PubF.getData2(lData, PubF.gSep);
-			int num = 0;
-			double num2 = PubF.ArrayNum(PubF.gArr, num);
-			num++;
-			if (num2 == 1.0)
+			int i = 0;
+			double lErrCode = PubF.ArrayNum(PubF.gArr, i);
+			i++;
+			if (lErrCode == 1.0)
 			{
-				PubF.gCoin = (long)PubF.ArrayNum(PubF.gArr, num);
-				num++;
+				PubF.gCoin = (long)PubF.ArrayNum(PubF.gArr, i);
+				i++;
 				MsgBoxF.Start_MsgBox(TxtF.getMsg("User_NoCoin", PubF.CStr(PubF.gCoin)), 1);
 			}
 		}
@@ -47,12 +47,12 @@ public partial class NetProcessF : MonoBehaviour
 		else if (lStatus == string.Empty)
 		{
 			PubF.gArr = PubF.getData2(lData, PubF.gSep);
-			int num3 = 0;
-			PubF.gCoin = (long)PubF.ArrayNum(PubF.gArr, num3);
-			num3++;
+			int i = 0;
+			PubF.gCoin = (long)PubF.ArrayNum(PubF.gArr, i);
+			i++;
 			// PushPublicMsg consumes the remaining message fields and returns the next index to
 			// read.
-			num3 = PushPublicMsg(PubF.gArr, num3);
+			i = PushPublicMsg(PubF.gArr, i);
 			MsgBoxF.Start_MsgBox(TxtF.getMsg("UserSendPublicMsg_Finish"), 1);
 		}
 	}
@@ -86,7 +86,7 @@ public partial class NetProcessF : MonoBehaviour
 
 	public static void Result_UserGetEventsGift(string lData)
 	{
-		int lNo = 0;
+		int i = 0;
 		string lStatus = string.Empty;
 		PubF.gGDArr = PubF.getData(lData, PubF.gSep);
 		lData = PubF.gGDArr[1];
@@ -94,23 +94,23 @@ public partial class NetProcessF : MonoBehaviour
 		if (lStatus == "E")
 		{
 			PubF.gArr = PubF.getData2(lData, PubF.gSep);
-			int num = 0;
-			double num2 = PubF.ArrayNum(PubF.gArr, num);
-			num++;
+			i = 0;
+			double lErrCode = PubF.ArrayNum(PubF.gArr, i);
+			i++;
 			// Error 1 is a shortage of coins, and the server's current coin total replaces gCoin
 			// before the message is shown.
-			if (num2 == 1.0)
+			if (lErrCode == 1.0)
 			{
 				// Both error codes still carry the updated count for the selected event, so local
 				// state stays in step with the server even on failure.
-				PubF.gDailyEventsCount[MainScrF.gSelectEventNo] = (int)PubF.ArrayNum(PubF.gArr, num);
-				num++;
+				PubF.gDailyEventsCount[MainScrF.gSelectEventNo] = (int)PubF.ArrayNum(PubF.gArr, i);
+				i++;
 				MsgBoxF.Start_MsgBox(TxtF.getMsg("DailyEvents_Error1"), 1);
 			}
-			else if (num2 == 2.0)
+			else if (lErrCode == 2.0)
 			{
-				PubF.gDailyEventsCount[MainScrF.gSelectEventNo] = (int)PubF.ArrayNum(PubF.gArr, num);
-				num++;
+				PubF.gDailyEventsCount[MainScrF.gSelectEventNo] = (int)PubF.ArrayNum(PubF.gArr, i);
+				i++;
 				MsgBoxF.Start_MsgBox(TxtF.getMsg("DailyEvents_Error2"), 1);
 			}
 		}
@@ -131,25 +131,25 @@ public partial class NetProcessF : MonoBehaviour
 		else if (lStatus == string.Empty)
 		{
 			PubF.gArr = PubF.getData2(lData, PubF.gSep);
-			int num3 = 0;
-			PubF.gDailyEventsCount[MainScrF.gSelectEventNo] = (int)PubF.ArrayNum(PubF.gArr, num3);
-			num3++;
-			PubF.gNewGift = (int)PubF.ArrayNum(PubF.gArr, num3);
-			num3++;
-			PubF.gNewHorse = (int)PubF.ArrayNum(PubF.gArr, num3);
-			num3++;
+			i = 0;
+			PubF.gDailyEventsCount[MainScrF.gSelectEventNo] = (int)PubF.ArrayNum(PubF.gArr, i);
+			i++;
+			PubF.gNewGift = (int)PubF.ArrayNum(PubF.gArr, i);
+			i++;
+			PubF.gNewHorse = (int)PubF.ArrayNum(PubF.gArr, i);
+			i++;
 			// A non-empty horse name means the gift was a horse. An empty name means a regular
 			// gift, which clears gUserGiftConnected.
-			object obj = PubF.ArrayStr(PubF.gArr, num3, true);
+			object obj = PubF.ArrayStr(PubF.gArr, i, true);
 			if (!(obj is string))
 			{
 				obj = RuntimeServices.Coerce(obj, typeof(string));
 			}
-			string text2 = (string)obj;
-			num3++;
-			if (text2 != string.Empty)
+			string lHorseName = (string)obj;
+			i++;
+			if (lHorseName != string.Empty)
 			{
-				MsgBoxF.Start_MsgBox(TxtF.getMsg("DailyEvents_HorseGet", text2), 1);
+				MsgBoxF.Start_MsgBox(TxtF.getMsg("DailyEvents_HorseGet", lHorseName), 1);
 			}
 			else
 			{
@@ -185,30 +185,30 @@ public partial class NetProcessF : MonoBehaviour
 	public static void Result_UserFacebookLogin(string lData)
 	{
 		string lStatus = string.Empty;
-		int num = 0;
+		int i = 0;
 		PubF.gGDArr = PubF.getData(lData, PubF.gSep);
 		lData = PubF.gGDArr[1];
 		lStatus = PubF.gGDArr[0];
 		if (lStatus == "E")
 		{
 			PubF.gArr = PubF.getData2(lData, PubF.gSep);
-			int num2 = 0;
-			double num3 = PubF.ArrayNum(PubF.gArr, num2);
-			num2++;
-			if (num3 == 1.0)
+			i = 0;
+			double lErrCode = PubF.ArrayNum(PubF.gArr, i);
+			i++;
+			if (lErrCode == 1.0)
 			{
 				// Error 1 returns an ID that replaces gFBMeID; this is the ID behind the
 				// registration error.
-				object obj = PubF.ArrayStr(PubF.gArr, num2, false);
+				object obj = PubF.ArrayStr(PubF.gArr, i, false);
 				if (!(obj is string))
 				{
 					obj = RuntimeServices.Coerce(obj, typeof(string));
 				}
 				FBF.gFBMeID = (string)obj;
-				num2++;
+				i++;
 				MsgBoxF.Start_MsgBox(TxtF.getMsg("User_FacebookLoginRegisterError1"), 1);
 			}
-			else if (num3 == 2.0)
+			else if (lErrCode == 2.0)
 			{
 				// Error 2 drops the local link entirely and logs out of Facebook, so the client
 				// state matches an unlinked account.
@@ -235,12 +235,12 @@ public partial class NetProcessF : MonoBehaviour
 		else if (lStatus == string.Empty)
 		{
 			PubF.gArr = PubF.getData2(lData, PubF.gSep);
-			int num4 = 0;
+			i = 0;
 			// Index 0 of the success payload is skipped, and the count at index 1 is stored in
 			// slot 23 of gDailyEventsCount rather than in the selected event's slot.
-			num4++;
-			PubF.gDailyEventsCount[23] = (int)PubF.ArrayNum(PubF.gArr, num4);
-			num4++;
+			i++;
+			PubF.gDailyEventsCount[23] = (int)PubF.ArrayNum(PubF.gArr, i);
+			i++;
 			MsgBoxF.Start_MsgBox(TxtF.getMsg("User_FacebookLoginRegisterSuccess"), 1);
 		}
 	}
