@@ -140,12 +140,7 @@ public partial class NetProcessF : MonoBehaviour
 			i++;
 			// A non-empty horse name means the gift was a horse. An empty name means a regular
 			// gift, which clears gUserGiftConnected.
-			object obj = PubF.ArrayStr(PubF.gArr, i, true);
-			if (!(obj is string))
-			{
-				obj = RuntimeServices.Coerce(obj, typeof(string));
-			}
-			string lHorseName = (string)obj;
+			string lHorseName = ToStr(PubF.ArrayStr(PubF.gArr, i, true));
 			i++;
 			if (lHorseName != string.Empty)
 			{
@@ -199,12 +194,7 @@ public partial class NetProcessF : MonoBehaviour
 			{
 				// Error 1 returns an ID that replaces gFBMeID; this is the ID behind the
 				// registration error.
-				object obj = PubF.ArrayStr(PubF.gArr, i, false);
-				if (!(obj is string))
-				{
-					obj = RuntimeServices.Coerce(obj, typeof(string));
-				}
-				FBF.gFBMeID = (string)obj;
+				FBF.gFBMeID = ToStr(PubF.ArrayStr(PubF.gArr, i, false));
 				i++;
 				MsgBoxF.Start_MsgBox(TxtF.getMsg("User_FacebookLoginRegisterError1"), 1);
 			}
