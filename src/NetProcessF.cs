@@ -134,7 +134,7 @@ public partial class NetProcessF : MonoBehaviour
 		bool lTrue = true;
 		if (gNetProcessStart == lTrue)
 		{
-			if (!(gNetDisplayBoxInternval <= (float)gNetDispalyBoxTime))
+			if (!(gNetDisplayBoxInternval <= gNetDispalyBoxTime))
 			{
 				ConnectBoxF.DrawConnectBox(lTimeElapsed);
 			}
@@ -159,7 +159,7 @@ public partial class NetProcessF : MonoBehaviour
 		if (!gTCPAlreadySend)
 		{
 			gConnectInterval += lTimeElapsed;
-			if (!(gConnectInterval < (float)gNetStartWaitTime))
+			if (!(gConnectInterval < gNetStartWaitTime))
 			{
 				// Restored to 50 after each send, so a longer wait set by a caller applies to one
 				// request only.
@@ -1486,7 +1486,7 @@ public partial class NetProcessF : MonoBehaviour
 		// Picks a port in gDefaultStartPort..gDefaultEndPort inclusive, provided Rnd stays below 1
 		// and Int truncates. For example, with 9000 and 9003 the width is 4, and a Rnd() of 0.6
 		// gives 9000 + 2 = 9002.
-		float lPort = (float)LangF.gDefaultStartPort + PubF.Int(PubF.Rnd() * (float)(LangF.gDefaultEndPort - LangF.gDefaultStartPort + 1));
+		float lPort = LangF.gDefaultStartPort + PubF.Int(PubF.Rnd() * (LangF.gDefaultEndPort - LangF.gDefaultStartPort + 1));
 		Debug.Log(RuntimeServices.op_Addition("gSysIPAddress=", LangF.gSysIPAddress));
 		NetF.NetConnect(LangF.gSysIPAddress, (int)lPort, lSendData, 30);
 	}
