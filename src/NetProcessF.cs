@@ -131,8 +131,7 @@ public partial class NetProcessF : MonoBehaviour
 	/// </summary>
 	public static void NetProcess(float lTimeElapsed)
 	{
-		bool lTrue = true;
-		if (gNetProcessStart == lTrue)
+		if (gNetProcessStart)
 		{
 			if (!(gNetDisplayBoxInternval <= gNetDispalyBoxTime))
 			{
@@ -153,7 +152,6 @@ public partial class NetProcessF : MonoBehaviour
 
 	public static void ConnectProcess(float lTimeElapsed)
 	{
-		bool lTrue = true;
 		// Each request has two phases: wait, then send; once sent, poll for the reply.
 		// gTCPAlreadySend selects the phase.
 		if (!gTCPAlreadySend)
@@ -682,7 +680,7 @@ public partial class NetProcessF : MonoBehaviour
 			// Checked after ReceiveProcess because result handlers set gNetProcessStartAgain to
 			// chain the next request, as Result_ServerInfo does with "U01" or "U02". The flag is
 			// consumed once here.
-			if (gNetProcessStartAgain == lTrue)
+			if (gNetProcessStartAgain)
 			{
 				gNetProcessStartAgain = false;
 				gNetProcessStart = true;
@@ -1319,7 +1317,6 @@ public partial class NetProcessF : MonoBehaviour
 	/// </summary>
 	public static void CheckStandardError(string lError, string lData, bool lLoginScreen)
 	{
-		bool lTrue = true;
 		int lIndex = 0;
 		Debug.Log(RuntimeServices.op_Addition("lError=", lError));
 		if (lError == "V")
@@ -1379,7 +1376,7 @@ public partial class NetProcessF : MonoBehaviour
 		}
 		else if (lError == "P")
 		{
-			if (lLoginScreen == lTrue)
+			if (lLoginScreen)
 			{
 				MsgBoxF.Start_MsgBox(TxtF.getMsg("Sys_SystemError_Login"), 1);
 			}
@@ -1452,8 +1449,7 @@ public partial class NetProcessF : MonoBehaviour
 	/// </summary>
 	public static void ConnectionRetry()
 	{
-		bool lTrue = true;
-		if (gConnectRetry == lTrue && MsgBoxF.gMessageMode == 0)
+		if (gConnectRetry && MsgBoxF.gMessageMode == 0)
 		{
 			if (MsgBoxF.gMessageResult == 1)
 			{
@@ -1493,7 +1489,6 @@ public partial class NetProcessF : MonoBehaviour
 
 	public static void Result_ServerInfo(string lData)
 	{
-		bool lTrue = true;
 		string lError = string.Empty;
 		int lIndex = 0;
 		PubF.gGDArr = PubF.getData(lData, PubF.gSep);
@@ -1555,7 +1550,7 @@ public partial class NetProcessF : MonoBehaviour
 				Debug.Log(RuntimeServices.op_Addition("gServerIP=", gServerIP));
 				// Server info is followed at once by recover ("U02") when
 				// LoginScrF.gRecoverProcess is set, otherwise by login ("U01").
-				if (LoginScrF.gRecoverProcess == lTrue)
+				if (LoginScrF.gRecoverProcess)
 				{
 					gConnectType = "U02";
 					gNetProcessStartAgain = true;
