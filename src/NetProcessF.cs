@@ -1334,13 +1334,12 @@ public partial class NetProcessF : MonoBehaviour
 			MsgBoxF.gMessageLink = (string)lLink;
 			lIndex++;
 			Debug.Log(RuntimeServices.op_Addition("MsgBoxF.gMessageLink=", MsgBoxF.gMessageLink));
-			string lMsgKey = "Sys_UpgradeNewVerion";
 			object lVersionStr = lVersion;
 			if (!(lVersion is string))
 			{
 				lVersionStr = RuntimeServices.Coerce(lVersionStr, typeof(string));
 			}
-			MsgBoxF.Start_MsgBox(TxtF.getMsg(lMsgKey, (string)lVersionStr), 3);
+			MsgBoxF.Start_MsgBox(TxtF.getMsg("Sys_UpgradeNewVerion", (string)lVersionStr), 3);
 		}
 		else if (lError == "Z")
 		{
