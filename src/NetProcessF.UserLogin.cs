@@ -108,7 +108,7 @@ public partial class NetProcessF : MonoBehaviour
             if (lStatus == "P")
                 LoginScrF.gConfirmDeleteReady = true;
         } else if (lStatus == string.Empty) {
-			long mUREST = 0;
+			long lRestartSec = 0;
 			// From here every field is read by position and i advances exactly one field per read.
 			// Adding, removing or reordering a read misaligns everything after it.
 			PubF.gArr = PubF.getData2(lData, PubF.gSep);
@@ -431,9 +431,9 @@ public partial class NetProcessF : MonoBehaviour
 			i += 1;
 			// The server sends a number of seconds. It becomes an absolute local time, so 3600
 			// gives a restart time one hour after this reply is processed.
-			mUREST = (long)PubF.ArrayNum(PubF.gArr, i);
+			lRestartSec = (long)PubF.ArrayNum(PubF.gArr, i);
 			i += 1;
-			PubF.gRestartTime = System.DateTime.Now.AddSeconds((double)(mUREST));
+			PubF.gRestartTime = System.DateTime.Now.AddSeconds(lRestartSec);
 			PubF.gUSR_PAS_Item = (int)PubF.ArrayNum(PubF.gArr, i);
 			i += 1;
 			PubF.gUserRecordRank = (long)PubF.ArrayNum(PubF.gArr, i);
