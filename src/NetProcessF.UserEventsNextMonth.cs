@@ -588,21 +588,19 @@ public partial class NetProcessF : MonoBehaviour
 			// grows with each reply.
 			for (msgIndex = 1; msgIndex <= msgCount; msgIndex++)
 			{
-				UnityScript.Lang.Array gMsgText = PubF.gMsgText;
 				object textArr = lArr;
 				if (!(lArr is UnityScript.Lang.Array))
 				{
 					textArr = RuntimeServices.Coerce(textArr, typeof(UnityScript.Lang.Array));
 				}
-				gMsgText.Push(PubF.ArrayStr((UnityScript.Lang.Array)textArr, lNo, true));
+				PubF.gMsgText.Push(PubF.ArrayStr((UnityScript.Lang.Array)textArr, lNo, true));
 				lNo++;
-				UnityScript.Lang.Array gMsgUSRName = PubF.gMsgUSRName;
 				object nameArr = lArr;
 				if (!(lArr is UnityScript.Lang.Array))
 				{
 					nameArr = RuntimeServices.Coerce(nameArr, typeof(UnityScript.Lang.Array));
 				}
-				gMsgUSRName.Push(PubF.ArrayStr((UnityScript.Lang.Array)nameArr, lNo, true));
+				PubF.gMsgUSRName.Push(PubF.ArrayStr((UnityScript.Lang.Array)nameArr, lNo, true));
 				lNo++;
 			}
 			if (msgCount > 0)
