@@ -9,7 +9,7 @@ public class LoadingBoxF : MonoBehaviour
 	[NonSerialized]
 	public static bool gShowLoadingBox;
 	[NonSerialized]
-	public static float gLDLoadingnterval;
+	public static float gLDLoadingInterval;
 	[NonSerialized]
 	public static AsyncOperation lLDasync;
 	[NonSerialized]
@@ -23,35 +23,34 @@ public class LoadingBoxF : MonoBehaviour
 	[NonSerialized]
 	public static int gLDLoadingNo = 1;
 	[NonSerialized]
-	public static float gDelate1SecInterval = 200;
+	public static float gDelay1SecInterval = 200;
 	
 	/// <summary>
 	/// Runs every frame while the box is shown. The frame cycles 1 to 8, moving on each 100 units
 	/// of elapsed time. Loading waits until 200 units have passed, then starts once per new scene
 	/// and hides the box when progress reaches 1.
 	/// </summary>
-	public static void DrawLoadingBox(float lTimeElasped)
+	public static void DrawLoadingBox(float lTimeElapsed)
 	{
-		bool a = true;
-		if (gShowLoadingBox == a)
+		if (gShowLoadingBox)
 		{
 			DrawF.Draw_Dark_BG();
-			DrawF.DrawSimpleTexture((Texture)PubF.TexLD_loading[gLDLoadingNo], 530, 287);
-			gLDLoadingnterval += lTimeElasped;
-			if (!(gLDLoadingnterval < 100))
+			DrawF.DrawSimpleTexture(PubF.TexLD_loading[gLDLoadingNo], 530, 287);
+			gLDLoadingInterval += lTimeElapsed;
+			if (!(gLDLoadingInterval < 100))
 			{
 				// Subtracting instead of zeroing carries the extra time into the next step, so 130
 				// leaves 30.
-				gLDLoadingnterval -= 100;
+				gLDLoadingInterval -= 100;
 				gLDLoadingNo++;
 				if (gLDLoadingNo > 8)
 				{
 					gLDLoadingNo = 1;
 				}
 			}
-			if (!(gDelate1SecInterval <= 0))
+			if (!(gDelay1SecInterval <= 0))
 			{
-				gDelate1SecInterval -= lTimeElasped;
+				gDelay1SecInterval -= lTimeElapsed;
 			}
 			else if (gLoadingScene != gCurLoadingScene)
 			{
@@ -64,7 +63,7 @@ public class LoadingBoxF : MonoBehaviour
 				gCurLoadingScene = string.Empty;
 				gLoadingScene = string.Empty;
 				gShowLoadingBox = false;
-				gDelate1SecInterval = 200;
+				gDelay1SecInterval = 200;
 			}
 		}
 	}
@@ -81,12 +80,12 @@ public class LoadingBoxF : MonoBehaviour
 		gLoadingSceneArr.Push(lScene);
 		gShowLoadingBox = true;
 		gLoadingScene = lScene;
-		string a = string.Empty;
-		for (int b = 0; b < gLoadingSceneArr.length; b++)
+		string lSceneList = string.Empty;
+		for (int i = 0; i < gLoadingSceneArr.length; i++)
 		{
-			a = a + gLoadingSceneArr[b] + "/";
+			lSceneList = lSceneList + gLoadingSceneArr[i] + "/";
 		}
-		Debug.Log("Scene List=" + a);
+		Debug.Log("Scene List=" + lSceneList);
 	}
 	
 	/// <summary>
@@ -96,7 +95,7 @@ public class LoadingBoxF : MonoBehaviour
 	/// </summary>
 	public static void BackScene(int lBackLevel)
 	{
-		int a;
+		int i;
 		if (lBackLevel == 0)
 		{
 			gLoadingSceneArr.Clear();
@@ -104,18 +103,18 @@ public class LoadingBoxF : MonoBehaviour
 		}
 		else if (gLoadingSceneArr.length > lBackLevel)
 		{
-			a = 1;
-			while (a <= lBackLevel)
+			i = 1;
+			while (i <= lBackLevel)
 			{
 				gLoadingSceneArr.RemoveAt(gLoadingSceneArr.length - 1);
-				a++;
+				i++;
 			}
-			object g = gLoadingSceneArr[gLoadingSceneArr.length - 1];
-			if (!(g is String))
+			object lScene = gLoadingSceneArr[gLoadingSceneArr.length - 1];
+			if (!(lScene is String))
 			{
-				g = (String)RuntimeServices.Coerce(g, typeof(String));
+				lScene = (String)RuntimeServices.Coerce(lScene, typeof(String));
 			}
-			gLoadingScene = (string)g;
+			gLoadingScene = (string)lScene;
 		}
 		else
 		{
@@ -131,12 +130,12 @@ public class LoadingBoxF : MonoBehaviour
 			SettingF.Reset_Variable();
 		}
 		gShowLoadingBox = true;
-		string b = string.Empty;
-		for (int f = 0; f < gLoadingSceneArr.length; f++)
+		string lSceneList = string.Empty;
+		for (int j = 0; j < gLoadingSceneArr.length; j++)
 		{
-			b = b + gLoadingSceneArr[f] + "/";
+			lSceneList = lSceneList + gLoadingSceneArr[j] + "/";
 		}
-		Debug.Log("Scene List=" + b);
+		Debug.Log("Scene List=" + lSceneList);
 	}
 	
 	public static void GoMainScene()
@@ -153,17 +152,17 @@ public class LoadingBoxF : MonoBehaviour
 	/// </summary>
 	public static string getLastScene()
 	{
-		string a = string.Empty;
+		string lLastScene = string.Empty;
 		if (gLoadingSceneArr.length > 2)
 		{
-			object b = gLoadingSceneArr[gLoadingSceneArr.length - 2];
-			if (!(b is String))
+			object lScene = gLoadingSceneArr[gLoadingSceneArr.length - 2];
+			if (!(lScene is String))
 			{
-				b = (String)RuntimeServices.Coerce(b, typeof(String));
+				lScene = (String)RuntimeServices.Coerce(lScene, typeof(String));
 			}
-			a = (string)b;
+			lLastScene = (string)lScene;
 		}
-		return a;
+		return lLastScene;
 	}
 	
 	public virtual void Main()
