@@ -109,55 +109,54 @@ public class LangF : MonoBehaviour
 	/// </summary>
 	public static bool CheckUserNameValid(string lUserName)
 	{
-		bool f = true;
-		bool a = true;
-		string b = string.Empty;
+		bool lValid = true;
+		string lName = string.Empty;
 		if ((PubF.gLang == 1) || (PubF.gLang == 3))
 		{
-			b = lUserName;
+			lName = lUserName;
 			// The empty check and the length rules act on the converted text, while the 50 limit
 			// is measured on the raw input.
-			b = PubF.gUTF8ToStr(b);
-			if (b == string.Empty)
+			lName = PubF.gUTF8ToStr(lName);
+			if (lName == string.Empty)
 			{
-				a = false;
+				lValid = false;
 			}
 			else if (PubF.Len(lUserName) > 50)
 			{
-				a = false;
+				lValid = false;
 			}
-			else if (PubF.CheckisEnglish(b) == f)
+			else if (PubF.CheckisEnglish(lName))
 			{
 				// A name that passes CheckisEnglish may have 2 to 20 characters, and any other
 				// name 2 to 5.
-				if ((PubF.Len(b) < 2) || (PubF.Len(b) > 20))
+				if ((PubF.Len(lName) < 2) || (PubF.Len(lName) > 20))
 				{
-					a = false;
+					lValid = false;
 				}
 			}
-			else if ((PubF.Len(b) < 2) || (PubF.Len(b) > 5))
+			else if ((PubF.Len(lName) < 2) || (PubF.Len(lName) > 5))
 			{
-				a = false;
+				lValid = false;
 			}
 		}
 		else if (PubF.gLang == 2)
 		{
-			b = lUserName;
-			if (PubF.CheckisEnglish(b) == f)
+			lName = lUserName;
+			if (PubF.CheckisEnglish(lName))
 			{
 				// In English mode a name that fails CheckisEnglish is always rejected; otherwise
 				// it needs 4 to 20 characters.
-				if ((PubF.Len(b) < 4) || (PubF.Len(b) > 20))
+				if ((PubF.Len(lName) < 4) || (PubF.Len(lName) > 20))
 				{
-					a = false;
+					lValid = false;
 				}
 			}
 			else
 			{
-				a = false;
+				lValid = false;
 			}
 		}
-		return a;
+		return lValid;
 	}
 	
 	/// <summary>
@@ -166,34 +165,33 @@ public class LangF : MonoBehaviour
 	/// </summary>
 	public static bool CheckHorseNameValid(string lHorseName)
 	{
-		bool b = true;
-		bool a = true;
+		bool lValid = true;
 		if ((PubF.gLang == 1) || (PubF.gLang == 3))
 		{
-			if (PubF.CheckisEnglish(lHorseName) == b)
+			if (PubF.CheckisEnglish(lHorseName))
 			{
 				if ((PubF.Len(lHorseName) < 2) || (PubF.Len(lHorseName) > 20))
 				{
-					a = false;
+					lValid = false;
 				}
 			}
 			else if ((PubF.Len(lHorseName) < 2) || (PubF.Len(lHorseName) > 4))
 			{
-				a = false;
+				lValid = false;
 			}
 		}
 		else if (PubF.gLang == 2)
 		{
 			if (!PubF.CheckisEnglish(lHorseName) || (PubF.Len(lHorseName) < 4) || (PubF.Len(lHorseName) > 20))
 			{
-				a = false;
+				lValid = false;
 			}
 		}
-		if (!a)
+		if (!lValid)
 		{
 			DispHorseNameErrMsg();
 		}
-		return a;
+		return lValid;
 	}
 	
 	public static void DispHorseNameErrMsg()
