@@ -107,19 +107,19 @@ public partial class PubF : MonoBehaviour
 	/// </summary>
 	public static Texture2D getFitTex (int lFit)
 	{
-		int a = 5;
+		int lIconNo = 5;
 		if (lFit >= 90) {
-			a = 1;
+			lIconNo = 1;
 		} else if (lFit >= 80) {
-			a = 2;
+			lIconNo = 2;
 		} else if (lFit >= 70) {
-			a = 3;
+			lIconNo = 3;
 		} else if (lFit >= 60) {
-			a = 4;
+			lIconNo = 4;
 		} else {
-			a = 5;
+			lIconNo = 5;
 		}
-		return TexPT_horse_condition[a];
+		return TexPT_horse_condition[lIconNo];
 	}
 	
 	/// <summary>
@@ -128,31 +128,31 @@ public partial class PubF : MonoBehaviour
 	/// </summary>
 	public static bool isFitChange (int lFit, int lNewFit)
 	{
-		int a = 0;
-		int b = 0;
+		int lIconNo = 0;
+		int lNewIconNo = 0;
 		if (lFit >= 90) {
-			a = 1;
+			lIconNo = 1;
 		} else if (lFit >= 80) {
-			a = 2;
+			lIconNo = 2;
 		} else if (lFit >= 70) {
-			a = 3;
+			lIconNo = 3;
 		} else if (lFit >= 60) {
-			a = 4;
+			lIconNo = 4;
 		} else {
-			a = 5;
+			lIconNo = 5;
 		}
 		if (lNewFit >= 90) {
-			b = 1;
+			lNewIconNo = 1;
 		} else if (lNewFit >= 80) {
-			b = 2;
+			lNewIconNo = 2;
 		} else if (lNewFit >= 70) {
-			b = 3;
+			lNewIconNo = 3;
 		} else if (lNewFit >= 60) {
-			b = 4;
+			lNewIconNo = 4;
 		} else {
-			b = 5;
+			lNewIconNo = 5;
 		}
-		return a != b;
+		return lIconNo != lNewIconNo;
 	}
 	
 	/// <summary>
@@ -699,8 +699,8 @@ public partial class PubF : MonoBehaviour
 	
 	public static string[] AdjuctEngName (string lOldEngName, int lEachLineLen)
 	{
-		var a = new string[2];
-		int b = lEachLineLen;
+		var lLines = new string[2];
+		int lSplitPos = lEachLineLen;
 		
 		// Wraps only when the name is longer than the line width. It searches backward from
 		// position lEachLineLen for a space. If one is found at position i, the first line is the
@@ -708,26 +708,26 @@ public partial class PubF : MonoBehaviour
 		// it. For example, "RED SUN RISING" at width 10 finds the space at 8, giving "RED SUN "
 		// and "RISING".
 		if (Len (lOldEngName) > lEachLineLen) {
-			// If no space exists in the first lEachLineLen characters, b keeps the width and the
+			// If no space exists in the first lEachLineLen characters, lSplitPos keeps the width and the
 			// name is cut mid-word at exactly that length. Positions are 1-based because Mid and
 			// Left are used with a start of 1.
-			for (int i = b; i >= 1; i--) {
+			for (int i = lSplitPos; i >= 1; i--) {
 				if (Mid (lOldEngName, i, 1) == " ") {
-					b = i;
+					lSplitPos = i;
 					break;
 				}
 			}
-			a [0] = Left (lOldEngName, b);
+			lLines [0] = Left (lOldEngName, lSplitPos);
 			// The remaining length is Len minus b, so the second line is never cut short. It can
 			// be longer than lEachLineLen, because only one split is made.
-			a [1] = Mid (lOldEngName, b + 1, Len (lOldEngName) - b);
+			lLines [1] = Mid (lOldEngName, lSplitPos + 1, Len (lOldEngName) - lSplitPos);
 		} else {
-			a [0] = lOldEngName;
+			lLines [0] = lOldEngName;
 			// Callers always get a two-element array. The second line is empty rather than null
 			// when no wrap is needed.
-			a [1] = string.Empty;
+			lLines [1] = string.Empty;
 		}
-		return a;
+		return lLines;
 	}
 	
 	/// <summary>
@@ -736,36 +736,36 @@ public partial class PubF : MonoBehaviour
 	/// </summary>
 	public static string getHorseSex (string lSex, object lAge1, object lBorn1)
 	{
-		string a = string.Empty;
-		int b = (int)ObjVal (lAge1);
-		int c = (int)ObjVal (lBorn1);
+		string lSexText = string.Empty;
+		int lAge = (int)ObjVal (lAge1);
+		int lBorn = (int)ObjVal (lBorn1);
 		if (lSex == "M") {
 			// Only language 2 splits the label by age. Age below 4 uses the _1 label and age 4 or
 			// above uses the _2 label. For males, a born value of 2 combined with age 3 or older
 			// takes priority and uses _3. All other languages use a single label per sex.
 			if (gLang == 2) {
-				if (c == 2 && b >= 3) {
-					a = TxtF.Horse_SexM_3;
-				} else if (b < 4) {
-					a = TxtF.Horse_SexM_1;
+				if (lBorn == 2 && lAge >= 3) {
+					lSexText = TxtF.Horse_SexM_3;
+				} else if (lAge < 4) {
+					lSexText = TxtF.Horse_SexM_1;
 				} else {
-					a = TxtF.Horse_SexM_2;
+					lSexText = TxtF.Horse_SexM_2;
 				}
 			} else {
-				a = TxtF.Horse_SexM;
+				lSexText = TxtF.Horse_SexM;
 			}
 		} else {
 			if (gLang == 2) {
-				if (b < 4) {
-					a = TxtF.Horse_SexF_1;
+				if (lAge < 4) {
+					lSexText = TxtF.Horse_SexF_1;
 				} else {
-					a = TxtF.Horse_SexF_2;
+					lSexText = TxtF.Horse_SexF_2;
 				}
 			} else {
-				a = TxtF.Horse_SexF;
+				lSexText = TxtF.Horse_SexF;
 			}
 		}
-		return a;
+		return lSexText;
 	}
 
 	/// <summary>
