@@ -102,10 +102,10 @@ public partial class PubF : MonoBehaviour
 		// Index 0 is skipped: this loop fills slots 1 to Length-1. For an array of length 9 it
 		// loads LD_loading_1 to LD_loading_8 and leaves slot 0 as it was. Every array loop here
 		// follows this 1-based rule except the one for TexPT_digi.
-		for( i = 1; i<((System.Array)TexLD_loading).Length; i++)		TexLD_loading[i] = ((Texture2D)(LoadTextureFromRes(TexLD_loading[i],RuntimeServices.op_Addition("LD_loading_",CStr(i)))));
+		for( i = 1; i<TexLD_loading.Length; i++)		TexLD_loading[i] = ((Texture2D)(LoadTextureFromRes(TexLD_loading[i],RuntimeServices.op_Addition("LD_loading_",CStr(i)))));
 		// Same 1-based range as the loop above: slot 0 is not loaded, and an array of length 5
 		// loads CB_connecting_1 to CB_connecting_4.
-		for( i = 1; i<((System.Array)TexCB_connecting).Length; i++)		TexCB_connecting[i] = ((Texture2D)(LoadTextureFromRes(TexCB_connecting[i],RuntimeServices.op_Addition("CB_connecting_",CStr(i)))));
+		for( i = 1; i<TexCB_connecting.Length; i++)		TexCB_connecting[i] = ((Texture2D)(LoadTextureFromRes(TexCB_connecting[i],RuntimeServices.op_Addition("CB_connecting_",CStr(i)))));
 		
 		TexPT_bar_top=((Texture2D)(LoadTextureFromRes(TexPT_bar_top,"PT_bar_top")));
 		
@@ -115,7 +115,7 @@ public partial class PubF : MonoBehaviour
 		TexPT_bar_top_energy=((Texture2D)(LoadTextureFromRes(TexPT_bar_top_energy,"PT_bar_top_energy")));
 		// This loop starts at 0, unlike the others, so PT_digi_0 must exist. An array of length 10
 		// loads PT_digi_0 to PT_digi_9.
-		for( i = 0; i<((System.Array)TexPT_digi).Length; i++)		TexPT_digi[i] = ((Texture2D)(LoadTextureFromRes(TexPT_digi[i],RuntimeServices.op_Addition("PT_digi_",CStr(i)))));
+		for( i = 0; i<TexPT_digi.Length; i++)		TexPT_digi[i] = ((Texture2D)(LoadTextureFromRes(TexPT_digi[i],RuntimeServices.op_Addition("PT_digi_",CStr(i)))));
 		TexPT_digi_dot=((Texture2D)(LoadTextureFromRes(TexPT_digi_dot,"PT_digi_dot")));
 		
 		
@@ -128,7 +128,7 @@ public partial class PubF : MonoBehaviour
 		// TR_FoodIcon, RC_timetable_serial_tag and IR_HorseHair below follow the same pattern,
 		// while LD_loading_, CB_connecting_, PT_Cup_ and most others put an underscore before the
 		// number.
-		for( i = 1; i<((System.Array)TexPT_status_arrow).Length; i++)		TexPT_status_arrow[i] = ((Texture2D)(LoadTextureFromRes(TexPT_status_arrow[i],RuntimeServices.op_Addition("PT_status_arrow",CStr(i)))));
+		for( i = 1; i<TexPT_status_arrow.Length; i++)		TexPT_status_arrow[i] = ((Texture2D)(LoadTextureFromRes(TexPT_status_arrow[i],RuntimeServices.op_Addition("PT_status_arrow",CStr(i)))));
 		
 		
 		TexPT_info_tag_weather=((Texture2D)(LoadTextureFromRes(TexPT_info_tag_weather,"PT_info_tag_weather")));
@@ -153,10 +153,9 @@ public partial class PubF : MonoBehaviour
 		TexMA_arrow_down=((Texture2D)(LoadTextureFromRes(TexMA_arrow_down,"MA_arrow_down")));	
 		TexMA_arrow_up=((Texture2D)(LoadTextureFromRes(TexMA_arrow_up,"MA_arrow_up")));	
 		TexPT_icon_ticket=((Texture2D)(LoadTextureFromRes(TexPT_icon_ticket,"PT_icon_ticket")));	
-		// get_length reads the array length just as .Length does in other loops. The range is
-		// still 1 to Length-1, with slot 0 left alone.
-		for( i = 1; i<(UnityScript.Lang.Extensions.get_length((System.Array)TexTR_FoodIcon)); i++)		TexTR_FoodIcon[i] = ((Texture2D)(LoadTextureFromRes(TexTR_FoodIcon[i],RuntimeServices.op_Addition("TR_FoodIcon",CStr(i)))));	
-		for( i = 1; i<(UnityScript.Lang.Extensions.get_length((System.Array)TexHS_btn_training_injection)); i++)		TexHS_btn_training_injection[i] = ((Texture2D)(LoadTextureFromRes(TexHS_btn_training_injection[i],RuntimeServices.op_Addition("HS_btn_training_injection_",CStr(i)))));	
+		// The range is 1 to Length-1, with slot 0 left alone.
+		for( i = 1; i<TexTR_FoodIcon.Length; i++)		TexTR_FoodIcon[i] = ((Texture2D)(LoadTextureFromRes(TexTR_FoodIcon[i],RuntimeServices.op_Addition("TR_FoodIcon",CStr(i)))));	
+		for( i = 1; i<TexHS_btn_training_injection.Length; i++)		TexHS_btn_training_injection[i] = ((Texture2D)(LoadTextureFromRes(TexHS_btn_training_injection[i],RuntimeServices.op_Addition("HS_btn_training_injection_",CStr(i)))));	
 		TexTR_rider_ticket=((Texture2D)(LoadTextureFromRes(TexTR_rider_ticket,"TR_rider_ticket")));	
 		TexPT_icon_friend=((Texture2D)(LoadTextureFromRes(TexPT_icon_friend,"PT_icon_friend")));
 		TexPT_friend_bar_icon_horse_king=((Texture2D)(LoadTextureFromRes(TexPT_friend_bar_icon_horse_king,"PT_friend_bar_icon_horse_king")));
@@ -183,9 +182,9 @@ public partial class PubF : MonoBehaviour
 		TexPT_timetable_serial_tag_selected=((Texture2D)(LoadTextureFromRes(TexPT_timetable_serial_tag_selected,"PT_timetable_serial_tag_selected")));	
 		// i = 3 gives "RC_timetable_serial_3", and the next loop gives "RC_timetable_serial_tag3",
 		// so the two sets of names never overlap.
-		for( i = 1; i<(UnityScript.Lang.Extensions.get_length((System.Array)TexRC_timetable_serial)); i++)		TexRC_timetable_serial[i] = ((Texture2D)(LoadTextureFromRes(TexRC_timetable_serial[i],RuntimeServices.op_Addition("RC_timetable_serial_",CStr(i)))));
-		for( i = 1; i<(UnityScript.Lang.Extensions.get_length((System.Array)TexRC_timetable_serial_tag)); i++)		TexRC_timetable_serial_tag[i] = ((Texture2D)(LoadTextureFromRes(TexRC_timetable_serial_tag[i],RuntimeServices.op_Addition("RC_timetable_serial_tag",CStr(i)))));
-		for( i = 1; i<((System.Array)TexIR_HorseHair).Length; i++)		TexIR_HorseHair[i] = ((Texture2D)(LoadTextureFromRes(TexIR_HorseHair[i],RuntimeServices.op_Addition("IR_HorseHair",CStr(i)))));		
+		for( i = 1; i<TexRC_timetable_serial.Length; i++)		TexRC_timetable_serial[i] = ((Texture2D)(LoadTextureFromRes(TexRC_timetable_serial[i],RuntimeServices.op_Addition("RC_timetable_serial_",CStr(i)))));
+		for( i = 1; i<TexRC_timetable_serial_tag.Length; i++)		TexRC_timetable_serial_tag[i] = ((Texture2D)(LoadTextureFromRes(TexRC_timetable_serial_tag[i],RuntimeServices.op_Addition("RC_timetable_serial_tag",CStr(i)))));
+		for( i = 1; i<TexIR_HorseHair.Length; i++)		TexIR_HorseHair[i] = ((Texture2D)(LoadTextureFromRes(TexIR_HorseHair[i],RuntimeServices.op_Addition("IR_HorseHair",CStr(i)))));		
 		
 		// The resource name ends in 1 but the field name does not; renaming either one leaves the
 		// other unchanged.
@@ -224,7 +223,7 @@ public partial class PubF : MonoBehaviour
 		// IndexOutOfRangeException stops the loop partway and skips everything after it. The index
 		// sits in the middle of the name: i = 2 gives "box_2_body_1", "box_2_head_3" and
 		// "box_2_exit".
-		for( i = 1; i<((System.Array)Texbox_body_1).Length; i++){
+		for( i = 1; i<Texbox_body_1.Length; i++){
 			Texbox_body_1[i] = ((Texture2D)(LoadTextureFromRes(Texbox_body_1[i],RuntimeServices.op_Addition("box_",RuntimeServices.op_Addition(CStr(i),"_body_1")))));
 			Texbox_body_2[i] = ((Texture2D)(LoadTextureFromRes(Texbox_body_2[i],RuntimeServices.op_Addition("box_",RuntimeServices.op_Addition(CStr(i),"_body_2")))));
 			Texbox_body_3[i] = ((Texture2D)(LoadTextureFromRes(Texbox_body_3[i],RuntimeServices.op_Addition("box_",RuntimeServices.op_Addition(CStr(i),"_body_3")))));
@@ -247,7 +246,7 @@ public partial class PubF : MonoBehaviour
 		// as long. The letter follows the number with no separator: i = 3 gives
 		// "box_title_bar_3a", "box_title_bar_3b" and "box_title_bar_3c". Here the number comes
 		// from i.ToString(), while other loops use CStr(i).
-		for( i = 1; i<(UnityScript.Lang.Extensions.get_length((System.Array)Texbox_title_bar_a)); i++){
+		for( i = 1; i<Texbox_title_bar_a.Length; i++){
 			Texbox_title_bar_a[i] = ((Texture2D)(LoadTextureFromRes(Texbox_title_bar_a[i],RuntimeServices.op_Addition(RuntimeServices.op_Addition("box_title_bar_",(i.ToString())),"a"))));
 			Texbox_title_bar_b[i] = ((Texture2D)(LoadTextureFromRes(Texbox_title_bar_b[i],RuntimeServices.op_Addition(RuntimeServices.op_Addition("box_title_bar_",(i.ToString())),"b"))));
 			Texbox_title_bar_c[i] = ((Texture2D)(LoadTextureFromRes(Texbox_title_bar_c[i],RuntimeServices.op_Addition(RuntimeServices.op_Addition("box_title_bar_",(i.ToString())),"c"))));
@@ -255,7 +254,7 @@ public partial class PubF : MonoBehaviour
 		// Texbox_title sets the bound for four arrays, so Texbox_detail_a, Texbox_detail_b and
 		// Texbox_title_space_bar must be at least as long as Texbox_title. i = 2 gives
 		// "box_title_2", "box_detail_2a", "box_detail_2b" and "box_title_space_bar_2".
-		for( i = 1; i<(UnityScript.Lang.Extensions.get_length((System.Array)Texbox_title)); i++){
+		for( i = 1; i<Texbox_title.Length; i++){
 			Texbox_title[i] = ((Texture2D)(LoadTextureFromRes(Texbox_title[i],RuntimeServices.op_Addition("box_title_",(i.ToString())))));
 			Texbox_detail_a[i] = ((Texture2D)(LoadTextureFromRes(Texbox_detail_a[i],RuntimeServices.op_Addition(RuntimeServices.op_Addition("box_detail_",(i.ToString())),"a"))));
 			Texbox_detail_b[i] = ((Texture2D)(LoadTextureFromRes(Texbox_detail_b[i],RuntimeServices.op_Addition(RuntimeServices.op_Addition("box_detail_",(i.ToString())),"b"))));
@@ -398,8 +397,8 @@ public partial class PubF : MonoBehaviour
 		TexPT_Dark_BG=((Texture2D)(LoadTextureFromRes(TexPT_Dark_BG,"PT_Dark_BG")));
 		// Same 1-based range: an array of length 4 loads PT_Cup_1 to PT_Cup_3. The condition loop
 		// below uses the same rule with "PT_horse_condition_" + i.
-		for( i = 1; i<(UnityScript.Lang.Extensions.get_length((System.Array)TexPT_Cup)); i++)		TexPT_Cup[i] = ((Texture2D)(LoadTextureFromRes(TexPT_Cup[i],RuntimeServices.op_Addition("PT_Cup_",CStr(i)))));
-		for( i = 1; i<(UnityScript.Lang.Extensions.get_length((System.Array)TexPT_horse_condition)); i++)		TexPT_horse_condition[i] = ((Texture2D)(LoadTextureFromRes(TexPT_horse_condition[i],RuntimeServices.op_Addition("PT_horse_condition_",CStr(i)))));
+		for( i = 1; i<TexPT_Cup.Length; i++)		TexPT_Cup[i] = ((Texture2D)(LoadTextureFromRes(TexPT_Cup[i],RuntimeServices.op_Addition("PT_Cup_",CStr(i)))));
+		for( i = 1; i<TexPT_horse_condition.Length; i++)		TexPT_horse_condition[i] = ((Texture2D)(LoadTextureFromRes(TexPT_horse_condition[i],RuntimeServices.op_Addition("PT_horse_condition_",CStr(i)))));
 		
 		#region
 		
@@ -409,7 +408,7 @@ public partial class PubF : MonoBehaviour
 		// Slots 1 to Length-1 load "PT_login_item_injection_" + i, so i = 2 gives
 		// "PT_login_item_injection_2". The three single item images above are not part of this
 		// array.
-		for( i = 1; i<(UnityScript.Lang.Extensions.get_length((System.Array)TexPT_login_item_injection)); i++)		TexPT_login_item_injection[i] = ((Texture2D)(LoadTextureFromRes(TexPT_login_item_injection[i],RuntimeServices.op_Addition("PT_login_item_injection_",CStr(i)))));
+		for( i = 1; i<TexPT_login_item_injection.Length; i++)		TexPT_login_item_injection[i] = ((Texture2D)(LoadTextureFromRes(TexPT_login_item_injection[i],RuntimeServices.op_Addition("PT_login_item_injection_",CStr(i)))));
 		
 		#endregion
 		
@@ -449,7 +448,7 @@ public partial class PubF : MonoBehaviour
 		
 		// Slots 1 to Length-1 load "PT_touch_ripple_" + i, and slot 0 stays unset, like the other
 		// frame arrays.
-		for( i = 1; i<(UnityScript.Lang.Extensions.get_length((System.Array)TexPT_touch_ripple)); i++)		TexPT_touch_ripple[i] = ((Texture2D)(LoadTextureFromRes(TexPT_touch_ripple[i],RuntimeServices.op_Addition("PT_touch_ripple_",CStr(i)))));
+		for( i = 1; i<TexPT_touch_ripple.Length; i++)		TexPT_touch_ripple[i] = ((Texture2D)(LoadTextureFromRes(TexPT_touch_ripple[i],RuntimeServices.op_Addition("PT_touch_ripple_",CStr(i)))));
 		
 		TexPT_bar_top_add_btn=((Texture2D)(LoadTextureFromRes(TexPT_bar_top_add_btn,"PT_bar_top_add_btn")));
 		TexSH_x2=((Texture2D)(LoadTextureFromRes(TexSH_x2,"SH_x2")));	

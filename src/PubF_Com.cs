@@ -113,9 +113,9 @@ public partial class PubF : MonoBehaviour
 	/// three. Keep their lengths equal when editing one, so that an index valid in one is valid in
 	/// all. Each element is a boxed int, so a read returns object and needs a cast back to int.
 	/// </summary>
-	[System.NonSerialized] static public UnityScript.Lang.Array gSeriesCredits= new UnityScript.Lang.Array( new object[]{(int)(0),(int)(1200),(int)(1200),(int)(600),(int)(600),(int)(800),(int)(600)} );
-	[System.NonSerialized] static public UnityScript.Lang.Array gSeriesCoin= new UnityScript.Lang.Array( new object[]{(int)(0),(int)(100),(int)(100),(int)(50),(int)(50),(int)(60),(int)(50)} );
-	[System.NonSerialized] static public UnityScript.Lang.Array gSeriesType= new UnityScript.Lang.Array( new object[]{(int)(0),(int)(1),(int)(1),(int)(1),(int)(1),(int)(1),(int)(1)} );
+	[System.NonSerialized] static public UnityScript.Lang.Array gSeriesCredits= new UnityScript.Lang.Array( new object[]{0,1200,1200,600,600,800,600} );
+	[System.NonSerialized] static public UnityScript.Lang.Array gSeriesCoin= new UnityScript.Lang.Array( new object[]{0,100,100,50,50,60,50} );
+	[System.NonSerialized] static public UnityScript.Lang.Array gSeriesType= new UnityScript.Lang.Array( new object[]{0,1,1,1,1,1,1} );
 	/// <summary>
 	/// The address and link fields start as empty strings rather than null. Concatenating one
 	/// before it is set yields just the other parts instead of throwing.
@@ -194,13 +194,13 @@ public partial class PubF : MonoBehaviour
 	/// before and is 80 tall, which leaves a 20 pixel gap. The seventh row ends at 610 + 80 = 690,
 	/// 30 short of 720.
 	/// </summary>
-	[System.NonSerialized] static public Rect gLButton1=new Rect( (float)1170,(float)10,(float)100,(float)80 );
-	[System.NonSerialized] static public Rect gLButton2=new Rect( (float)1170,(float)110,(float)100,(float)80 );
-	[System.NonSerialized] static public Rect gLButton3=new Rect( (float)1170,(float)210,(float)100,(float)80 );
-	[System.NonSerialized] static public Rect gLButton4=new Rect( (float)1170,(float)310,(float)100,(float)80 );
-	[System.NonSerialized] static public Rect gLButton5=new Rect( (float)1170,(float)410,(float)100,(float)80 );
-	[System.NonSerialized] static public Rect gLButton6=new Rect( (float)1170,(float)510,(float)100,(float)80 );
-	[System.NonSerialized] static public Rect gLButton7=new Rect( (float)1170,(float)610,(float)100,(float)80 );
+	[System.NonSerialized] static public Rect gLButton1=new Rect( 1170,10,100,80 );
+	[System.NonSerialized] static public Rect gLButton2=new Rect( 1170,110,100,80 );
+	[System.NonSerialized] static public Rect gLButton3=new Rect( 1170,210,100,80 );
+	[System.NonSerialized] static public Rect gLButton4=new Rect( 1170,310,100,80 );
+	[System.NonSerialized] static public Rect gLButton5=new Rect( 1170,410,100,80 );
+	[System.NonSerialized] static public Rect gLButton6=new Rect( 1170,510,100,80 );
+	[System.NonSerialized] static public Rect gLButton7=new Rect( 1170,610,100,80 );
 
 	//
 	// ------------------------- AASetting.js / Setup_Com.js --------------
@@ -528,12 +528,12 @@ public partial class PubF : MonoBehaviour
 	//
 	// ------------------------- Ranch.js  ----------------
 	// Items
-	[System.NonSerialized] static public UnityScript.Lang.Array gItemColor = new UnityScript.Lang.Array( new object[]{(int)(0),(int)(1),(int)(20),(int)(12),(int)(19),(int)(9),(int)(14),(int)(5),(int)(15),(int)(23),(int)(6),(int)(3),(int)(16),(int)(4),(int)(18),(int)(8),(int)(11)} );
+	[System.NonSerialized] static public UnityScript.Lang.Array gItemColor = new UnityScript.Lang.Array( new object[]{0,1,20,12,19,9,14,5,15,23,6,3,16,4,18,8,11} );
 	/// <summary>
 	/// Six entries, each larger than the one before. Like gItemColor, they come back as object and
 	/// need a cast to int.
 	/// </summary>
-	[System.NonSerialized] static public UnityScript.Lang.Array gItemLevelCount = new UnityScript.Lang.Array( new object[]{(int)(2), (int)(3), (int)(4), (int)(7), (int)(11), (int)(16)} );
+	[System.NonSerialized] static public UnityScript.Lang.Array gItemLevelCount = new UnityScript.Lang.Array( new object[]{2, 3, 4, 7, 11, 16} );
 
 	//
 	// ------------------------- PubF_Texture.js ----------------
