@@ -332,16 +332,16 @@ public partial class PubF : MonoBehaviour
 	}
 
 	/// <summary>
-	/// The loader behind LoadPublicTexture: a texture already loaded is kept, otherwise resName is
+	/// The loader behind LoadPublicTexture: a texture already loaded is kept, otherwise lResName is
 	/// loaded.
 	/// </summary>
-	public static object LoadTextureFromRes(Texture2D lTex, string resName)
+	public static object LoadTextureFromRes(Texture2D lTex, string lResName)
 	{
 		if (lTex != null)
 		{
 			return lTex;
 		}
-		return Resources.Load(resName);
+		return Resources.Load(lResName);
 	}
 
 	/// <summary>

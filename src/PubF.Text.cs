@@ -38,8 +38,8 @@ public partial class PubF : MonoBehaviour
 	public static string Mid(string s, int lStart, int lLen)
 	{
 		if (s == null || lStart > s.Length) return string.Empty;
-		int a = Math.Max(lStart, 1) - 1;
-		return s.Substring(a, Math.Max(0, Math.Min(lLen, s.Length - a)));
+		int lFrom = Math.Max(lStart, 1) - 1;
+		return s.Substring(lFrom, Math.Max(0, Math.Min(lLen, s.Length - lFrom)));
 	}
 
 	public static int Len(string s)
@@ -94,9 +94,9 @@ public partial class PubF : MonoBehaviour
 			if (s[i] == '.') lDot = true;
 			i++;
 		}
-		double a = 0;
-		double.TryParse(s.Substring(0, i), NumberStyles.Float, CultureInfo.InvariantCulture, out a);
-		return a;
+		double lValue = 0;
+		double.TryParse(s.Substring(0, i), NumberStyles.Float, CultureInfo.InvariantCulture, out lValue);
+		return lValue;
 	}
 
 	/// <summary>
@@ -141,20 +141,20 @@ public partial class PubF : MonoBehaviour
 	/// </summary>
 	public static string[] getData(string lData, string lSep)
 	{
-		var a = new string[2];
+		var lArr = new string[2];
 		if (lData == null) lData = string.Empty;
 		int i = lData.IndexOf(lSep, StringComparison.Ordinal);
 		if (i < 0)
 		{
-			a[0] = lData;
-			a[1] = string.Empty;
+			lArr[0] = lData;
+			lArr[1] = string.Empty;
 		}
 		else
 		{
-			a[0] = lData.Substring(0, i);
-			a[1] = lData.Substring(i + lSep.Length);
+			lArr[0] = lData.Substring(0, i);
+			lArr[1] = lData.Substring(i + lSep.Length);
 		}
-		return a;
+		return lArr;
 	}
 
 	/// <summary>
@@ -164,14 +164,14 @@ public partial class PubF : MonoBehaviour
 	/// </summary>
 	public static UnityScript.Lang.Array getData2(string lData, string lSep)
 	{
-		var a = new UnityScript.Lang.Array();
-		if (lData == null) return a;
-		string[] b = lData.Split(lSep);
-		for (int i = 0; i < b.Length; i++)
+		var lArr = new UnityScript.Lang.Array();
+		if (lData == null) return lArr;
+		string[] lFields = lData.Split(lSep);
+		for (int i = 0; i < lFields.Length; i++)
 		{
-			if (i < b.Length - 1 || b[i] != string.Empty) a.Push(b[i]);
+			if (i < lFields.Length - 1 || lFields[i] != string.Empty) lArr.Push(lFields[i]);
 		}
-		return a;
+		return lArr;
 	}
 
 	/// <summary>
@@ -190,9 +190,9 @@ public partial class PubF : MonoBehaviour
 	public static object ArrayStr(UnityScript.Lang.Array lArr, int lIndex, bool lUTF8)
 	{
 		if (lArr == null || lIndex < 0 || lIndex >= lArr.length) return string.Empty;
-		string a = CStr(lArr[lIndex]);
-		if (lUTF8) a = gUTF8ToStr(a);
-		return a;
+		string lStr = CStr(lArr[lIndex]);
+		if (lUTF8) lStr = gUTF8ToStr(lStr);
+		return lStr;
 	}
 
 	// ------------------------- Random ----------------
@@ -209,9 +209,9 @@ public partial class PubF : MonoBehaviour
 	// lLen random digits.
 	static string RndDigits(int lLen)
 	{
-		var a = new StringBuilder(lLen);
-		for (int i = 0; i < lLen; i++) a.Append((char)('0' + gRandom.Next(10)));
-		return a.ToString();
+		var lDigits = new StringBuilder(lLen);
+		for (int i = 0; i < lLen; i++) lDigits.Append((char)('0' + gRandom.Next(10)));
+		return lDigits.ToString();
 	}
 
 	/// <summary>
