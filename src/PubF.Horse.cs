@@ -10,94 +10,94 @@ public partial class PubF : MonoBehaviour
 	/// </summary>
 	public static bool isAbilityChange (int lAbility, int lNewAbility)
 	{
-		int a = 0;
-		int b = 0;
+		int lBand = 0;
+		int lNewBand = 0;
 		// The thresholds must be checked from highest to lowest, because each branch relies on the
 		// failed checks above it to set its upper bound. Values above 100 fall in band 20, and
 		// values below 6, including negatives, fall in band 1.
 		if (lAbility >= 96) {
-			a = 20;
+			lBand = 20;
 		} else if (lAbility >= 91) {
-			a = 19;
+			lBand = 19;
 		} else if (lAbility >= 86) {
-			a = 18;
+			lBand = 18;
 		} else if (lAbility >= 81) {
-			a = 17;
+			lBand = 17;
 		} else if (lAbility >= 76) {
-			a = 16;
+			lBand = 16;
 		} else if (lAbility >= 71) {
-			a = 15;
+			lBand = 15;
 		} else if (lAbility >= 66) {
-			a = 14;
+			lBand = 14;
 		} else if (lAbility >= 61) {
-			a = 13;
+			lBand = 13;
 		} else if (lAbility >= 56) {
-			a = 12;
+			lBand = 12;
 		} else if (lAbility >= 51) {
-			a = 11;
+			lBand = 11;
 		} else if (lAbility >= 46) {
-			a = 10;
+			lBand = 10;
 		} else if (lAbility >= 41) {
-			a = 9;
+			lBand = 9;
 		} else if (lAbility >= 36) {
-			a = 8;
+			lBand = 8;
 		} else if (lAbility >= 31) {
-			a = 7;
+			lBand = 7;
 		} else if (lAbility >= 26) {
-			a = 6;
+			lBand = 6;
 		} else if (lAbility >= 21) {
-			a = 5;
+			lBand = 5;
 		} else if (lAbility >= 16) {
-			a = 4;
+			lBand = 4;
 		} else if (lAbility >= 11) {
-			a = 3;
+			lBand = 3;
 		} else if (lAbility >= 6) {
-			a = 2;
+			lBand = 2;
 		} else {
-			a = 1;
+			lBand = 1;
 		}
 		if (lNewAbility >= 96) {
-			b = 20;
+			lNewBand = 20;
 		} else if (lNewAbility >= 91) {
-			b = 19;
+			lNewBand = 19;
 		} else if (lNewAbility >= 86) {
-			b = 18;
+			lNewBand = 18;
 		} else if (lNewAbility >= 81) {
-			b = 17;
+			lNewBand = 17;
 		} else if (lNewAbility >= 76) {
-			b = 16;
+			lNewBand = 16;
 		} else if (lNewAbility >= 71) {
-			b = 15;
+			lNewBand = 15;
 		} else if (lNewAbility >= 66) {
-			b = 14;
+			lNewBand = 14;
 		} else if (lNewAbility >= 61) {
-			b = 13;
+			lNewBand = 13;
 		} else if (lNewAbility >= 56) {
-			b = 12;
+			lNewBand = 12;
 		} else if (lNewAbility >= 51) {
-			b = 11;
+			lNewBand = 11;
 		} else if (lNewAbility >= 46) {
-			b = 10;
+			lNewBand = 10;
 		} else if (lNewAbility >= 41) {
-			b = 9;
+			lNewBand = 9;
 		} else if (lNewAbility >= 36) {
-			b = 8;
+			lNewBand = 8;
 		} else if (lNewAbility >= 31) {
-			b = 7;
+			lNewBand = 7;
 		} else if (lNewAbility >= 26) {
-			b = 6;
+			lNewBand = 6;
 		} else if (lNewAbility >= 21) {
-			b = 5;
+			lNewBand = 5;
 		} else if (lNewAbility >= 16) {
-			b = 4;
+			lNewBand = 4;
 		} else if (lNewAbility >= 11) {
-			b = 3;
+			lNewBand = 3;
 		} else if (lNewAbility >= 6) {
-			b = 2;
+			lNewBand = 2;
 		} else {
-			b = 1;
+			lNewBand = 1;
 		}
-		return a != b;
+		return lBand != lNewBand;
 	}
 	
 	/// <summary>
