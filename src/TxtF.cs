@@ -32,20 +32,20 @@ public partial class TxtF : MonoBehaviour {
 			foreach (string lName in lAsm.GetManifestResourceNames())
 			{
 				if (!lName.EndsWith(lFile, StringComparison.Ordinal)) continue;
-				using (var r = new StreamReader(lAsm.GetManifestResourceStream(lName)))
+				using (var lReader = new StreamReader(lAsm.GetManifestResourceStream(lName)))
 				{
-					string l;
-					while ((l = r.ReadLine()) != null)
+					string lLine;
+					while ((lLine = lReader.ReadLine()) != null)
 					{
 						// One "key=text" line a key.
-						int i = l.IndexOf('=');
-						if (i > 0) lTable[l.Substring(0, i)] = l.Substring(i + 1);
+						int i = lLine.IndexOf('=');
+						if (i > 0) lTable[lLine.Substring(0, i)] = lLine.Substring(i + 1);
 					}
 				}
 			}
 		}
-		string a;
-		if (lKey == null || !lTable.TryGetValue(lKey, out a)) return string.Empty;
-		return a.Replace("{0}", lArg1).Replace("{1}", lArg2);
+		string lMsg;
+		if (lKey == null || !lTable.TryGetValue(lKey, out lMsg)) return string.Empty;
+		return lMsg.Replace("{0}", lArg1).Replace("{1}", lArg2);
 	}
 }
