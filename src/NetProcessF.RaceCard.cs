@@ -7,35 +7,35 @@ public partial class NetProcessF : MonoBehaviour
 {
     public static void Result_RaceCardDetail (string lData)
     {
-        string lDataSplit = string.Empty;
+        string lStatus = string.Empty;
         int lCount = 0;
         // The reply is split on gSep. Element 0 is a status prefix and element 1 is the payload.
         // "E" is a race-card error, any other non-empty prefix goes to the shared error handler,
         // and an empty prefix means success.
         PubF.gGDArr = PubF.getData(lData, PubF.gSep);
         lData = PubF.gGDArr[1];
-        lDataSplit = PubF.gGDArr[0];
-        if (lDataSplit == "E")
+        lStatus = PubF.gGDArr[0];
+        if (lStatus == "E")
         {
             PubF.gArr = PubF.getData2(lData, PubF.gSep);
             lCount = 0;
             // The error code is field 0. lCount moves past it, so code 3 can read its two extra
             // fields from positions 1 and 2.
-            double ErrCode = PubF.ArrayNum(PubF.gArr, lCount);
+            double lErrCode = PubF.ArrayNum(PubF.gArr, lCount);
             ++lCount;
-            if (ErrCode == 1)
+            if (lErrCode == 1)
             {
                 MsgBoxF.Start_MsgBox(TxtF.getMsg("RaceCard_RaceCancel"), 1);
             }
             else
             {
-                if (ErrCode == 2)
+                if (lErrCode == 2)
                 {
                     MsgBoxF.Start_MsgBox(TxtF.getMsg("RaceCard_NotReady"), 1);
                 }
                 else
                 {
-                    if (ErrCode == 3)
+                    if (lErrCode == 3)
                     {
                         // Code 3 carries the action count and race number that AP recovery starts
                         // from, so both must be stored before Start_RecoverAP runs.
@@ -47,7 +47,7 @@ public partial class NetProcessF : MonoBehaviour
                     }
                     else
                     {
-                        if (ErrCode == 4)
+                        if (lErrCode == 4)
                         {
                             MsgBoxF.Start_MsgBox(TxtF.getMsg("RaceCard_2DayReplay"), 1);
                         }
@@ -62,13 +62,13 @@ public partial class NetProcessF : MonoBehaviour
         }
         else
         {
-            if (lDataSplit != string.Empty)
+            if (lStatus != string.Empty)
             {
-                CheckStandardError(lDataSplit, lData);
+                CheckStandardError(lStatus, lData);
             }
             else
             {
-                if (lDataSplit == string.Empty)
+                if (lStatus == string.Empty)
                 {
                     int j = 0;
                     int i = 0;
