@@ -70,7 +70,6 @@ public partial class NetProcessF : MonoBehaviour
             {
                 if (lStatus == string.Empty)
                 {
-                    int j = 0;
                     int i = 0;
                     RaceF.gRaceTierceOpen = 0;
                     RaceF.gRaceTierceJackpot = 0;
@@ -90,7 +89,7 @@ public partial class NetProcessF : MonoBehaviour
                         // Results and win distances are wiped only when a new card opens, so
                         // continuation pages keep what earlier pages wrote.
                         i = 1;
-                        while (i < UnityScript.Lang.Extensions.get_length(RaceF.gRAC_Result))
+                        while (i < RaceF.gRAC_Result.Length)
                         {
                             RaceF.gRAC_Result[i] = 0;
                             RaceF.gRAC_WinDistance[i] = 0;
@@ -104,13 +103,9 @@ public partial class NetProcessF : MonoBehaviour
                         ++lCount;
                         RaceF.gRaceTierceJackpot = (long)PubF.ArrayNum(PubF.gArr, lCount);
                         ++lCount;
-                        object lSAA = PubF.ArrayStr(PubF.gArr, lCount, false);
-                        lSAA = RuntimeServices.Coerce(lSAA, typeof(string));
-                        PubF.gBetRndSeed = (string)lSAA;
+                        PubF.gBetRndSeed = (string)PubF.ArrayStr(PubF.gArr, lCount, false);
                         ++lCount;
-                        object lSAB = PubF.ArrayStr(PubF.gArr, lCount, false);
-                        lSAB = RuntimeServices.Coerce(lSAB, typeof(string));
-                        PubF.gRndServerSeed = (string)lSAB;
+                        PubF.gRndServerSeed = (string)PubF.ArrayStr(PubF.gArr, lCount, false);
                         ++lCount;
                         Debug.Log(RuntimeServices.op_Addition("PubF.gRndServerSeed=", PubF.gRndServerSeed));
                     }
@@ -193,7 +188,7 @@ public partial class NetProcessF : MonoBehaviour
                         i = 1;
                         // The loop is bounded both by the count the server sent and by the size of
                         // gRAC_No. Extra records beyond the array are never read.
-                        while (i <= lHorCount && i < UnityScript.Lang.Extensions.get_length(RaceF.gRAC_No))
+                        while (i <= lHorCount && i < RaceF.gRAC_No.Length)
                         {
                             // Each runner record is exactly 98 fields, read in a fixed order, and
                             // the server must send them in that same order. Adding, dropping or
@@ -206,7 +201,7 @@ public partial class NetProcessF : MonoBehaviour
                             // dropped, but the card is still saved and opened with what was read.
                             // The bound comes from gRAC_Result's length but guards every
                             // per-runner array, so those arrays must be at least that long.
-                            if (lRacNo < 0 || lRacNo >= UnityScript.Lang.Extensions.get_length(RaceF.gRAC_Result))
+                            if (lRacNo < 0 || lRacNo >= RaceF.gRAC_Result.Length)
                             {
                                 break;
                             }
@@ -219,7 +214,7 @@ public partial class NetProcessF : MonoBehaviour
                             ++lCount;
                             RaceF.gRAC_USR_ID[RaceF.gRAC_No[i]] = (long)PubF.ArrayNum(PubF.gArr, lCount);
                             ++lCount;
-                            RaceF.gRAC_FBID[RaceF.gRAC_No[i]] = (string)RuntimeServices.Coerce(PubF.ArrayStr(PubF.gArr, lCount, false), typeof(string));
+                            RaceF.gRAC_FBID[RaceF.gRAC_No[i]] = (string)PubF.ArrayStr(PubF.gArr, lCount, false);
                             ++lCount;
                             RaceF.gRAC_JOC_ID[RaceF.gRAC_No[i]] = (int)PubF.ArrayNum(PubF.gArr, lCount);
                             ++lCount;
@@ -239,7 +234,7 @@ public partial class NetProcessF : MonoBehaviour
                             ++lCount;
                             RaceF.gRAC_HOR_Adj4[RaceF.gRAC_No[i]] = (int)PubF.ArrayNum(PubF.gArr, lCount);
                             ++lCount;
-                            RaceF.gRAC_USR_Name[RaceF.gRAC_No[i]] = (string)RuntimeServices.Coerce(PubF.ArrayStr(PubF.gArr, lCount, true), typeof(string));
+                            RaceF.gRAC_USR_Name[RaceF.gRAC_No[i]] = (string)PubF.ArrayStr(PubF.gArr, lCount, true);
                             ++lCount;
                             RaceF.gRAC_USR_BodyStyle[RaceF.gRAC_No[i]] = (int)PubF.ArrayNum(PubF.gArr, lCount);
                             ++lCount;
@@ -277,7 +272,7 @@ public partial class NetProcessF : MonoBehaviour
                             ++lCount;
                             RaceF.gRAC_USR_NoofTopHorse[RaceF.gRAC_No[i]] = (long)PubF.ArrayNum(PubF.gArr, lCount);
                             ++lCount;
-                            RaceF.gRAC_HOR_Name[RaceF.gRAC_No[i]] = (string)RuntimeServices.Coerce(PubF.ArrayStr(PubF.gArr, lCount, true), typeof(string));
+                            RaceF.gRAC_HOR_Name[RaceF.gRAC_No[i]] = (string)PubF.ArrayStr(PubF.gArr, lCount, true);
                             ++lCount;
                             RaceF.gRAC_HOR_WT[RaceF.gRAC_No[i]] = (int)PubF.ArrayNum(PubF.gArr, lCount);
                             ++lCount;
@@ -287,7 +282,7 @@ public partial class NetProcessF : MonoBehaviour
                             ++lCount;
                             RaceF.gRAC_HOR_NoofRace[RaceF.gRAC_No[i]] = (int)PubF.ArrayNum(PubF.gArr, lCount);
                             ++lCount;
-                            RaceF.gRAC_HOR_Sex[RaceF.gRAC_No[i]] = (string)RuntimeServices.Coerce(PubF.ArrayStr(PubF.gArr, lCount, false), typeof(string));
+                            RaceF.gRAC_HOR_Sex[RaceF.gRAC_No[i]] = (string)PubF.ArrayStr(PubF.gArr, lCount, false);
                             ++lCount;
                             RaceF.gRAC_HOR_Weight[RaceF.gRAC_No[i]] = (int)PubF.ArrayNum(PubF.gArr, lCount);
                             ++lCount;
@@ -303,11 +298,11 @@ public partial class NetProcessF : MonoBehaviour
                             ++lCount;
                             RaceF.gRAC_HOR_Condition[RaceF.gRAC_No[i]] = (int)PubF.ArrayNum(PubF.gArr, lCount);
                             ++lCount;
-                            RaceF.gRAC_HOR_TopSpeed[RaceF.gRAC_No[i]] = (string)RuntimeServices.Coerce(PubF.ArrayStr(PubF.gArr, lCount, false), typeof(string));
+                            RaceF.gRAC_HOR_TopSpeed[RaceF.gRAC_No[i]] = (string)PubF.ArrayStr(PubF.gArr, lCount, false);
                             ++lCount;
                             RaceF.gRAC_HOR_Distance[RaceF.gRAC_No[i]] = (int)PubF.ArrayNum(PubF.gArr, lCount);
                             ++lCount;
-                            RaceF.gRAC_HOR_RunningMethod[RaceF.gRAC_No[i]] = (string)RuntimeServices.Coerce(PubF.ArrayStr(PubF.gArr, lCount, false), typeof(string));
+                            RaceF.gRAC_HOR_RunningMethod[RaceF.gRAC_No[i]] = (string)PubF.ArrayStr(PubF.gArr, lCount, false);
                             ++lCount;
                             RaceF.gRAC_HOR_RMPos[RaceF.gRAC_No[i]] = (int)PubF.ArrayNum(PubF.gArr, lCount);
                             ++lCount;
@@ -347,7 +342,7 @@ public partial class NetProcessF : MonoBehaviour
                             ++lCount;
                             RaceF.gRAC_HOR_HLColor[RaceF.gRAC_No[i]] = (int)PubF.ArrayNum(PubF.gArr, lCount);
                             ++lCount;
-                            RaceF.gRAC_HOR_BodyMark[RaceF.gRAC_No[i]] = (string)RuntimeServices.Coerce(PubF.ArrayStr(PubF.gArr, lCount, false), typeof(string));
+                            RaceF.gRAC_HOR_BodyMark[RaceF.gRAC_No[i]] = (string)PubF.ArrayStr(PubF.gArr, lCount, false);
                             ++lCount;
                             RaceF.gRAC_HOR_MarkColor1[RaceF.gRAC_No[i]] = (int)PubF.ArrayNum(PubF.gArr, lCount);
                             ++lCount;
@@ -359,9 +354,9 @@ public partial class NetProcessF : MonoBehaviour
                             ++lCount;
                             RaceF.gRAC_HOR_LineColor[RaceF.gRAC_No[i]] = (int)PubF.ArrayNum(PubF.gArr, lCount);
                             ++lCount;
-                            RaceF.gRAC_HOR_Father[RaceF.gRAC_No[i]] = (string)RuntimeServices.Coerce(PubF.ArrayStr(PubF.gArr, lCount, true), typeof(string));
+                            RaceF.gRAC_HOR_Father[RaceF.gRAC_No[i]] = (string)PubF.ArrayStr(PubF.gArr, lCount, true);
                             ++lCount;
-                            RaceF.gRAC_HOR_Mother[RaceF.gRAC_No[i]] = (string)RuntimeServices.Coerce(PubF.ArrayStr(PubF.gArr, lCount, true), typeof(string));
+                            RaceF.gRAC_HOR_Mother[RaceF.gRAC_No[i]] = (string)PubF.ArrayStr(PubF.gArr, lCount, true);
                             ++lCount;
                             RaceF.gRAC_HOR_NoofTrain1[RaceF.gRAC_No[i]] = (int)PubF.ArrayNum(PubF.gArr, lCount);
                             ++lCount;
@@ -377,13 +372,13 @@ public partial class NetProcessF : MonoBehaviour
                             ++lCount;
                             RaceF.gRAC_HOR_First[RaceF.gRAC_No[i]] = (int)PubF.ArrayNum(PubF.gArr, lCount);
                             ++lCount;
-                            RaceF.gRAC_HOR_ResultList[RaceF.gRAC_No[i]] = (string)RuntimeServices.Coerce(PubF.ArrayStr(PubF.gArr, lCount, false), typeof(string));
+                            RaceF.gRAC_HOR_ResultList[RaceF.gRAC_No[i]] = (string)PubF.ArrayStr(PubF.gArr, lCount, false);
                             ++lCount;
                             RaceF.gRAC_GRP_ID[RaceF.gRAC_No[i]] = (int)PubF.ArrayNum(PubF.gArr, lCount);
                             ++lCount;
                             RaceF.gRAC_GRP_Position[RaceF.gRAC_No[i]] = (int)PubF.ArrayNum(PubF.gArr, lCount);
                             ++lCount;
-                            RaceF.gRAC_GRP_Name[RaceF.gRAC_No[i]] = (string)RuntimeServices.Coerce(PubF.ArrayStr(PubF.gArr, lCount, true), typeof(string));
+                            RaceF.gRAC_GRP_Name[RaceF.gRAC_No[i]] = (string)PubF.ArrayStr(PubF.gArr, lCount, true);
                             ++lCount;
                             RaceF.gRAC_GRP_NoofTopGroup[RaceF.gRAC_No[i]] = (int)PubF.ArrayNum(PubF.gArr, lCount);
                             ++lCount;
@@ -409,7 +404,7 @@ public partial class NetProcessF : MonoBehaviour
                             ++lCount;
                             // This field arrives as text and is turned into a number through
                             // PubF.Val, unlike the fields read with ArrayNum.
-                            RaceF.gRAC_HOR_ChangeRunningMethod[RaceF.gRAC_No[i]] = (int)PubF.Val((string)RuntimeServices.Coerce(PubF.ArrayStr(PubF.gArr, lCount, false), typeof(string)));
+                            RaceF.gRAC_HOR_ChangeRunningMethod[RaceF.gRAC_No[i]] = (int)PubF.Val((string)PubF.ArrayStr(PubF.gArr, lCount, false));
                             ++lCount;
                             // The silk style and colours are copied into RunV under the same
                             // race-number index, so the race view sees the same values as the
@@ -449,7 +444,7 @@ public partial class NetProcessF : MonoBehaviour
                           // change, so a restart after this point finds the card's count, race
                           // number and server number. This block is repeated in the no-runner
                           // branch below, and the two must be kept the same.
-                          SaveDataF.SaveRaceServerNo((long)RaceCardF.gRaceCardCount, RaceCardF.gRaceCardRacNo, (int)RaceCardF.gRaceCardServerNo);
+                          SaveDataF.SaveRaceServerNo(RaceCardF.gRaceCardCount, RaceCardF.gRaceCardRacNo, (int)RaceCardF.gRaceCardServerNo);
                           SaveDataF.DataSave();
                           RaceF.CalBetPay();
                           // The running flag is worked out after CalBetPay, which comes first
@@ -475,7 +470,7 @@ public partial class NetProcessF : MonoBehaviour
                       // With no runner records, the card is saved and opened straight away. This
                       // uses the same steps as the final-page branch above and must stay in step
                       // with it.
-                      SaveDataF.SaveRaceServerNo((long)RaceCardF.gRaceCardCount, RaceCardF.gRaceCardRacNo, (int)RaceCardF.gRaceCardServerNo);
+                      SaveDataF.SaveRaceServerNo(RaceCardF.gRaceCardCount, RaceCardF.gRaceCardRacNo, (int)RaceCardF.gRaceCardServerNo);
                       SaveDataF.DataSave();
                       RaceF.CalBetPay();
                       RaceF.gRaceStartCur = RaceF.CheckRacingStart();
@@ -511,7 +506,7 @@ public partial class NetProcessF : MonoBehaviour
         lSendData = RuntimeServices.op_Addition(RuntimeServices.op_Addition(lSendData, PubF.gPWD), PubF.gSep);
         // The card count, race number and server number sent here are the same three values the
         // reply handler saved.
-        lSendData = RuntimeServices.op_Addition(RuntimeServices.op_Addition(lSendData, PubF.CStr((long)RaceCardF.gRaceCardCount)), PubF.gSep);
+        lSendData = RuntimeServices.op_Addition(RuntimeServices.op_Addition(lSendData, PubF.CStr(RaceCardF.gRaceCardCount)), PubF.gSep);
         lSendData = RuntimeServices.op_Addition(RuntimeServices.op_Addition(lSendData, PubF.CStr(RaceCardF.gRaceCardRacNo)), PubF.gSep);
         lSendData = RuntimeServices.op_Addition(RuntimeServices.op_Addition(lSendData, PubF.CStr(RaceCardF.gRaceCardServerNo)), PubF.gSep);
         lSendData = RuntimeServices.op_Addition(RuntimeServices.op_Addition(lSendData, PubF.CStr(PubF.gRaceCardSelectBak)), PubF.gSep);
