@@ -12,7 +12,7 @@ public partial class NetProcessF : MonoBehaviour
 
     public static void Result_RecordGroupNoofG1(string lData)
     {
-        string lTempStr = "";
+        string lStatus = "";
         int l = 0;
 
         // Index 0 of the split reply is the status and index 1 is the payload. "E" ends the
@@ -20,11 +20,11 @@ public partial class NetProcessF : MonoBehaviour
         // empty status is parsed.
         PubF.gGDArr = PubF.getData(lData, PubF.gSep);
         lData = PubF.gGDArr[1];
-        lTempStr = PubF.gGDArr[0];
-        if (lTempStr == "E") return;
+        lStatus = PubF.gGDArr[0];
+        if (lStatus == "E") return;
 
-        if (lTempStr != "") { CheckStandardError(lTempStr, lData); }
-        else if (lTempStr == "")
+        if (lStatus != "") { CheckStandardError(lStatus, lData); }
+        else if (lStatus == "")
         {
             Debug.Log("Result_RecordGroupNoofG1 ok");
             PubF.gArr = PubF.getData2(lData, PubF.gSep);
@@ -128,17 +128,17 @@ public partial class NetProcessF : MonoBehaviour
 
     public static void Result_RecordUserBet(string lData)
     {
-        string lTempStr = "";
+        string lStatus = "";
         int l = 0;
 
         PubF.gGDArr = PubF.getData(lData, PubF.gSep);
         lData = PubF.gGDArr[1];
-        lTempStr = PubF.gGDArr[0];
+        lStatus = PubF.gGDArr[0];
         Debug.Log("lData=" + lData);
-        if (lTempStr == "E") return;
+        if (lStatus == "E") return;
 
-        if (lTempStr != "") { CheckStandardError(lTempStr, lData); }
-        else if (lTempStr == "")
+        if (lStatus != "") { CheckStandardError(lStatus, lData); }
+        else if (lStatus == "")
         {
             Debug.Log("Result_RecordUserBet ok");
             int i = 0;
@@ -204,17 +204,17 @@ public partial class NetProcessF : MonoBehaviour
 
     public static void Result_RecordUserBetHistory(string lData)
     {
-        string lTempStr = "";
+        string lStatus = "";
         int l = 0;
 
         PubF.gGDArr = PubF.getData(lData, PubF.gSep);
         lData = PubF.gGDArr[1];
-        lTempStr = PubF.gGDArr[0];
+        lStatus = PubF.gGDArr[0];
         Debug.Log("lData=" + lData);
-        if (lTempStr == "E") return;
+        if (lStatus == "E") return;
 
-        if (lTempStr != "") { CheckStandardError(lTempStr, lData); }
-        else if (lTempStr == "")
+        if (lStatus != "") { CheckStandardError(lStatus, lData); }
+        else if (lStatus == "")
         {
             Debug.Log("Result_RecordUserBetHistory ok");
             int i = 0;
@@ -288,17 +288,17 @@ public partial class NetProcessF : MonoBehaviour
 
     public static void Result_RecordUserAccBet(string lData)
     {
-        string lTempStr = "";
+        string lStatus = "";
         int l = 0;
 
         PubF.gGDArr = PubF.getData(lData, PubF.gSep);
         lData = PubF.gGDArr[1];
-        lTempStr = PubF.gGDArr[0];
+        lStatus = PubF.gGDArr[0];
         Debug.Log("lData=" + lData);
-        if (lTempStr == "E") return;
+        if (lStatus == "E") return;
 
-        if (lTempStr != "") { CheckStandardError(lTempStr, lData); }
-        else if (lTempStr == "")
+        if (lStatus != "") { CheckStandardError(lStatus, lData); }
+        else if (lStatus == "")
         {
             Debug.Log("Result_RecordUserAccBet ok");
             int i = 0;
@@ -364,17 +364,17 @@ public partial class NetProcessF : MonoBehaviour
 
     public static void Result_RecordUserAccBetHistory(string lData)
     {
-        string lTempStr = "";
+        string lStatus = "";
         int l = 0;
 
         PubF.gGDArr = PubF.getData(lData, PubF.gSep);
         lData = PubF.gGDArr[1];
-        lTempStr = PubF.gGDArr[0];
+        lStatus = PubF.gGDArr[0];
         Debug.Log("lData=" + lData);
-        if (lTempStr == "E") return;
+        if (lStatus == "E") return;
 
-        if (lTempStr != "") { CheckStandardError(lTempStr, lData); }
-        else if (lTempStr == "")
+        if (lStatus != "") { CheckStandardError(lStatus, lData); }
+        else if (lStatus == "")
         {
             Debug.Log("Result_RecordUserAccBetHistory ok");
             int i = 0;
@@ -437,17 +437,17 @@ public partial class NetProcessF : MonoBehaviour
 
     public static void Result_RecordCurBet(string lData)
     {
-        string lTempStr = "";
+        string lStatus = "";
         int l = 0;
 
         PubF.gGDArr = PubF.getData(lData, PubF.gSep);
         lData = PubF.gGDArr[1];
-        lTempStr = PubF.gGDArr[0];
+        lStatus = PubF.gGDArr[0];
         Debug.Log("lData=" + lData);
-        if (lTempStr == "E") return;
+        if (lStatus == "E") return;
 
-        if (lTempStr != "") { CheckStandardError(lTempStr, lData); }
-        else if (lTempStr == "")
+        if (lStatus != "") { CheckStandardError(lStatus, lData); }
+        else if (lStatus == "")
         {
             Debug.Log("Result_RecordCurBet ok");
             int i = 0;
@@ -967,15 +967,15 @@ public partial class NetProcessF : MonoBehaviour
     // the payload values are in PubF.gArr.
     static bool RecordReply(string lData, string lHandler)
     {
-        string lTempStr = "";
+        string lStatus = "";
 
         PubF.gGDArr = PubF.getData(lData, PubF.gSep);
         lData = PubF.gGDArr[1];
-        lTempStr = PubF.gGDArr[0];
+        lStatus = PubF.gGDArr[0];
         Debug.Log("lData=" + lData);
-        if (lTempStr == "E") return false;
+        if (lStatus == "E") return false;
 
-        if (lTempStr != "") { CheckStandardError(lTempStr, lData); return false; }
+        if (lStatus != "") { CheckStandardError(lStatus, lData); return false; }
 
         Debug.Log(lHandler + " ok");
         PubF.gArr = PubF.getData2(lData, PubF.gSep);
