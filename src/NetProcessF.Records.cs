@@ -104,26 +104,26 @@ public partial class NetProcessF : MonoBehaviour
 
     public static void RecordUserBet()
     {
-        string lTempStr = "";
+        string lSendData = "";
 
         // The payload starts with the protocol tag itself. The whole payload is then encoded and
         // sent behind a second, plain copy of the tag, closed by gInd.
-        lTempStr = "D15" + PubF.gSep;
+        lSendData = "D15" + PubF.gSep;
 
-        lTempStr = lTempStr + PubF.gVersion + PubF.gSep;
-        lTempStr = lTempStr + PubF.CStr(PubF.gLang) + PubF.gSep;
-        lTempStr = lTempStr + PubF.CStr(PubF.gDeviceType) + PubF.gSep;
-        lTempStr = lTempStr + NetProcessF.gConnectCheckKey + PubF.gSep;
-        lTempStr = lTempStr + NetProcessF.gConnectTime + PubF.gSep;
+        lSendData = lSendData + PubF.gVersion + PubF.gSep;
+        lSendData = lSendData + PubF.CStr(PubF.gLang) + PubF.gSep;
+        lSendData = lSendData + PubF.CStr(PubF.gDeviceType) + PubF.gSep;
+        lSendData = lSendData + NetProcessF.gConnectCheckKey + PubF.gSep;
+        lSendData = lSendData + NetProcessF.gConnectTime + PubF.gSep;
 
-        Debug.Log("lSendData=" + lTempStr);
+        Debug.Log("lSendData=" + lSendData);
 
         // The tag stays readable outside the encoded part, and gInd marks the end of the message.
-        lTempStr = "D15" + PubF.gSep + PubF.EncodeStr(lTempStr) + PubF.gInd;
+        lSendData = "D15" + PubF.gSep + PubF.EncodeStr(lSendData) + PubF.gInd;
         
 		// Every request in this file goes to the records server address and port, not the game
 		// server.
-		NetF.NetConnect(NetProcessF.gRecordIP, NetProcessF.gRecordCurPort, lTempStr, 30);
+		NetF.NetConnect(NetProcessF.gRecordIP, NetProcessF.gRecordCurPort, lSendData, 30);
     }
 
     public static void Result_RecordUserBet(string lData)
@@ -185,21 +185,21 @@ public partial class NetProcessF : MonoBehaviour
 
     public static void RecordUserBetHistory()
     {
-        string lTempStr = "";
+        string lSendData = "";
 
-        lTempStr = "D15H" + PubF.gSep;
+        lSendData = "D15H" + PubF.gSep;
 
-        lTempStr = lTempStr + PubF.gVersion + PubF.gSep;
-        lTempStr = lTempStr + PubF.CStr(PubF.gLang) + PubF.gSep;
-        lTempStr = lTempStr + PubF.CStr(PubF.gDeviceType) + PubF.gSep;
-        lTempStr = lTempStr + NetProcessF.gConnectCheckKey + PubF.gSep;
-        lTempStr = lTempStr + NetProcessF.gConnectTime + PubF.gSep;
+        lSendData = lSendData + PubF.gVersion + PubF.gSep;
+        lSendData = lSendData + PubF.CStr(PubF.gLang) + PubF.gSep;
+        lSendData = lSendData + PubF.CStr(PubF.gDeviceType) + PubF.gSep;
+        lSendData = lSendData + NetProcessF.gConnectCheckKey + PubF.gSep;
+        lSendData = lSendData + NetProcessF.gConnectTime + PubF.gSep;
 
-        Debug.Log("lSendData=" + lTempStr);
+        Debug.Log("lSendData=" + lSendData);
 
-        lTempStr = "D15H" + PubF.gSep + PubF.EncodeStr(lTempStr) + PubF.gInd;
+        lSendData = "D15H" + PubF.gSep + PubF.EncodeStr(lSendData) + PubF.gInd;
 
-		NetF.NetConnect(NetProcessF.gRecordIP, NetProcessF.gRecordCurPort, lTempStr, 30);
+		NetF.NetConnect(NetProcessF.gRecordIP, NetProcessF.gRecordCurPort, lSendData, 30);
     }
 
     public static void Result_RecordUserBetHistory(string lData)
@@ -264,26 +264,26 @@ public partial class NetProcessF : MonoBehaviour
 
     public static void RecordUserAccBet()
     {
-        string lTempStr = "";
+        string lSendData = "";
 
         // D16A:Protocol|str$:Version|Language|DeviceType|UserID|ConnectCheckKey|ConnectTime:End 
-        lTempStr = "D16A" + PubF.gSep;
+        lSendData = "D16A" + PubF.gSep;
 
-        lTempStr = lTempStr + PubF.gVersion + PubF.gSep;
-        lTempStr = lTempStr + PubF.CStr(PubF.gLang) + PubF.gSep;
-        lTempStr = lTempStr + PubF.CStr(PubF.gDeviceType) + PubF.gSep;
+        lSendData = lSendData + PubF.gVersion + PubF.gSep;
+        lSendData = lSendData + PubF.CStr(PubF.gLang) + PubF.gSep;
+        lSendData = lSendData + PubF.CStr(PubF.gDeviceType) + PubF.gSep;
         // Unlike D15 and D16H, this request carries the user ID between DeviceType and
         // ConnectCheckKey. The server reads the fields by position, so they must stay in this
         // order.
-        lTempStr = lTempStr + PubF.CStr(PubF.gUserID) + PubF.gSep;
-        lTempStr = lTempStr + NetProcessF.gConnectCheckKey + PubF.gSep;
-        lTempStr = lTempStr + NetProcessF.gConnectTime + PubF.gSep;
+        lSendData = lSendData + PubF.CStr(PubF.gUserID) + PubF.gSep;
+        lSendData = lSendData + NetProcessF.gConnectCheckKey + PubF.gSep;
+        lSendData = lSendData + NetProcessF.gConnectTime + PubF.gSep;
 
-        Debug.Log("lSendData=" + lTempStr);
+        Debug.Log("lSendData=" + lSendData);
 
-        lTempStr = "D16A" + PubF.gSep + PubF.EncodeStr(lTempStr) + PubF.gInd;
+        lSendData = "D16A" + PubF.gSep + PubF.EncodeStr(lSendData) + PubF.gInd;
 
-		NetF.NetConnect(NetProcessF.gRecordIP, NetProcessF.gRecordCurPort, lTempStr, 30);
+		NetF.NetConnect(NetProcessF.gRecordIP, NetProcessF.gRecordCurPort, lSendData, 30);
     }
 
     public static void Result_RecordUserAccBet(string lData)
@@ -345,21 +345,21 @@ public partial class NetProcessF : MonoBehaviour
 
     public static void RecordUserAccBetHistory()
     {
-        string lTempStr = "";
+        string lSendData = "";
 
-        lTempStr = "D16H" + PubF.gSep;
+        lSendData = "D16H" + PubF.gSep;
 
-        lTempStr = lTempStr + PubF.gVersion + PubF.gSep;
-        lTempStr = lTempStr + PubF.CStr(PubF.gLang) + PubF.gSep;
-        lTempStr = lTempStr + PubF.CStr(PubF.gDeviceType) + PubF.gSep;
-        lTempStr = lTempStr + NetProcessF.gConnectCheckKey + PubF.gSep;
-        lTempStr = lTempStr + NetProcessF.gConnectTime + PubF.gSep;
+        lSendData = lSendData + PubF.gVersion + PubF.gSep;
+        lSendData = lSendData + PubF.CStr(PubF.gLang) + PubF.gSep;
+        lSendData = lSendData + PubF.CStr(PubF.gDeviceType) + PubF.gSep;
+        lSendData = lSendData + NetProcessF.gConnectCheckKey + PubF.gSep;
+        lSendData = lSendData + NetProcessF.gConnectTime + PubF.gSep;
 
-        Debug.Log("lSendData=" + lTempStr);
+        Debug.Log("lSendData=" + lSendData);
 
-        lTempStr = "D16H" + PubF.gSep + PubF.EncodeStr(lTempStr) + PubF.gInd;
+        lSendData = "D16H" + PubF.gSep + PubF.EncodeStr(lSendData) + PubF.gInd;
 
-		NetF.NetConnect(NetProcessF.gRecordIP, NetProcessF.gRecordCurPort, lTempStr, 30);
+		NetF.NetConnect(NetProcessF.gRecordIP, NetProcessF.gRecordCurPort, lSendData, 30);
     }
 
     public static void Result_RecordUserAccBetHistory(string lData)
@@ -418,21 +418,21 @@ public partial class NetProcessF : MonoBehaviour
 
     public static void RecordCurBet()
     {
-        string lTempStr = "";
+        string lSendData = "";
 
-        lTempStr = "D25" + PubF.gSep;
+        lSendData = "D25" + PubF.gSep;
 
-        lTempStr = lTempStr + PubF.gVersion + PubF.gSep;
-        lTempStr = lTempStr + PubF.CStr(PubF.gLang) + PubF.gSep;
-        lTempStr = lTempStr + PubF.CStr(PubF.gDeviceType) + PubF.gSep;
-        lTempStr = lTempStr + NetProcessF.gConnectCheckKey + PubF.gSep;
-        lTempStr = lTempStr + NetProcessF.gConnectTime + PubF.gSep;
+        lSendData = lSendData + PubF.gVersion + PubF.gSep;
+        lSendData = lSendData + PubF.CStr(PubF.gLang) + PubF.gSep;
+        lSendData = lSendData + PubF.CStr(PubF.gDeviceType) + PubF.gSep;
+        lSendData = lSendData + NetProcessF.gConnectCheckKey + PubF.gSep;
+        lSendData = lSendData + NetProcessF.gConnectTime + PubF.gSep;
 
-        Debug.Log("lSendData=" + lTempStr);
+        Debug.Log("lSendData=" + lSendData);
 
-        lTempStr = "D25" + PubF.gSep + PubF.EncodeStr(lTempStr) + PubF.gInd;
+        lSendData = "D25" + PubF.gSep + PubF.EncodeStr(lSendData) + PubF.gInd;
 
-		NetF.NetConnect(NetProcessF.gRecordIP, NetProcessF.gRecordCurPort, lTempStr, 30);
+		NetF.NetConnect(NetProcessF.gRecordIP, NetProcessF.gRecordCurPort, lSendData, 30);
     }
 
     public static void Result_RecordCurBet(string lData)
@@ -512,25 +512,25 @@ public partial class NetProcessF : MonoBehaviour
 
     public static void RecordUserG2Champ()
     {
-        string lTempStr = "";
+        string lSendData = "";
 
-        lTempStr = "D32A" + PubF.gSep;
+        lSendData = "D32A" + PubF.gSep;
 
-        lTempStr = lTempStr + PubF.gVersion + PubF.gSep;
-        lTempStr = lTempStr + PubF.CStr(PubF.gLang) + PubF.gSep;
-        lTempStr = lTempStr + PubF.CStr(PubF.gDeviceType) + PubF.gSep;
-        lTempStr = lTempStr + PubF.CStr(PubF.gUserID) + PubF.gSep;
+        lSendData = lSendData + PubF.gVersion + PubF.gSep;
+        lSendData = lSendData + PubF.CStr(PubF.gLang) + PubF.gSep;
+        lSendData = lSendData + PubF.CStr(PubF.gDeviceType) + PubF.gSep;
+        lSendData = lSendData + PubF.CStr(PubF.gUserID) + PubF.gSep;
         // The start offset of the page being asked for is sent after the user ID, so repeated
         // calls can move through the champion list page by page.
-        lTempStr = lTempStr + PubF.CStr(RecordF.gRecordUserG2Champ_Start) + PubF.gSep;
-        lTempStr = lTempStr + NetProcessF.gConnectCheckKey + PubF.gSep;
-        lTempStr = lTempStr + NetProcessF.gConnectTime + PubF.gSep;
+        lSendData = lSendData + PubF.CStr(RecordF.gRecordUserG2Champ_Start) + PubF.gSep;
+        lSendData = lSendData + NetProcessF.gConnectCheckKey + PubF.gSep;
+        lSendData = lSendData + NetProcessF.gConnectTime + PubF.gSep;
 
-        Debug.Log("lSendData=" + lTempStr);
+        Debug.Log("lSendData=" + lSendData);
 
-        lTempStr = "D32A" + PubF.gSep + PubF.EncodeStr(lTempStr) + PubF.gInd;
+        lSendData = "D32A" + PubF.gSep + PubF.EncodeStr(lSendData) + PubF.gInd;
 
-		NetF.NetConnect(NetProcessF.gRecordIP, NetProcessF.gRecordCurPort, lTempStr, 30);
+		NetF.NetConnect(NetProcessF.gRecordIP, NetProcessF.gRecordCurPort, lSendData, 30);
     }
 
     public static void Result_RecordUserG2Champ(string lData)
@@ -944,22 +944,22 @@ public partial class NetProcessF : MonoBehaviour
     // time. The encoded body goes behind a plain copy of the tag to the records server.
     static void RecordRequest(string lCode, string lFields)
     {
-        string lTempStr = "";
+        string lSendData = "";
 
-        lTempStr = lCode + PubF.gSep;
+        lSendData = lCode + PubF.gSep;
 
-        lTempStr = lTempStr + PubF.gVersion + PubF.gSep;
-        lTempStr = lTempStr + PubF.CStr(PubF.gLang) + PubF.gSep;
-        lTempStr = lTempStr + PubF.CStr(PubF.gDeviceType) + PubF.gSep;
-        lTempStr = lTempStr + lFields;
-        lTempStr = lTempStr + NetProcessF.gConnectCheckKey + PubF.gSep;
-        lTempStr = lTempStr + NetProcessF.gConnectTime + PubF.gSep;
+        lSendData = lSendData + PubF.gVersion + PubF.gSep;
+        lSendData = lSendData + PubF.CStr(PubF.gLang) + PubF.gSep;
+        lSendData = lSendData + PubF.CStr(PubF.gDeviceType) + PubF.gSep;
+        lSendData = lSendData + lFields;
+        lSendData = lSendData + NetProcessF.gConnectCheckKey + PubF.gSep;
+        lSendData = lSendData + NetProcessF.gConnectTime + PubF.gSep;
 
-        Debug.Log("lSendData=" + lTempStr);
+        Debug.Log("lSendData=" + lSendData);
 
-        lTempStr = lCode + PubF.gSep + PubF.EncodeStr(lTempStr) + PubF.gInd;
+        lSendData = lCode + PubF.gSep + PubF.EncodeStr(lSendData) + PubF.gInd;
 
-        NetF.NetConnect(NetProcessF.gRecordIP, NetProcessF.gRecordCurPort, lTempStr, 30);
+        NetF.NetConnect(NetProcessF.gRecordIP, NetProcessF.gRecordCurPort, lSendData, 30);
     }
 
     // The status handling of Result_RecordUserBet: "E" ends the handler silently, any other
