@@ -452,7 +452,7 @@ public partial class NetProcessF : MonoBehaviour
             Debug.Log("Result_RecordCurBet ok");
             int i = 0;
             int lTotalRec = 0;
-            UnityScript.Lang.Array mTPG = new UnityScript.Lang.Array();
+            UnityScript.Lang.Array lJackpot = new UnityScript.Lang.Array();
             PubF.gArr = PubF.getData2(lData, PubF.gSep);
 
             l = 0;
@@ -460,13 +460,13 @@ public partial class NetProcessF : MonoBehaviour
             lTotalRec = (int)PubF.ArrayNum(PubF.gArr, l);
             l++;
 
-            // mTPG gets a dummy entry at 0 so that mTPG[i] lines up with record i of the second
-            // list. Example: 3 jackpot values give mTPG = [0, a, b, c].
-            mTPG.Push(0);
+            // lJackpot gets a dummy entry at 0 so that lJackpot[i] lines up with record i of the second
+            // list. Example: 3 jackpot values give lJackpot = [0, a, b, c].
+            lJackpot.Push(0);
             for (i = 1; i <= lTotalRec; i++)
             {
-                mTPG.Push(0);
-                mTPG[i] = PubF.ArrayNum(PubF.gArr, l);
+                lJackpot.Push(0);
+                lJackpot[i] = PubF.ArrayNum(PubF.gArr, l);
                 l++;
             }
 
@@ -493,7 +493,7 @@ public partial class NetProcessF : MonoBehaviour
 
                 // A bet row gets a jackpot only when the first list had an entry at the same
                 // position. Rows beyond it keep whatever PushRecordCurBet gave them.
-                if (i < mTPG.length) RecordF.gRecordCurBet_Jackpot[RecordF.gRecordCurBet_UserID.length - 1] = mTPG[i];
+                if (i < lJackpot.length) RecordF.gRecordCurBet_Jackpot[RecordF.gRecordCurBet_UserID.length - 1] = lJackpot[i];
             }
 
             // Empty rows are pushed until the row number reaches 50. Example: 12 bet rows add 38
