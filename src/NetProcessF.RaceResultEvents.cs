@@ -17,32 +17,32 @@ public partial class NetProcessF : MonoBehaviour
     public static void Result_RaceHorseResult(string lData)
     {
         // get result
-        string str = string.Empty;
+        string lStatus = string.Empty;
         int i = 0;
         // The reply is split into a status field and a payload. An empty status means success, "E"
         // means the race could not be settled, "C" asks for a retry, and any other text goes to
         // the standard error handler.
         PubF.gGDArr = PubF.getData(lData, PubF.gSep);
         lData = PubF.gGDArr[1];
-        str = PubF.gGDArr[0];
+        lStatus = PubF.gGDArr[0];
 
-        if (str == "E")
+        if (lStatus == "E")
         {
             // check old coin credits
             PubF.gArr = PubF.getData2(lData, PubF.gSep);
             // The first payload field is an outcome code. Codes 1 and 2 show the same message and
             // change no state. Code 3 also carries updated totals, read in the fixed order below.
             i = 0;
-            double num = PubF.ArrayNum(PubF.gArr, i); i++;
-            if (num == 1)
+            double lErrCode = PubF.ArrayNum(PubF.gArr, i); i++;
+            if (lErrCode == 1)
             {
                 MsgBoxF.Start_MsgBox(TxtF.getMsg("RacingResult_RaceNoResult"), 1);
             }
-            else if (num == 2)
+            else if (lErrCode == 2)
             {
                 MsgBoxF.Start_MsgBox(TxtF.getMsg("RacingResult_RaceNoResult"), 1);
             }
-            else if (num == 3)
+            else if (lErrCode == 3)
             {
                 MsgBoxF.Start_MsgBox(TxtF.getMsg("RacingResult_HorseCancel"), 1);
                 // Each field is read at the cursor i, and i then moves on by one. Any change to
@@ -66,12 +66,12 @@ public partial class NetProcessF : MonoBehaviour
             // than 1 to 3, which show nothing.
             MainScrF.gResult_Process = false;
         }
-        else if (str != string.Empty)
+        else if (lStatus != string.Empty)
         {
             // A "C" reply retries at most twice. gTranRetry goes 0 to 1 to 2, so a third "C" falls
             // through to CheckStandardError. gResult_Process stays true while the R04 request is
             // restarted, so the result stays pending.
-            if (str == "C" && gTranRetry < 2)
+            if (lStatus == "C" && gTranRetry < 2)
             {
                 gTranRetry += 1;
                 gTranReset = false;
@@ -80,11 +80,11 @@ public partial class NetProcessF : MonoBehaviour
             }
             else
             {
-                CheckStandardError(str, lData);
+                CheckStandardError(lStatus, lData);
                 MainScrF.gResult_Process = false;
             }
         }
-        else if (str == string.Empty)
+        else if (lStatus == string.Empty)
         {
             // lSaveResult is reused below as a temporary for each flag field. The block that
             // follows copies the selected horse's current stats into the gOld_ fields before the
@@ -285,13 +285,13 @@ public partial class NetProcessF : MonoBehaviour
                 RaceF.CheckGroupFromRacCount(Convert.ToInt64(PubF.gHORRegisterRaceCount[MainScrF.gSelectHorseNo]));
             PubF.gHORRegisterRaceNo[MainScrF.gSelectHorseNo] = 0;
 
-            string str1 = string.Empty;
+            string lSaveData = string.Empty;
             // save race result: run no|horse name
-            str1 = PubF.CStr(MainScrF.gResult_RunNo) + PubF.gSep;
+            lSaveData = PubF.CStr(MainScrF.gResult_RunNo) + PubF.gSep;
             // The saved record is the run number and the converted horse name, each followed by
             // gSep. For example, run 3 gives "3", gSep, the name, then gSep.
-            str1 = str1 + PubF.gStrToUTF8((string)PubF.gHORName[MainScrF.gSelectHorseNo]) + PubF.gSep;
-            SaveDataF.SaveRaceResult(MainScrF.gResult_RacCount, MainScrF.gResult_RacNo, str1);
+            lSaveData = lSaveData + PubF.gStrToUTF8((string)PubF.gHORName[MainScrF.gSelectHorseNo]) + PubF.gSep;
+            SaveDataF.SaveRaceResult(MainScrF.gResult_RacCount, MainScrF.gResult_RacNo, lSaveData);
             // SaveRaceResult only records the entry, and DataSave then writes the saved data. If
             // the order is swapped, this result is missing from the write.
             SaveDataF.DataSave();
@@ -343,12 +343,12 @@ public partial class NetProcessF : MonoBehaviour
     /// </summary>
     public static void Result_RaceJockeyGuide(string lData)
     {
-        string str = SplitReply(ref lData, "R05");
-        if (str == "E")
+        string lStatus = SplitReply(ref lData, "R05");
+        if (lStatus == "E")
         {
             if (PubF.ArrayNum(PubF.gArr, 0) == 1) MsgBoxF.Start_MsgBox(TxtF.getMsg("RaceCard_RaceCancel"), 1);
         }
-        else if (str == string.Empty)
+        else if (lStatus == string.Empty)
         {
             for (int i = 1; i < RaceF.gRAC_USR_ID.Length; i++)
             {
