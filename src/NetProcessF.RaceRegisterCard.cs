@@ -5,8 +5,8 @@ public partial class NetProcessF : MonoBehaviour {
 	public static void Result_RaceRegister(string lData) {
 		string lServerCode = "";
 		int i = 0;
-		int z = 0;
-		string lJC = "";
+		int lHorseNo = 0;
+		string lJOCName = "";
 	
 		// Field 0 is the server code, and field 1 is the payload.
 		PubF.gGDArr = PubF.getData(lData, PubF.gSep);
@@ -41,19 +41,19 @@ public partial class NetProcessF : MonoBehaviour {
 			} else if ( lErrMsgInd==2 ) {
 				ChangeHorseInfo(i, false, MainScrF.gSelectHorseNo);
 				// The jockey name is used only if the stored ID is above zero and inside gJOCName;
-				// otherwise lJC stays empty.
+				// otherwise lJOCName stays empty.
 				if ( PubF.ObjVal(PubF.gHORRegisterJOC_ID[MainScrF.gSelectHorseNo])>0 && PubF.ObjVal(PubF.gHORRegisterJOC_ID[MainScrF.gSelectHorseNo]) < JockeyF.gJOCName.Length ) {
-					lJC = JockeyF.gJOCName[System.Convert.ToInt32(PubF.gHORRegisterJOC_ID[MainScrF.gSelectHorseNo])];
+					lJOCName = JockeyF.gJOCName[System.Convert.ToInt32(PubF.gHORRegisterJOC_ID[MainScrF.gSelectHorseNo])];
 				}
-				MsgBoxF.Start_MsgBox( TxtF.getMsg("Register_Message2", (string)PubF.gHORName[MainScrF.gSelectHorseNo], lJC), 1);
+				MsgBoxF.Start_MsgBox( TxtF.getMsg("Register_Message2", (string)PubF.gHORName[MainScrF.gSelectHorseNo], lJOCName), 1);
 			} else if ( lErrMsgInd==3 ) {
-				// Here z comes from CheckUserRegister and is used as the horse index, not
+				// Here lHorseNo comes from CheckUserRegister and is used as the horse index, not
 				// gSelectHorseNo.
-				z = RaceF.CheckUserRegister(RaceListF.gSelectRacCount, RaceListF.gSelectRacNo);
-				if ( PubF.ObjVal(PubF.gHORRegisterJOC_ID[z])>0 && PubF.ObjVal(PubF.gHORRegisterJOC_ID[z]) < JockeyF.gJOCName.Length ) {
-					lJC = JockeyF.gJOCName[System.Convert.ToInt32(PubF.gHORRegisterJOC_ID[z])];
+				lHorseNo = RaceF.CheckUserRegister(RaceListF.gSelectRacCount, RaceListF.gSelectRacNo);
+				if ( PubF.ObjVal(PubF.gHORRegisterJOC_ID[lHorseNo])>0 && PubF.ObjVal(PubF.gHORRegisterJOC_ID[lHorseNo]) < JockeyF.gJOCName.Length ) {
+					lJOCName = JockeyF.gJOCName[System.Convert.ToInt32(PubF.gHORRegisterJOC_ID[lHorseNo])];
 				}
-				MsgBoxF.Start_MsgBox( TxtF.getMsg("Register_Message3", (string)PubF.gHORName[z], lJC), 1);  
+				MsgBoxF.Start_MsgBox( TxtF.getMsg("Register_Message3", (string)PubF.gHORName[lHorseNo], lJOCName), 1);  
 			} else if ( lErrMsgInd==13 ) {
 				ChangeHorseInfo(i, false, MainScrF.gSelectHorseNo);
 				MsgBoxF.Start_MsgBox( TxtF.getMsg("Register_Message13"), 1);  
@@ -153,9 +153,9 @@ public partial class NetProcessF : MonoBehaviour {
 		string lServerCode = SplitReply(ref lData, string.Empty);
 		int i = 0;
 		if ( lServerCode == "E" ) {
-			double lErr = PubF.ArrayNum(PubF.gArr, 0);
-			if ( lErr == 1 ) MsgBoxF.Start_MsgBox(TxtF.getMsg("RaceCard_RaceCancel"), 1);
-			else if ( lErr == 2 ) MsgBoxF.Start_MsgBox(TxtF.getMsg("RaceCard_NotReady"), 1);
+			double lErrCode = PubF.ArrayNum(PubF.gArr, 0);
+			if ( lErrCode == 1 ) MsgBoxF.Start_MsgBox(TxtF.getMsg("RaceCard_RaceCancel"), 1);
+			else if ( lErrCode == 2 ) MsgBoxF.Start_MsgBox(TxtF.getMsg("RaceCard_NotReady"), 1);
 		} else if ( lServerCode == "" ) {
 			PubF.gRndServerSeed = (string)PubF.ArrayStr(PubF.gArr, i, false); i = i + 1;
 			int lCount = (int)PubF.ArrayNum(PubF.gArr, i); i = i + 1;
