@@ -26,24 +26,23 @@ public partial class NetProcessF : MonoBehaviour{
 	}
 
 	public static void  Result_HorseToBorn( string lData ){
-		bool tBoolean = true;
 		int i = 0;
-		string tRet = string.Empty;
-		double tRetNo;
+		string lStatus = string.Empty;
+		double lErrCode;
 		PubF.gGDArr = PubF.getData( lData, PubF.gSep );
 		lData = PubF.gGDArr[1];
-		tRet = PubF.gGDArr[0];
+		lStatus = PubF.gGDArr[0];
 		// Reply layout: field 0 is a status code and field 1 the body. "E" means the request was
 		// refused, with a reason number first; any other non-empty code is a transport or standard
 		// error; empty means success.
-		if(tRet == "E"){
+		if(lStatus == "E"){
 			PubF.gArr = PubF.getData2( lData, PubF.gSep );
 			i = 0;
-			tRetNo = PubF.ArrayNum( PubF.gArr, i );
+			lErrCode = PubF.ArrayNum( PubF.gArr, i );
 			i++;
 			// Reason 1 carries three values in fixed order (race count, race number, jockey ID);
 			// the group is derived from the race count before the next field is read.
-			if(tRetNo == 1){
+			if(lErrCode == 1){
 				PubF.gHORRegisterRaceCount[MainScrF.gSelectHorseNo] = PubF.ArrayNum( PubF.gArr, i );
 				i++;
 				PubF.gHORRegisterGroup[MainScrF.gSelectHorseNo] = RaceF.CheckGroupFromRacCount(System.Convert.ToInt64(PubF.gHORRegisterRaceCount[MainScrF.gSelectHorseNo]));
@@ -52,35 +51,35 @@ public partial class NetProcessF : MonoBehaviour{
 				PubF.gHORRegisterJOC_ID[MainScrF.gSelectHorseNo] = PubF.ArrayNum( PubF.gArr, i );
 				i++;
 				MsgBoxF.Start_MsgBox( TxtF.getMsg("Horse_RetireRegistered", "" + PubF.gHORName[MainScrF.gSelectHorseNo] )  , 1);
-			}else if(tRetNo == 2){
+			}else if(lErrCode == 2){
 				PubF.gBornHorse = (int)PubF.ArrayNum( PubF.gArr, i );
 				i++; 
 				PubF.gMaxBornHorse = (int)PubF.ArrayNum( PubF.gArr, i );
 				i++; 
 				MsgBoxF.Start_MsgBox( TxtF.getMsg("Breed_Full", PubF.CStr(PubF.gMaxBornHorse))  , 1);
-			}else if(tRetNo == 3){
+			}else if(lErrCode == 3){
 				MsgBoxF.Start_MsgBox( TxtF.getMsg("Breed_HorseToBornOnly")  , 1); 
-			}else if(tRetNo == 4){
+			}else if(lErrCode == 4){
 				MsgBoxF.Start_MsgBox( TxtF.getMsg("Breed_Win1G1ToRecover")  , 1);
-			}else if(tRetNo == 5){
+			}else if(lErrCode == 5){
 				MsgBoxF.Start_MsgBox( TxtF.getMsg("Breed_CoinChamp")  , 1);
 			}				
 					
-		}else if(tRet != string.Empty){
+		}else if(lStatus != string.Empty){
 			// A "C" reply is retried at most twice: the counter allows values 0 and 1, so a third
 			// "C" falls through to the standard error handling. The retry resends the same H07
 			// request type.
-			if( tRet == "C" && gTranRetry < 2 ){
+			if( lStatus == "C" && gTranRetry < 2 ){
 				gTranRetry ++;
 				// gTranReset is cleared on retry so the transaction number is kept for the resend.
 				gTranReset = false;
 				gConnectType = "H07";
 				gNetProcessStartAgain = true;
 			}else{
-				CheckStandardError( tRet, lData );
+				CheckStandardError( lStatus, lData );
 			}
 
-		}else if(tRet == string.Empty){
+		}else if(lStatus == string.Empty){
 			// Success fields are read in fixed positions, and the index i is advanced after each
 			// one; adding or reordering a field shifts every later read.
 			PubF.gArr = PubF.getData2( lData, PubF.gSep );
@@ -94,7 +93,7 @@ public partial class NetProcessF : MonoBehaviour{
 			i++;
 			// The born-horse list is only updated when it has already been loaded;
 			// ChangeBornHorseInfo returns the next index to read.
-			if(PubF.gBornHorseListConnected == tBoolean) i = ChangeBornHorseInfo(i, true , 0);
+			if(PubF.gBornHorseListConnected) i = ChangeBornHorseInfo(i, true , 0);
 			// The horse is removed from the stable after the counts are stored, and the camera is
 			// flagged to refresh the view.
 			MainScrF.DeleteHorseInfo(MainScrF.gSelectHorseNo);
@@ -129,25 +128,25 @@ public partial class NetProcessF : MonoBehaviour{
 
 	public static void  Result_HorseEat( string lData ){
 		
-		string tRet = string.Empty;
+		string lStatus = string.Empty;
 		int i = 0;
-		double tRetNo;
+		double lErrCode;
 		
 		PubF.gGDArr = PubF.getData( lData, PubF.gSep );
 		lData = PubF.gGDArr[1];
-		tRet = PubF.gGDArr[0];
-		if(tRet == "E"){
+		lStatus = PubF.gGDArr[0];
+		if(lStatus == "E"){
 			PubF.gArr = PubF.getData2( lData, PubF.gSep );
 			
 			i = 0;
-			tRetNo = PubF.ArrayNum( PubF.gArr, i );
+			lErrCode = PubF.ArrayNum( PubF.gArr, i );
 			i++;
-			// These reason checks are separate ifs rather than else-ifs, but tRetNo can match only
+			// These reason checks are separate ifs rather than else-ifs, but lErrCode can match only
 			// one of them. Codes 4, 6 and 7 have no handling here.
-			if(tRetNo == 1){
+			if(lErrCode == 1){
 				MsgBoxF.Start_MsgBox( TxtF.getMsg("Horse_AlreadyEat", "" + PubF.gHORName[MainScrF.gSelectHorseNo] ) , 1);
 			}
-			if(tRetNo == 2){
+			if(lErrCode == 2){
 				PubF.gHORRegisterRaceCount[MainScrF.gSelectHorseNo] =  PubF.ArrayNum( PubF.gArr, i ) ;
 				i++;
 				PubF.gHORRegisterGroup[MainScrF.gSelectHorseNo] = RaceF.CheckGroupFromRacCount(System.Convert.ToInt64(PubF.gHORRegisterRaceCount[MainScrF.gSelectHorseNo]));
@@ -157,53 +156,53 @@ public partial class NetProcessF : MonoBehaviour{
 				i++;
 				MsgBoxF.Start_MsgBox( TxtF.getMsg("Horse_RacingNow", ""+PubF.gHORName[MainScrF.gSelectHorseNo]) , 1);
 			}
-			if(tRetNo == 3){
+			if(lErrCode == 3){
 				PubF.gCredits = (long)PubF.ArrayNum( PubF.gArr, i ) ;
 				i++;
 				MsgBoxF.Start_MsgBox( TxtF.getMsg("User_NoCredits", PubF.CStr(PubF.gCredits) ) , 1);
 			}
-			if(tRetNo == 5){
+			if(lErrCode == 5){
 				PubF.gHORSpecialTrain1[MainScrF.gSelectHorseNo] =  PubF.ArrayNum( PubF.gArr, i ) ;
 				i++;
 				MsgBoxF.Start_MsgBox( TxtF.getMsg("Horse_SpecialItemExpired")  , 1);
 			}
 			
-			if(tRetNo == 8){
+			if(lErrCode == 8){
 				PubF.gHORUseFood1[MainScrF.gSelectHorseNo] = 1;
 				MsgBoxF.Start_MsgBox( TxtF.getMsg("Horse_Food1EatOne")  , 1);
 			}
 			
 			// Reasons 9 to 11 refresh the stock of one food type and name it using TrainingNew_Eat
 			// entries 3 to 5.
-			if(tRetNo == 9){
+			if(lErrCode == 9){
 				PubF.gUserFood1 = (int)PubF.ArrayNum( PubF.gArr, i ) ;
 				i++;
 				MsgBoxF.Start_MsgBox( TxtF.getMsg("Horse_SpecialItemNoStock" , ""+TxtF.TrainingNew_Eat[3]) , 1);
 			}						
 			
-			if(tRetNo == 10){
+			if(lErrCode == 10){
 				PubF.gUserFood15 = (int)PubF.ArrayNum( PubF.gArr, i ) ;
 				i++;
 				MsgBoxF.Start_MsgBox( TxtF.getMsg("Horse_SpecialItemNoStock" , ""+TxtF.TrainingNew_Eat[4]) , 1);
 			}
 			
-			if(tRetNo == 11){
+			if(lErrCode == 11){
 				PubF.gUserFood16 = (int)PubF.ArrayNum( PubF.gArr, i ) ;
 				i++;
 				MsgBoxF.Start_MsgBox( TxtF.getMsg("Horse_SpecialItemNoStock" , ""+TxtF.TrainingNew_Eat[5]) , 1);
 			}
-		}else if(tRet != string.Empty){
+		}else if(lStatus != string.Empty){
 			// Same retry rule as H07: up to two resends on "C", then the standard error handling.
-			if( tRet == "C" && gTranRetry < 2 ){
+			if( lStatus == "C" && gTranRetry < 2 ){
 				gTranRetry ++;
 				gTranReset = false;
 				gConnectType = "H08";
 				gNetProcessStartAgain = true;
 			}else{
-				CheckStandardError( tRet, lData );
+				CheckStandardError( lStatus, lData );
 			}
 			
-		}else if(tRet == string.Empty){
+		}else if(lStatus == string.Empty){
 			Debug.Log("Result_HorseEat");
 			PubF.gArr = PubF.getData2( lData, PubF.gSep );
 			
