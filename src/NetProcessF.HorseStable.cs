@@ -78,9 +78,9 @@ public partial class NetProcessF : MonoBehaviour
 		lSendData = Runtime.RuntimeServices.op_Addition(Runtime.RuntimeServices.op_Addition(lSendData, gLoginCode), gSep);			//	登入代碼
 		lSendData = Runtime.RuntimeServices.op_Addition(Runtime.RuntimeServices.op_Addition(lSendData, CStr(gTranNo)), gSep);		//	交易序號
 		lSendData = Runtime.RuntimeServices.op_Addition(Runtime.RuntimeServices.op_Addition(lSendData, CStr(gHORID[MainScrF.gSelectHorseNo])), gSep);
-		lSendData = Runtime.RuntimeServices.op_Addition(Runtime.RuntimeServices.op_Addition(lSendData, CStr(CStr(MainScrF.gTrainingNew_Train))), gSep);
-		lSendData = Runtime.RuntimeServices.op_Addition(Runtime.RuntimeServices.op_Addition(lSendData, CStr(CStr(MainScrF.gTrainingNew_SingleDouble))), gSep);
-		lSendData = Runtime.RuntimeServices.op_Addition(Runtime.RuntimeServices.op_Addition(lSendData, CStr(CStr(MainScrF.gTrainingNew_NormalHard))), gSep);
+		lSendData = Runtime.RuntimeServices.op_Addition(Runtime.RuntimeServices.op_Addition(lSendData, CStr(MainScrF.gTrainingNew_Train)), gSep);
+		lSendData = Runtime.RuntimeServices.op_Addition(Runtime.RuntimeServices.op_Addition(lSendData, CStr(MainScrF.gTrainingNew_SingleDouble)), gSep);
+		lSendData = Runtime.RuntimeServices.op_Addition(Runtime.RuntimeServices.op_Addition(lSendData, CStr(MainScrF.gTrainingNew_NormalHard)), gSep);
 		lSendData = Runtime.RuntimeServices.op_Addition(Runtime.RuntimeServices.op_Addition(lSendData, gMsgUpdateTime), gSep);
 		lSendData = Runtime.RuntimeServices.op_Addition(Runtime.RuntimeServices.op_Addition(lSendData, gConnectCheckKey), gSep);
 		lSendData = Runtime.RuntimeServices.op_Addition(Runtime.RuntimeServices.op_Addition(lSendData, gConnectTime), gSep);
@@ -112,8 +112,7 @@ public partial class NetProcessF : MonoBehaviour
 			var lErrorNo = ArrayNum(gArr, i); i ++;
 			if(lErrorNo == 1)
 			{
-				var lType = "Horse_AlreadyTraining";
-				MsgBoxF.Start_MsgBox(TxtF.getMsg(lType, (string)Runtime.RuntimeServices.Coerce(gHORName[MainScrF.gSelectHorseNo], typeof(string))), 1);
+				MsgBoxF.Start_MsgBox(TxtF.getMsg("Horse_AlreadyTraining", (string)Runtime.RuntimeServices.Coerce(gHORName[MainScrF.gSelectHorseNo], typeof(string))), 1);
 			}
 			if(lErrorNo == 2)
 			{
@@ -123,8 +122,7 @@ public partial class NetProcessF : MonoBehaviour
 				gHORRegisterGroup[MainScrF.gSelectHorseNo] = RaceF.CheckGroupFromRacCount(Runtime.RuntimeServices.UnboxInt64(gHORRegisterRaceCount[MainScrF.gSelectHorseNo]));
 				gHORRegisterRaceNo[MainScrF.gSelectHorseNo] = ArrayNum(gArr, i); i ++;	// 已報名賽事編號(SRC)
 				gHORRegisterJOC_ID[MainScrF.gSelectHorseNo] = ArrayNum(gArr, i);	i ++;	// 報名的錦標賽暨冠軍賽序號
-				var lType = "Horse_RacingNow";
-				MsgBoxF.Start_MsgBox(TxtF.getMsg(lType, (string)Runtime.RuntimeServices.Coerce(gHORName[MainScrF.gSelectHorseNo], typeof(string))), 1);
+				MsgBoxF.Start_MsgBox(TxtF.getMsg("Horse_RacingNow", (string)Runtime.RuntimeServices.Coerce(gHORName[MainScrF.gSelectHorseNo], typeof(string))), 1);
 			}
 			if(lErrorNo == 3)
 			{
@@ -277,8 +275,7 @@ public partial class NetProcessF : MonoBehaviour
 				gHORRegisterGroup[MainScrF.gSelectHorseNo] = RaceF.CheckGroupFromRacCount(Runtime.RuntimeServices.UnboxInt64(gHORRegisterRaceCount[MainScrF.gSelectHorseNo]));
 				gHORRegisterRaceNo[MainScrF.gSelectHorseNo] = ArrayNum(gArr, i); i ++;	// 已報名賽事編號(SRC)
 				gHORRegisterJOC_ID[MainScrF.gSelectHorseNo] = ArrayNum(gArr, i); i ++;	// 報名的錦標賽暨冠軍賽序號
-				var lType = "Horse_RetireRegistered";
-				MsgBoxF.Start_MsgBox(TxtF.getMsg(lType, (string)Runtime.RuntimeServices.Coerce(gHORName[MainScrF.gSelectHorseNo], typeof(string))), 1);
+				MsgBoxF.Start_MsgBox(TxtF.getMsg("Horse_RetireRegistered", (string)Runtime.RuntimeServices.Coerce(gHORName[MainScrF.gSelectHorseNo], typeof(string))), 1);
 			}
 		}
 		else if(lErr != string.Empty)
