@@ -398,8 +398,7 @@ public partial class BreedF : MonoBehaviour
 
 	public virtual void MouseMove()
 	{
-		bool isOn = true;
-		if (ControlF.gMouseMove == isOn)
+		if (ControlF.gMouseMove)
 		{
 			lPressPos = ControlF.MouseMoveEvent();
 			ControlF.gMouseMove = false;

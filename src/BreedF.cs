@@ -390,13 +390,11 @@ public partial class BreedF : MonoBehaviour
     }
     public virtual void Update()
     {
-        // Bool flags are compared with this local true value.
-        bool isOn = true;
         // Called every frame on channel 1 with looping on, using the clip loaded in Init.
         SoundF.SoundPlay(1, AudBGMusic, SoundF.gBGMusicVolume, true);
         // The flag is set elsewhere to ask for a refresh. It is cleared before refreshing, so the
         // refresh runs once per request.
-        if (gUpdateHorseTex == isOn)
+        if (gUpdateHorseTex)
         {
             gUpdateHorseTex = false;
             ChangeSelectHorse();
@@ -406,7 +404,6 @@ public partial class BreedF : MonoBehaviour
     }
     public virtual void OnGUI()
     {
-        bool isOn = true;
         // Converts seconds to milliseconds. OnGUI runs for several events a frame; only the repaint
         // counts the frame's time, so the animation timer below adds it once a frame.
         PubF.gTimeElapsed = (Event.current.type == EventType.Repaint) ? Time.deltaTime * 1000 : 0;
@@ -416,7 +413,7 @@ public partial class BreedF : MonoBehaviour
         // Only one of the recovery, foal selection and born list views is drawn, in that priority.
         // The detail view is checked separately, so it can draw on top of recovery or foal
         // selection when gBreedScreen is 1.
-        if (gRecoverMode == isOn)
+        if (gRecoverMode)
         {
             Draw_HorseRecover();
         }
@@ -483,15 +480,14 @@ public partial class BreedF : MonoBehaviour
     }
     public virtual void CheckMsgBoxResult()
     {
-        bool isOn = true;
         // A pending reconnection is retried on every GUI pass until its flag is cleared.
-        if (NetProcessF.gConnectRetry == isOn)
+        if (NetProcessF.gConnectRetry)
         {
             NetProcessF.ConnectionRetry();
         }
         // A message mode of 0 means the box has closed, and a result of 1 is the confirming
         // answer. The flag is cleared whatever the answer, so each confirmation acts once.
-        if (lConfirmRetire == isOn && MsgBoxF.gMessageMode == 0)
+        if (lConfirmRetire && MsgBoxF.gMessageMode == 0)
         {
             if (MsgBoxF.gMessageResult == 1)
             {
@@ -501,7 +497,7 @@ public partial class BreedF : MonoBehaviour
             }
             lConfirmRetire = false;
         }
-        if (lConfirmRecover == isOn && MsgBoxF.gMessageMode == 0)
+        if (lConfirmRecover && MsgBoxF.gMessageMode == 0)
         {
             if (MsgBoxF.gMessageResult == 1)
             {
@@ -509,7 +505,7 @@ public partial class BreedF : MonoBehaviour
             }
             lConfirmRecover = false;
         }
-        if (lConfirmCoinToRecover == isOn && MsgBoxF.gMessageMode == 0)
+        if (lConfirmCoinToRecover && MsgBoxF.gMessageMode == 0)
         {
             if (MsgBoxF.gMessageResult == 1)
             {
