@@ -1006,8 +1006,7 @@ public class ShopF : UnityEngine.MonoBehaviour
 
 	public virtual void MouseMove()
 	{
-		bool lAssignBD = true;
-		if (ControlF.gMouseMove == lAssignBD)
+		if (ControlF.gMouseMove)
 		{
 			// The move position is read only once per Update. The flag is set again in Update each
 			// frame.
