@@ -60,10 +60,10 @@ public partial class BreedF : MonoBehaviour
 		return Convert.ToInt32(gBHO_SortNo[lNo]);
 	}
 
-	static string BornText(object lBorn)
+	static string BornText(object lBorn1)
 	{
-		int a = (int)PubF.ObjVal(lBorn);
-		return (a == 2) ? TxtF.Horse_Born_2 : ((a == 1) ? TxtF.Horse_Born_1 : TxtF.Horse_Born_0);
+		int lBorn = (int)PubF.ObjVal(lBorn1);
+		return (lBorn == 2) ? TxtF.Horse_Born_2 : ((lBorn == 1) ? TxtF.Horse_Born_1 : TxtF.Horse_Born_0);
 	}
 
 	/// <summary>
@@ -120,8 +120,8 @@ public partial class BreedF : MonoBehaviour
 	/// </summary>
 	Rect DrawCloseButton(int lLeft, int lTop, bool lDown)
 	{
-		int d = lDown ? 2 : 0;
-		DrawF.DrawSimpleTexture(PubF.Texbox_exit[1], lLeft + d, lTop + d, 46 - d * 2, 46 - d * 2, false);
+		int lInset = lDown ? 2 : 0;
+		DrawF.DrawSimpleTexture(PubF.Texbox_exit[1], lLeft + lInset, lTop + lInset, 46 - lInset * 2, 46 - lInset * 2, false);
 		return PubF.ARect(lLeft, lTop, 46, 46);
 	}
 
@@ -276,39 +276,39 @@ public partial class BreedF : MonoBehaviour
 			gBreedScreen = 2;
 			return;
 		}
-		int n = SortNo(gBHO_Select);
+		int lArrNo = SortNo(gBHO_Select);
 		GUI.matrix = Matrix4x4.Scale(new Vector3(PubF.ALeft(1), PubF.ATop(1), 1));
 		lHorseDetailScrollPos = GUI.BeginScrollView(lHorseDetailScrollDispArea, lHorseDetailScrollPos, lHorseDetailScrollArea, false, false);
 		DrawF.DrawSimpleTexture(PubF.Texbox_detail_a[1], 0, 0, (int)lHorseDetailScrollArea.width, (int)lHorseDetailScrollArea.height, true);
-		DrawLabel(PubF.CStr(gBHO_Name[n]), 20, 10, 500, 40, Color.yellow, 3);
-		DrawLabel(PubF.getHorseSex(PubF.CStr(gBHO_Sex[n]), gBHO_Age[n], gBHO_Born[n]) + "  " + TxtF.Horse_Age + " " + PubF.CStr(gBHO_Age[n]) + "  " + TxtF.Horse_Grade + " " + PubF.CStr(gBHO_Grade[n]) + "  " + BornText(gBHO_Born[n]), 20, 50, 550, 30, Color.white, 3);
+		DrawLabel(PubF.CStr(gBHO_Name[lArrNo]), 20, 10, 500, 40, Color.yellow, 3);
+		DrawLabel(PubF.getHorseSex(PubF.CStr(gBHO_Sex[lArrNo]), gBHO_Age[lArrNo], gBHO_Born[lArrNo]) + "  " + TxtF.Horse_Age + " " + PubF.CStr(gBHO_Age[lArrNo]) + "  " + TxtF.Horse_Grade + " " + PubF.CStr(gBHO_Grade[lArrNo]) + "  " + BornText(gBHO_Born[lArrNo]), 20, 50, 550, 30, Color.white, 3);
 		DrawF.DrawSimpleTexture(TexMA_style_sign_bg, 20, 85, 260, 30, true);
-		DrawLabel(TxtF.Horse_RunningMethod + " " + PubF.CStr(gBHO_BRunningMethod[n]), 20, 85, 260, 30, Color.white, 4);
-		DrawLabel(TxtF.Horse_Distance + " " + PubF.CStr(gBHO_MinDistance[n]) + "-" + PubF.CStr(gBHO_MaxDistance[n]) + TxtF.Horse_Meter, 300, 85, 270, 30, Color.white, 3);
+		DrawLabel(TxtF.Horse_RunningMethod + " " + PubF.CStr(gBHO_BRunningMethod[lArrNo]), 20, 85, 260, 30, Color.white, 4);
+		DrawLabel(TxtF.Horse_Distance + " " + PubF.CStr(gBHO_MinDistance[lArrNo]) + "-" + PubF.CStr(gBHO_MaxDistance[lArrNo]) + TxtF.Horse_Meter, 300, 85, 270, 30, Color.white, 3);
 		if (lBreedPage == 1)
 		{
 			// Readiness for mating and the times bred, then the abilities.
 			DrawLabel(TxtF.Horse_BornFigure, 20, 122, 160, 30, Color.white, 3);
-			DrawBar(TexMA_box_growth_bar_3, gBHO_BornFlag[n], 190, 130);
-			DrawLabel(TxtF.Horse_Recover + " " + PubF.CStr(gBHO_Recover[n]), 20, 152, 400, 30, Color.white, 3);
+			DrawBar(TexMA_box_growth_bar_3, gBHO_BornFlag[lArrNo], 190, 130);
+			DrawLabel(TxtF.Horse_Recover + " " + PubF.CStr(gBHO_Recover[lArrNo]), 20, 152, 400, 30, Color.white, 3);
 			string[] lTitle = { TxtF.Horse_Speed, TxtF.Horse_Power, TxtF.Horse_Starting, TxtF.Horse_Control, TxtF.Horse_TurnRound, TxtF.Horse_Heart, TxtF.Horse_Oblique, TxtF.Horse_Clockwise, TxtF.Horse_CounterClock, TxtF.Horse_Green, TxtF.Horse_Dirt, TxtF.Horse_Rain };
 			Array[] lValue = { gBHO_SpeedPer, gBHO_Power, gBHO_Starting, gBHO_Control, gBHO_TurnRound, gBHO_Heart, gBHO_Oblique, gBHO_Clockwise, gBHO_CounterClock, gBHO_Green, gBHO_Dirt, gBHO_Rain };
 			for (i = 0; i < lTitle.Length; i++)
 			{
 				DrawLabel(lTitle[i], 20, 186 + i * 27, 160, 27, Color.white, 3);
-				DrawBar(TexMA_box_growth_bar_2, lValue[i][n], 190, 192 + i * 27);
+				DrawBar(TexMA_box_growth_bar_2, lValue[i][lArrNo], 190, 192 + i * 27);
 			}
 		}
 		else
 		{
 			DrawLabel(TxtF.Breed_FM, 20, 130, 550, 30, Color.yellow, 3);
-			DrawLabel(TxtF.Horse_Father + " " + PubF.CStr(gBHO_Father[n]), 20, 165, 550, 30, Color.white, 3);
-			DrawLabel(TxtF.Horse_Mother + " " + PubF.CStr(gBHO_Mother[n]), 20, 200, 550, 30, Color.white, 3);
-			DrawLabel("G1 " + PubF.CStr(gBHO_G1[n]) + "  G2 " + PubF.CStr(gBHO_G2[n]) + "  G3 " + PubF.CStr(gBHO_G3[n]), 20, 245, 550, 30, Color.white, 3);
-			DrawLabel(PubF.CStr(gBHO_SpecialList[n]), 20, 290, 550, 30, Color.white, 3);
-			DrawLabel(PubF.CStr(gBHO_SpecialList2[n]), 20, 325, 550, 30, Color.white, 3);
-			DrawLabel(PubF.CStr(gBHO_SpecialList3[n]), 20, 360, 550, 30, Color.white, 3);
-			DrawLabel(PubF.CStr(gBHO_SpecialList4[n]), 20, 395, 550, 30, Color.white, 3);
+			DrawLabel(TxtF.Horse_Father + " " + PubF.CStr(gBHO_Father[lArrNo]), 20, 165, 550, 30, Color.white, 3);
+			DrawLabel(TxtF.Horse_Mother + " " + PubF.CStr(gBHO_Mother[lArrNo]), 20, 200, 550, 30, Color.white, 3);
+			DrawLabel("G1 " + PubF.CStr(gBHO_G1[lArrNo]) + "  G2 " + PubF.CStr(gBHO_G2[lArrNo]) + "  G3 " + PubF.CStr(gBHO_G3[lArrNo]), 20, 245, 550, 30, Color.white, 3);
+			DrawLabel(PubF.CStr(gBHO_SpecialList[lArrNo]), 20, 290, 550, 30, Color.white, 3);
+			DrawLabel(PubF.CStr(gBHO_SpecialList2[lArrNo]), 20, 325, 550, 30, Color.white, 3);
+			DrawLabel(PubF.CStr(gBHO_SpecialList3[lArrNo]), 20, 360, 550, 30, Color.white, 3);
+			DrawLabel(PubF.CStr(gBHO_SpecialList4[lArrNo]), 20, 395, 550, 30, Color.white, 3);
 		}
 		GUI.EndScrollView();
 		GUI.matrix = Matrix4x4.Scale(new Vector3(1, 1, 1));
