@@ -554,24 +554,24 @@ public class ShopF : UnityEngine.MonoBehaviour
 
 	public virtual string getPaymentHorseDesc(int x)
 	{
-		string res = string.Empty;
+		string lDesc = string.Empty;
 		// Grades other than 5 or 6 return an empty string. Born values other than 1 or 2 fall
 		// through to the run text.
 		if (gPayHorseGrade[x] == 5)
 		{
 			if (gPayHorseBorn[x] == 1)
 			{
-				res = TxtF.Shop_5Star_Born1;
+				lDesc = TxtF.Shop_5Star_Born1;
 			}
 			else
 			{
 				if (gPayHorseBorn[x] == 2)
 				{
-					res = TxtF.Shop_5Star_Born2;
+					lDesc = TxtF.Shop_5Star_Born2;
 				}
 				else
 				{
-					res = TxtF.Shop_5Star_Run;
+					lDesc = TxtF.Shop_5Star_Run;
 				}
 			}
 		}
@@ -581,22 +581,22 @@ public class ShopF : UnityEngine.MonoBehaviour
 			{
 				if (gPayHorseBorn[x] == 1)
 				{
-					res = TxtF.Shop_6Star_Born1;
+					lDesc = TxtF.Shop_6Star_Born1;
 				}
 				else
 				{
 					if (gPayHorseBorn[x] == 2)
 					{
-						res = TxtF.Shop_6Star_Born2;
+						lDesc = TxtF.Shop_6Star_Born2;
 					}
 					else
 					{
-						res = TxtF.Shop_6Star_Run;
+						lDesc = TxtF.Shop_6Star_Run;
 					}
 				}
 			}
 		}
-		return res;
+		return lDesc;
 	}
 
 	public virtual void Draw_Button(int lNo, int lLeft, int lTop, int lType)
@@ -1277,41 +1277,41 @@ public class ShopF : UnityEngine.MonoBehaviour
 
 	public virtual string PackagePrize(int lArrNo)
 	{
-		string str = string.Empty;
+		string lPrice = string.Empty;
 		// Slot numbers outside 1 to 5 return an empty string.
 		if (lArrNo == 1)
 		{
-			str = "USD 4.99";
+			lPrice = "USD 4.99";
 		}
 		else
 		{
 			if (lArrNo == 2)
 			{
-				str = "USD 9.99";
+				lPrice = "USD 9.99";
 			}
 			else
 			{
 				if (lArrNo == 3)
 				{
-					str = "USD 19.99";
+					lPrice = "USD 19.99";
 				}
 				else
 				{
 					if (lArrNo == 4)
 					{
-						str = "USD 49.99";
+						lPrice = "USD 49.99";
 					}
 					else
 					{
 						if (lArrNo == 5)
 						{
-							str = "USD 99.99";
+							lPrice = "USD 99.99";
 						}
 					}
 				}
 			}
 		}
-		return str;
+		return lPrice;
 	}
 
 	/// <summary>
@@ -1326,7 +1326,7 @@ public class ShopF : UnityEngine.MonoBehaviour
 	public static void DisplayPaymentGift()
 	{
 		int lArrNoHorse = 0;
-		string str = string.Empty;
+		string lShowText = string.Empty;
 		// Gift buttons come in pairs that share one horse. For example, types 3 and 4 both show
 		// horse 2. This matches MouseUp, which checks gPayHorseGrade[2] for both gifts 3 and 4.
 		// For a type outside 1 to 8, index 0 is used.
@@ -1355,72 +1355,72 @@ public class ShopF : UnityEngine.MonoBehaviour
 				}
 			}
 		}
-		str = str + TxtF.Shop_PaymentGift1 + PubF.Chr(13);
+		lShowText = lShowText + TxtF.Shop_PaymentGift1 + PubF.Chr(13);
 		// The end-date line is left out when the first four characters of the display end date are
 		// "2047". Otherwise, 11 characters starting at position 6 are shown.
 		if (PubF.Left(gPayHorseDisplayEndDate, 4) != "2047")
 		{
 			// PubF.Chr(13) separates the lines of the message box text.
-			str = str + TxtF.Shop_PaymentGift5 + PubF.Mid(gPayHorseDisplayEndDate, 6, 11) + PubF.Chr(13);
+			lShowText = lShowText + TxtF.Shop_PaymentGift5 + PubF.Mid(gPayHorseDisplayEndDate, 6, 11) + PubF.Chr(13);
 		}
-		str = str + PubF.Chr(13);
-		str = str + TxtF.Shop_PaymentGift2 + gPayHorseName[lArrNoHorse] + " (";
+		lShowText = lShowText + PubF.Chr(13);
+		lShowText = lShowText + TxtF.Shop_PaymentGift2 + gPayHorseName[lArrNoHorse] + " (";
 		if (gPayHorseBorn[lArrNoHorse] == 1)
 		{
-			str = str + TxtF.Horse_Born_1 + " ";
+			lShowText = lShowText + TxtF.Horse_Born_1 + " ";
 		}
 		else
 		{
 			if (gPayHorseBorn[lArrNoHorse] == 2)
 			{
-				str = str + TxtF.Horse_Born_2 + " ";
+				lShowText = lShowText + TxtF.Horse_Born_2 + " ";
 			}
 			else
 			{
-				str = str + TxtF.Horse_Run + " ";
+				lShowText = lShowText + TxtF.Horse_Run + " ";
 			}
 		}
-		str = str + PubF.CStr(gPayHorseGrade[lArrNoHorse]) + "*)";
-		str = str + PubF.Chr(13);
+		lShowText = lShowText + PubF.CStr(gPayHorseGrade[lArrNoHorse]) + "*)";
+		lShowText = lShowText + PubF.Chr(13);
 		// The reward item list is shown only when the summed quantities are positive. Food 17 and
 		// food 18 count toward this sum but are never listed.
 		if (gPayHorseFood1 + gPayHorseFood15 + gPayHorseFood16 + gPayHorseFood17 + gPayHorseFood18 + gPayHorseItem1 + gPayHorseItem2 + gPayHorseItem3 + gPayHorseItem4 + gPayHorseJockeyCoupon > 0)
 		{
-			str = str + TxtF.Shop_PaymentGift4 + PubF.Chr(13);
+			lShowText = lShowText + TxtF.Shop_PaymentGift4 + PubF.Chr(13);
 			if (gPayHorseFood1 > 0)
 			{
-				str = str + "  " + TxtF.TrainingNew_Eat[3] + "x" + PubF.CStr(gPayHorseFood1) + PubF.Chr(13);
+				lShowText = lShowText + "  " + TxtF.TrainingNew_Eat[3] + "x" + PubF.CStr(gPayHorseFood1) + PubF.Chr(13);
 			}
 			if (gPayHorseFood15 > 0)
 			{
-				str = str + "  " + TxtF.TrainingNew_Eat[4] + "x" + PubF.CStr(gPayHorseFood15) + PubF.Chr(13);
+				lShowText = lShowText + "  " + TxtF.TrainingNew_Eat[4] + "x" + PubF.CStr(gPayHorseFood15) + PubF.Chr(13);
 			}
 			if (gPayHorseFood16 > 0)
 			{
-				str = str + "  " + TxtF.TrainingNew_Eat[5] + "x" + PubF.CStr(gPayHorseFood16) + PubF.Chr(13);
+				lShowText = lShowText + "  " + TxtF.TrainingNew_Eat[5] + "x" + PubF.CStr(gPayHorseFood16) + PubF.Chr(13);
 			}
 			if (gPayHorseItem1 > 0)
 			{
-				str = str + "  " + TxtF.Horse_Item[1] + "x" + PubF.CStr(gPayHorseItem1) + PubF.Chr(13);
+				lShowText = lShowText + "  " + TxtF.Horse_Item[1] + "x" + PubF.CStr(gPayHorseItem1) + PubF.Chr(13);
 			}
 			if (gPayHorseItem2 > 0)
 			{
-				str = str + "  " + TxtF.Horse_Item[2] + "x" + PubF.CStr(gPayHorseItem2) + PubF.Chr(13);
+				lShowText = lShowText + "  " + TxtF.Horse_Item[2] + "x" + PubF.CStr(gPayHorseItem2) + PubF.Chr(13);
 			}
 			if (gPayHorseItem3 > 0)
 			{
-				str = str + "  " + TxtF.Horse_Item[3] + "x" + PubF.CStr(gPayHorseItem3) + PubF.Chr(13);
+				lShowText = lShowText + "  " + TxtF.Horse_Item[3] + "x" + PubF.CStr(gPayHorseItem3) + PubF.Chr(13);
 			}
 			if (gPayHorseItem4 > 0)
 			{
-				str = str + "  " + TxtF.Horse_Item[4] + "x" + PubF.CStr(gPayHorseItem4) + PubF.Chr(13);
+				lShowText = lShowText + "  " + TxtF.Horse_Item[4] + "x" + PubF.CStr(gPayHorseItem4) + PubF.Chr(13);
 			}
 			if (gPayHorseJockeyCoupon > 0)
 			{
-				str = str + "  " + TxtF.User_JockeyCoupon + "x" + PubF.CStr(gPayHorseJockeyCoupon) + PubF.Chr(13);
+				lShowText = lShowText + "  " + TxtF.User_JockeyCoupon + "x" + PubF.CStr(gPayHorseJockeyCoupon) + PubF.Chr(13);
 			}
 		}
-		MsgBoxF.Start_MsgBox(str, 1);
+		MsgBoxF.Start_MsgBox(lShowText, 1);
 	}
 
 	public virtual void OnApplicationPause()
