@@ -1275,7 +1275,7 @@ public class ShopF : UnityEngine.MonoBehaviour
 		DisplayPaymentGift();
 	}
 
-	public virtual string PackagePrize(int lArrNo)
+	public virtual string PackagePrice(int lArrNo)
 	{
 		string lPrice = string.Empty;
 		// Slot numbers outside 1 to 5 return an empty string.
