@@ -516,7 +516,6 @@ public class ShopF : UnityEngine.MonoBehaviour
 
 	public virtual void Draw_BuyItem()
 	{
-		int perc = (int)CalPayPer();
 		Draw_Button(1, 50, 110, 1);
 		Draw_Button(2, 265, 110, 1);
 		Draw_Button(3, 480, 110, 1);
