@@ -37,22 +37,22 @@ public partial class NetProcessF : MonoBehaviour
 	
 	public static void Result_RanchList(string lData)
 	{
-		string gWord = string.Empty;
+		string lStatus = string.Empty;
 		int wordNo = 0;
 		
 		// Element 0 is the status word and element 1 is the payload. An empty status means
 		// success.
 		PubF.gGDArr = PubF.getData(lData,PubF.gSep);
 		lData = PubF.gGDArr[1];
-		gWord = PubF.gGDArr[0];
+		lStatus = PubF.gGDArr[0];
 		
 		// A reply of "E" is dropped silently. Any other non-empty status goes to the standard
 		// error handler.
-		if ( gWord == "E") return;
+		if ( lStatus == "E") return;
 		
-		if ( gWord != string.Empty) {
-			CheckStandardError(gWord,lData);
-		} else if ( gWord == string.Empty) {
+		if ( lStatus != string.Empty) {
+			CheckStandardError(lStatus,lData);
+		} else if ( lStatus == string.Empty) {
 			Debug.Log("Result_RanchList ok");
 			
 			int lCount=0;
@@ -221,18 +221,18 @@ public partial class NetProcessF : MonoBehaviour
 		
 	public static void Result_RanchNewHorseList(string lData)
 	{
-		string gWord = string.Empty;
+		string lStatus = string.Empty;
 		int wordNo = 0;
 		
 		PubF.gGDArr = PubF.getData(lData,PubF.gSep);
 		lData = PubF.gGDArr[1];
-		gWord = PubF.gGDArr[0];
+		lStatus = PubF.gGDArr[0];
 		
-		if ( gWord == "E") return;
+		if ( lStatus == "E") return;
 		
-		if ( gWord != string.Empty) {
-			CheckStandardError(gWord,lData);
-		} else if ( gWord == string.Empty) {
+		if ( lStatus != string.Empty) {
+			CheckStandardError(lStatus,lData);
+		} else if ( lStatus == string.Empty) {
 			Debug.Log("Result_RanchList ok");
 			int lCount=0;
 			int i=0;
@@ -381,18 +381,18 @@ public partial class NetProcessF : MonoBehaviour
 
 	public static void Result_BornHorseList(string lData)
 	{
-		string gWord = string.Empty;
+		string lStatus = string.Empty;
 		int wordNo = 0;
 		
 		PubF.gGDArr = PubF.getData(lData,PubF.gSep);
 		lData = PubF.gGDArr[1];
-		gWord = PubF.gGDArr[0];
+		lStatus = PubF.gGDArr[0];
 		
-		if ( gWord == "E") return;
+		if ( lStatus == "E") return;
 		
-		if ( gWord != string.Empty) {
-			CheckStandardError(gWord,lData);
-		} else if ( gWord == string.Empty) {
+		if ( lStatus != string.Empty) {
+			CheckStandardError(lStatus,lData);
+		} else if ( lStatus == string.Empty) {
 			Debug.Log("Result_BornHorseList ok");
 			
 			int lCount=0;
@@ -484,9 +484,9 @@ public partial class NetProcessF : MonoBehaviour
 	public static void Result_BornHorseProcess(string lData)
 	{
 		int wordNo = 0;
-		string gWord = SplitReply(ref lData, "C04");
+		string lStatus = SplitReply(ref lData, "C04");
 		
-		if ( gWord == "E") {
+		if ( lStatus == "E") {
 			double lErrorNo = PubF.ArrayNum(PubF.gArr, wordNo); wordNo ++;
 			if (lErrorNo == 1) {
 				// No room for the foal: the counts are refreshed before the message.
@@ -494,7 +494,7 @@ public partial class NetProcessF : MonoBehaviour
 				PubF.gMaxBornHorse = (int) PubF.ArrayNum(PubF.gArr, wordNo); wordNo ++;
 				MsgBoxF.Start_MsgBox(TxtF.getMsg("Breed_Full", PubF.CStr(PubF.gMaxBornHorse)),1);
 			}
-		} else if ( gWord == string.Empty) {
+		} else if ( lStatus == string.Empty) {
 			
 			// The first two fields pick the message BreedF shows after the foaling animation:
 			// status 2 and result 5 give "2/5" and then Breed_Result_Msg_2_5.
@@ -536,15 +536,15 @@ public partial class NetProcessF : MonoBehaviour
 	static void ReadBuyHorseReply(string lData, string lConnectType)
 	{
 		int wordNo = 0;
-		string gWord = SplitReply(ref lData, lConnectType);
+		string lStatus = SplitReply(ref lData, lConnectType);
 		
-		if ( gWord == "E") {
+		if ( lStatus == "E") {
 			double lErrorNo = PubF.ArrayNum(PubF.gArr, wordNo); wordNo ++;
 			if (lErrorNo == 1) {
 				PubF.gCoin = (long) PubF.ArrayNum(PubF.gArr, wordNo); wordNo ++;
 				MsgBoxF.Start_MsgBox(TxtF.getMsg("User_NoCoin", PubF.CStr(PubF.gCoin)),1);
 			}
-		} else if ( gWord == string.Empty) {
+		} else if ( lStatus == string.Empty) {
 			PubF.gCoin = (long) PubF.ArrayNum(PubF.gArr, wordNo); wordNo ++;
 			PubF.gRanchHorse = (int) PubF.ArrayNum(PubF.gArr, wordNo); wordNo ++;
 			int lCount = (int) PubF.ArrayNum(PubF.gArr, wordNo); wordNo ++;
@@ -563,15 +563,15 @@ public partial class NetProcessF : MonoBehaviour
 	public static void Result_RanchTransfer(string lData)
 	{
 		int wordNo = 0;
-		string gWord = SplitReply(ref lData, "B03");
+		string lStatus = SplitReply(ref lData, "B03");
 		
-		if ( gWord == "E") {
+		if ( lStatus == "E") {
 			double lErrorNo = PubF.ArrayNum(PubF.gArr, wordNo); wordNo ++;
 			if (lErrorNo == 1) {
 				PubF.gCredits = (long) PubF.ArrayNum(PubF.gArr, wordNo); wordNo ++;
 				MsgBoxF.Start_MsgBox(TxtF.getMsg("User_NoCredits", PubF.CStr(PubF.gCredits)),1);
 			}
-		} else if ( gWord == string.Empty) {
+		} else if ( lStatus == string.Empty) {
 			PubF.gCredits = (long) PubF.ArrayNum(PubF.gArr, wordNo); wordNo ++;
 			RanchF.gRanchTransferHorse[SelectedRanchNo()] = (int) PubF.ArrayNum(PubF.gArr, wordNo); wordNo ++;
 		}
@@ -600,9 +600,9 @@ public partial class NetProcessF : MonoBehaviour
 	public static void Result_RanchToRace(string lData)
 	{
 		int wordNo = 0;
-		string gWord = SplitReply(ref lData, "B08");
+		string lStatus = SplitReply(ref lData, "B08");
 		
-		if ( gWord == "E") {
+		if ( lStatus == "E") {
 			double lErrorNo = PubF.ArrayNum(PubF.gArr, wordNo); wordNo ++;
 			if (lErrorNo == 1) {
 				// The stable is full.
@@ -610,7 +610,7 @@ public partial class NetProcessF : MonoBehaviour
 				PubF.gMaxHorse = (int) PubF.ArrayNum(PubF.gArr, wordNo); wordNo ++;
 				MsgBoxF.Start_MsgBox(TxtF.getMsg("Horse_SpaceFull"),1);
 			}
-		} else if ( gWord == string.Empty) {
+		} else if ( lStatus == string.Empty) {
 			PubF.gRanchHorse = (int) PubF.ArrayNum(PubF.gArr, wordNo); wordNo ++;
 			PubF.gHorse = (int) PubF.ArrayNum(PubF.gArr, wordNo); wordNo ++;
 			// As with a foal sent to breeding, the stable list takes the new horse only once it
@@ -628,15 +628,15 @@ public partial class NetProcessF : MonoBehaviour
 	public static void Result_RanchAddSpace(string lData)
 	{
 		int wordNo = 0;
-		string gWord = SplitReply(ref lData, "B11");
+		string lStatus = SplitReply(ref lData, "B11");
 		
-		if ( gWord == "E") {
+		if ( lStatus == "E") {
 			double lErrorNo = PubF.ArrayNum(PubF.gArr, wordNo); wordNo ++;
 			if (lErrorNo == 1) {
 				PubF.gCoin = (long) PubF.ArrayNum(PubF.gArr, wordNo); wordNo ++;
 				MsgBoxF.Start_MsgBox(TxtF.getMsg("User_NoCoin", PubF.CStr(PubF.gCoin)),1);
 			}
-		} else if ( gWord == string.Empty) {
+		} else if ( lStatus == string.Empty) {
 			PubF.gCoin = (long) PubF.ArrayNum(PubF.gArr, wordNo); wordNo ++;
 			PubF.gMaxRanchHorse = (int) PubF.ArrayNum(PubF.gArr, wordNo); wordNo ++;
 		}
@@ -661,16 +661,16 @@ public partial class NetProcessF : MonoBehaviour
 	public static void Result_RanchToBorn(string lData)
 	{
 		int wordNo = 0;
-		string gWord = SplitReply(ref lData, "B13");
+		string lStatus = SplitReply(ref lData, "B13");
 		
-		if ( gWord == "E") {
+		if ( lStatus == "E") {
 			double lErrorNo = PubF.ArrayNum(PubF.gArr, wordNo); wordNo ++;
 			if (lErrorNo == 1) {
 				PubF.gBornHorse = (int) PubF.ArrayNum(PubF.gArr, wordNo); wordNo ++;
 				PubF.gMaxBornHorse = (int) PubF.ArrayNum(PubF.gArr, wordNo); wordNo ++;
 				MsgBoxF.Start_MsgBox(TxtF.getMsg("Breed_Full", PubF.CStr(PubF.gMaxBornHorse)),1);
 			}
-		} else if ( gWord == string.Empty) {
+		} else if ( lStatus == string.Empty) {
 			PubF.gRanchHorse = (int) PubF.ArrayNum(PubF.gArr, wordNo); wordNo ++;
 			PubF.gBornHorse = (int) PubF.ArrayNum(PubF.gArr, wordNo); wordNo ++;
 			// The foal list takes the horse only once it has been loaded, as in HorseToBorn.
@@ -706,15 +706,15 @@ public partial class NetProcessF : MonoBehaviour
 	public static void Result_RanchBornRecover(string lData)
 	{
 		int wordNo = 0;
-		string gWord = SplitReply(ref lData, "B15");
+		string lStatus = SplitReply(ref lData, "B15");
 		
-		if ( gWord == "E") {
+		if ( lStatus == "E") {
 			double lErrorNo = PubF.ArrayNum(PubF.gArr, wordNo); wordNo ++;
 			if (lErrorNo == 1) {
 				PubF.gCoin = (long) PubF.ArrayNum(PubF.gArr, wordNo); wordNo ++;
 				MsgBoxF.Start_MsgBox(TxtF.getMsg("User_NoCoin", PubF.CStr(PubF.gCoin)),1);
 			}
-		} else if ( gWord == string.Empty) {
+		} else if ( lStatus == string.Empty) {
 			PubF.gCoin = (long) PubF.ArrayNum(PubF.gArr, wordNo); wordNo ++;
 			PubF.gBornHorse = (int) PubF.ArrayNum(PubF.gArr, wordNo); wordNo ++;
 			BreedF.gRecoverToBHO_BornFlag = (int) PubF.ArrayNum(PubF.gArr, wordNo); wordNo ++;
@@ -735,15 +735,15 @@ public partial class NetProcessF : MonoBehaviour
 	public static void Result_RanchAddBornSpace(string lData)
 	{
 		int wordNo = 0;
-		string gWord = SplitReply(ref lData, "B16");
+		string lStatus = SplitReply(ref lData, "B16");
 		
-		if ( gWord == "E") {
+		if ( lStatus == "E") {
 			double lErrorNo = PubF.ArrayNum(PubF.gArr, wordNo); wordNo ++;
 			if (lErrorNo == 1) {
 				PubF.gCoin = (long) PubF.ArrayNum(PubF.gArr, wordNo); wordNo ++;
 				MsgBoxF.Start_MsgBox(TxtF.getMsg("User_NoCoin", PubF.CStr(PubF.gCoin)),1);
 			}
-		} else if ( gWord == string.Empty) {
+		} else if ( lStatus == string.Empty) {
 			PubF.gCoin = (long) PubF.ArrayNum(PubF.gArr, wordNo); wordNo ++;
 			PubF.gMaxBornHorse = (int) PubF.ArrayNum(PubF.gArr, wordNo); wordNo ++;
 		}
