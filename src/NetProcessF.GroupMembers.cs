@@ -41,26 +41,26 @@ public partial class NetProcessF : MonoBehaviour {
             lNo = 0;
             // lNo is a read cursor into gArr. Each field read advances it by one, so later fields
             // must be read in the same order the server writes them.
-            double l = PubF.ArrayNum(PubF.gArr, lNo);
+            double lErrCode = PubF.ArrayNum(PubF.gArr, lNo);
             lNo++;
-            if (l == 1 || l == 2) MsgBoxF.Start_MsgBox(TxtF.getMsg("Group_NameTooLong"), 1);
-            else if (l == 3) { //Exists
+            if (lErrCode == 1 || lErrCode == 2) MsgBoxF.Start_MsgBox(TxtF.getMsg("Group_NameTooLong"), 1);
+            else if (lErrCode == 3) { //Exists
                 MsgBoxF.Start_MsgBox(TxtF.getMsg("Group_Exists"), 1);
                 // FillGroupInfo gets cursor 1, so it reads the group data that follows the error
                 // code.
                 FillGroupInfo(lNo);
             }
-            else if (l == 4) MsgBoxF.Start_MsgBox(TxtF.getMsg("Group_Create3G1"), 1);
-            else if (l == 5) MsgBoxF.Start_MsgBox(TxtF.getMsg("Group_NameExists"), 1);
-            else if (l == 6) {
+            else if (lErrCode == 4) MsgBoxF.Start_MsgBox(TxtF.getMsg("Group_Create3G1"), 1);
+            else if (lErrCode == 5) MsgBoxF.Start_MsgBox(TxtF.getMsg("Group_NameExists"), 1);
+            else if (lErrCode == 6) {
                 // On code 6 the server returns the coin balance. It is stored before the message
                 // so the message shows the current value.
                 PubF.gCoin = (long)PubF.ArrayNum(PubF.gArr, lNo);
                 lNo++;
                 MsgBoxF.Start_MsgBox(TxtF.getMsg("User_NoCoin", PubF.CStr(PubF.gCoin)), 1);
             }
-            else if (l == 20) MsgBoxF.Start_MsgBox(TxtF.getMsg("InputName_InputEnglish"), 1);
-            else if (l == 21) MsgBoxF.Start_MsgBox(TxtF.getMsg("InputName_InvalidWord"), 1);
+            else if (lErrCode == 20) MsgBoxF.Start_MsgBox(TxtF.getMsg("InputName_InputEnglish"), 1);
+            else if (lErrCode == 21) MsgBoxF.Start_MsgBox(TxtF.getMsg("InputName_InvalidWord"), 1);
         }
         else if (lStr != string.Empty) {
             // A connection fault resends the same command while gTranRetry is below 2. Each retry
@@ -177,31 +177,31 @@ public partial class NetProcessF : MonoBehaviour {
         if (lStr == "E") {
             PubF.gArr = PubF.getData2(lData, PubF.gSep);
             lNo = 0;
-            double l = PubF.ArrayNum(PubF.gArr, lNo);
+            double lErrCode = PubF.ArrayNum(PubF.gArr, lNo);
             lNo++;
-            if (l == 1) {
+            if (lErrCode == 1) {
                 MsgBoxF.Start_MsgBox(TxtF.getMsg("Group_NotInviteMember"), 1);
                 // On rejection codes 1, 2, 4 and 5, and on success, the group is removed from the
                 // local list. On codes 3 and 6 it stays.
                 UserGroupF.DeleteUserGroupList(UserGroupF.gGroupAddRequestID);
             }
-            else if (l == 2) {
+            else if (lErrCode == 2) {
                 MsgBoxF.Start_MsgBox(TxtF.getMsg("Group_MemberFull", PubF.CStr(PubF.gMaxMember)), 1);
                 UserGroupF.DeleteUserGroupList(UserGroupF.gGroupAddRequestID);
             }
-            else if (l == 3) {
+            else if (lErrCode == 3) {
                 MsgBoxF.Start_MsgBox(TxtF.getMsg("Group_Exists"), 1);
                 FillGroupInfo(lNo);
             }
-            else if (l == 4) {
+            else if (lErrCode == 4) {
                 MsgBoxF.Start_MsgBox(TxtF.getMsg("Group_InviteAlready"), 1);
                 UserGroupF.DeleteUserGroupList(UserGroupF.gGroupAddRequestID);
             }
-            else if (l == 5) {
+            else if (lErrCode == 5) {
                 MsgBoxF.Start_MsgBox(TxtF.getMsg("Group_InviteMemberFull"), 1);
                 UserGroupF.DeleteUserGroupList(UserGroupF.gGroupAddRequestID);
             }
-            else if (l == 6) {
+            else if (lErrCode == 6) {
                 // Code 6 carries one extra number, which is shown in the message.
                 double g1 = PubF.ArrayNum(PubF.gArr, lNo);
                 lNo++;
@@ -328,9 +328,9 @@ public partial class NetProcessF : MonoBehaviour {
         if (lStr == "E") {
             PubF.gArr = PubF.getData2(lData, PubF.gSep);
             lNo = 0;
-            double l = PubF.ArrayNum(PubF.gArr, lNo);
+            double lErrCode = PubF.ArrayNum(PubF.gArr, lNo);
             lNo++;
-            if (l == 1) {
+            if (lErrCode == 1) {
                 // Code 1 returns the caller's current position, which is stored before the screen
                 // falls back to info mode 1.
                 PubF.gGRPPosition = (int)PubF.ArrayNum(PubF.gArr, lNo);
@@ -338,22 +338,22 @@ public partial class NetProcessF : MonoBehaviour {
                 MsgBoxF.Start_MsgBox(TxtF.getMsg("Group_LeaderAcceptNew"), 1);
                 UserGroupF.gUserGroupInfo = 1;
             }
-            else if (l == 2) {
+            else if (lErrCode == 2) {
                 MsgBoxF.Start_MsgBox(TxtF.getMsg("Group_UserAddOtherGroup"), 1);
                 UserGroupF.DeleteUserGroupRequest(UserGroupF.gGroupRequestAccept_UserID);
             }
-            else if (l == 3) MsgBoxF.Start_MsgBox(TxtF.getMsg("Group_MemberFull", PubF.CStr(PubF.gMaxMember)), 1);
-            else if (l == 4) {
+            else if (lErrCode == 3) MsgBoxF.Start_MsgBox(TxtF.getMsg("Group_MemberFull", PubF.CStr(PubF.gMaxMember)), 1);
+            else if (lErrCode == 4) {
                 MsgBoxF.Start_MsgBox(TxtF.getMsg("Group_QuitAlready"), 1);
                 // Codes 4 on accept, 1 on change-info and 2 on delete mean the caller has already
                 // left the group, so the local group state is torn down.
                 UserGroupF.QuitGroupProcess();
             }
-            else if (l == 5) {
+            else if (lErrCode == 5) {
                 MsgBoxF.Start_MsgBox(TxtF.getMsg("Group_ChangeGroup"), 1);
                 FillGroupInfo(lNo);
             }
-            else if (l == 6) {
+            else if (lErrCode == 6) {
                 // ArrayStr may hand back a non-string object, so it is coerced through the Boo
                 // runtime before the cast.
                 object lObj = PubF.ArrayStr(PubF.gArr, lNo, true);
@@ -363,7 +363,7 @@ public partial class NetProcessF : MonoBehaviour {
                 MsgBoxF.Start_MsgBox(TxtF.getMsg("Group_UserinGroup", lStr2), 1);
                 UserGroupF.DeleteUserGroupRequest(UserGroupF.gGroupRequestAccept_UserID);
             }
-            else if (l == 7) {
+            else if (lErrCode == 7) {
                 MsgBoxF.Start_MsgBox(TxtF.getMsg("User_UserIDNotFound", lStr2), 1);
                 UserGroupF.DeleteUserGroupRequest(UserGroupF.gGroupRequestAccept_UserID);
             }
@@ -430,17 +430,17 @@ public partial class NetProcessF : MonoBehaviour {
         if (lStr == "E") {
             PubF.gArr = PubF.getData2(lData, PubF.gSep);
             lNo = 0;
-            double l = PubF.ArrayNum(PubF.gArr, lNo);
+            double lErrCode = PubF.ArrayNum(PubF.gArr, lNo);
             lNo++;
-            if (l == 1) {
+            if (lErrCode == 1) {
                 MsgBoxF.Start_MsgBox(TxtF.getMsg("Group_QuitAlready"), 1);
                 UserGroupF.QuitGroupProcess();
             }
-            else if (l == 2) {
+            else if (lErrCode == 2) {
                 MsgBoxF.Start_MsgBox(TxtF.getMsg("Group_ChangeGroup"), 1);
                 FillGroupInfo(lNo);
             }
-            else if (l == 3) {
+            else if (lErrCode == 3) {
                 PubF.gGRPPosition = (int)PubF.ArrayNum(PubF.gArr, lNo);
                 lNo++;
                 MsgBoxF.Start_MsgBox(TxtF.getMsg("Group_ChangeInfoRight"), 1);
@@ -500,19 +500,19 @@ public partial class NetProcessF : MonoBehaviour {
         if (lStr == "E") {
             PubF.gArr = PubF.getData2(lData, PubF.gSep);
             lNo = 0;
-            double l = PubF.ArrayNum(PubF.gArr, lNo);
+            double lErrCode = PubF.ArrayNum(PubF.gArr, lNo);
             lNo++;
-            if (l == 1) {
+            if (lErrCode == 1) {
                 PubF.gGRPPosition = (int)PubF.ArrayNum(PubF.gArr, lNo);
                 lNo++;
                 MsgBoxF.Start_MsgBox(TxtF.getMsg("Group_LeaderDeleteNew"), 1);
                 UserGroupF.gUserGroupInfo = 1;
             }
-            else if (l == 2) {
+            else if (lErrCode == 2) {
                 MsgBoxF.Start_MsgBox(TxtF.getMsg("Group_QuitAlready"), 1);
                 UserGroupF.QuitGroupProcess();
             }
-            else if (l == 3) {
+            else if (lErrCode == 3) {
                 MsgBoxF.Start_MsgBox(TxtF.getMsg("Group_ChangeGroup"), 1);
                 FillGroupInfo(lNo);
             }
@@ -595,12 +595,12 @@ public partial class NetProcessF : MonoBehaviour {
     /// The group-check errors every group request can get: 1, the user has left the group, and 2,
     /// the user is in another group, whose block follows. Returns false for any other code.
     /// </summary>
-    static bool GroupCheckError(double l, int lNo) {
-        if (l == 1) {
+    static bool GroupCheckError(double lErrCode, int lNo) {
+        if (lErrCode == 1) {
             MsgBoxF.Start_MsgBox(TxtF.getMsg("Group_QuitAlready"), 1);
             UserGroupF.QuitGroupProcess();
         }
-        else if (l == 2) {
+        else if (lErrCode == 2) {
             MsgBoxF.Start_MsgBox(TxtF.getMsg("Group_ChangeGroup"), 1);
             FillGroupInfo(lNo);
         }
@@ -652,10 +652,10 @@ public partial class NetProcessF : MonoBehaviour {
     public static void Result_GroupLeaderQuitMember(string lData) {
         string lStr = SplitReply(ref lData, "N10");
         if (lStr == "E") {
-            double l = PubF.ArrayNum(PubF.gArr, 0);
-            if (GroupCheckError(l, 1)) return;
-            if (l == 3) MsgBoxF.Start_MsgBox(TxtF.getMsg("Group_DeleteRight"), 1);
-            else if (l == 4) {
+            double lErrCode = PubF.ArrayNum(PubF.gArr, 0);
+            if (GroupCheckError(lErrCode, 1)) return;
+            if (lErrCode == 3) MsgBoxF.Start_MsgBox(TxtF.getMsg("Group_DeleteRight"), 1);
+            else if (lErrCode == 4) {
                 MsgBoxF.Start_MsgBox(TxtF.getMsg("Group_MemberQuitAlready", UserGroupF.gGroupLeaderQuitMember_UserName), 1);
                 UserGroupF.DeleteGroupMemberList(UserGroupF.gGroupLeaderQuitMember_UserID);
             }
