@@ -321,7 +321,7 @@ public partial class NetProcessF : MonoBehaviour {
     public static void Result_GroupRequestAccept(string lData) {
         string lStr = string.Empty;
         int lNo = 0;
-        string lStr2 = string.Empty;
+        string lUserName = string.Empty;
         PubF.gGDArr = PubF.getData(lData, PubF.gSep);
         lData = PubF.gGDArr[1];
         lStr = PubF.gGDArr[0];
@@ -358,13 +358,13 @@ public partial class NetProcessF : MonoBehaviour {
                 // runtime before the cast.
                 object lObj = PubF.ArrayStr(PubF.gArr, lNo, true);
                 if (!(lObj is string)) lObj = Boo.Lang.Runtime.RuntimeServices.Coerce(lObj, typeof(string));
-                lStr2 = (string)lObj;
+                lUserName = (string)lObj;
                 lNo++;
-                MsgBoxF.Start_MsgBox(TxtF.getMsg("Group_UserinGroup", lStr2), 1);
+                MsgBoxF.Start_MsgBox(TxtF.getMsg("Group_UserinGroup", lUserName), 1);
                 UserGroupF.DeleteUserGroupRequest(UserGroupF.gGroupRequestAccept_UserID);
             }
             else if (lErrCode == 7) {
-                MsgBoxF.Start_MsgBox(TxtF.getMsg("User_UserIDNotFound", lStr2), 1);
+                MsgBoxF.Start_MsgBox(TxtF.getMsg("User_UserIDNotFound", lUserName), 1);
                 UserGroupF.DeleteUserGroupRequest(UserGroupF.gGroupRequestAccept_UserID);
             }
         }
@@ -382,9 +382,9 @@ public partial class NetProcessF : MonoBehaviour {
             lNo = 0;
             object lObj = PubF.ArrayStr(PubF.gArr, lNo, true);
             if (!(lObj is string)) lObj = Boo.Lang.Runtime.RuntimeServices.Coerce(lObj, typeof(string));
-            lStr2 = (string)lObj;
+            lUserName = (string)lObj;
             lNo++;
-            MsgBoxF.Start_MsgBox(TxtF.getMsg("Group_RequestAcceptSuccess", lStr2), 1);
+            MsgBoxF.Start_MsgBox(TxtF.getMsg("Group_RequestAcceptSuccess", lUserName), 1);
             UserGroupF.DeleteUserGroupRequest(UserGroupF.gGroupRequestAccept_UserID);
             // The member count is raised locally rather than reloaded, and is capped at
             // gMaxMember. At the cap, gMaxMember plus 1 becomes gMaxMember again.
