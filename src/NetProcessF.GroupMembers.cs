@@ -253,23 +253,23 @@ public partial class NetProcessF : MonoBehaviour {
         if (lStr == "E") return;
         if (lStr != string.Empty) CheckStandardError(lStr, lData);
         else if (lStr == string.Empty) {
-            int r = 0;
-            int r1 = 0;
+            int lCount = 0;
+            int i = 0;
             // The list is cleared before refilling, so repeated replies replace the entries
             // instead of appending to them.
             UserGroupF.ClearUserGroupRequest();
             PubF.gArr = PubF.getData2(lData, PubF.gSep);
             lNo = 0;
-            // The first field is the row count r. Each row then holds six fields, so r = 3 uses
+            // The first field is the row count lCount. Each row then holds six fields, so lCount = 3 uses
             // fields 1 to 18.
-            r = (int)PubF.ArrayNum(PubF.gArr, lNo);
+            lCount = (int)PubF.ArrayNum(PubF.gArr, lNo);
             lNo++;
-            if (r > 0) {
+            if (lCount > 0) {
                 // When the list is empty, one placeholder is pushed first, so real rows start at
                 // index 1 and index 0 is never filled here.
                 if (UserGroupF.gGroupRequest_UserID.length <= 0) UserGroupF.PushUserGroupRequest();
-                r1 = 1;
-                while (r1 <= r) {
+                i = 1;
+                while (i <= lCount) {
                     UserGroupF.PushUserGroupRequest();
                     // Each row writes into the slot just pushed, the last index of the arrays, so
                     // all the parallel arrays must grow together in PushUserGroupRequest.
@@ -285,10 +285,10 @@ public partial class NetProcessF : MonoBehaviour {
                     lNo++;
                     UserGroupF.gGroupRequest_G2[UserGroupF.gGroupRequest_UserID.length - 1] = PubF.ArrayNum(PubF.gArr, lNo);
                     lNo++;
-                    r1 = r1 + 1;
+                    i = i + 1;
                 }
             }
-            // The refresh flag and info mode are set even when r is 0, so the screen also updates
+            // The refresh flag and info mode are set even when lCount is 0, so the screen also updates
             // to an empty list.
             UserGroupF.gGroupInfo_InviteMemberRefresh = true;
             UserGroupF.gUserGroupInfo = 2;
@@ -625,19 +625,19 @@ public partial class NetProcessF : MonoBehaviour {
         else if (lStr == string.Empty) {
             UnityScript.Lang.Array[] lList = UserGroupF.GroupMemberLists();
             int lNo = 0;
-            int r = (int)PubF.ArrayNum(PubF.gArr, lNo);
+            int lCount = (int)PubF.ArrayNum(PubF.gArr, lNo);
             lNo++;
-            foreach (UnityScript.Lang.Array a in lList) {
-                a.Clear();
-                a.Push(0);
+            foreach (UnityScript.Lang.Array lArr in lList) {
+                lArr.Clear();
+                lArr.Push(0);
             }
-            for (int r1 = 1; r1 <= r; r1++) {
-                foreach (UnityScript.Lang.Array a in lList) {
-                    a.Push(PubF.ArrayNum(PubF.gArr, lNo));
+            for (int i = 1; i <= lCount; i++) {
+                foreach (UnityScript.Lang.Array lArr in lList) {
+                    lArr.Push(PubF.ArrayNum(PubF.gArr, lNo));
                     lNo++;
                 }
             }
-            UserGroupF.gGroupInfo_Member = r;
+            UserGroupF.gGroupInfo_Member = lCount;
             UserGroupF.gGroupInfo_GroupMemberRefresh = true;
         }
     }

@@ -565,12 +565,12 @@ public partial class NetProcessF : MonoBehaviour
         FriendF.gFRD_UserID.Push(0);
         FriendF.gFRD_FBID.Push(string.Empty);
         FriendF.gFRD_UserName.Push(string.Empty);
-        int r = (int)PubF.ArrayNum(PubF.gArr, 0);
-        for (int r1 = 1; r1 <= r; r1++)
+        int lCount = (int)PubF.ArrayNum(PubF.gArr, 0);
+        for (int i = 1; i <= lCount; i++)
         {
-            FriendF.gFRD_UserID.Push(PubF.ArrayNum(PubF.gArr, r1 * 3 - 2));
-            FriendF.gFRD_FBID.Push(PubF.ArrayStr(PubF.gArr, r1 * 3 - 1, false));
-            FriendF.gFRD_UserName.Push(PubF.ArrayStr(PubF.gArr, r1 * 3, true));
+            FriendF.gFRD_UserID.Push(PubF.ArrayNum(PubF.gArr, i * 3 - 2));
+            FriendF.gFRD_FBID.Push(PubF.ArrayStr(PubF.gArr, i * 3 - 1, false));
+            FriendF.gFRD_UserName.Push(PubF.ArrayStr(PubF.gArr, i * 3, true));
         }
         FriendF.gFriendListUpdateTime = DateTime.Now;
     }
@@ -774,11 +774,11 @@ public partial class NetProcessF : MonoBehaviour
         PubF.gMsgRoomNo.Push(0);
         PubF.gMsgRoomName.Clear();
         PubF.gMsgRoomName.Push(string.Empty);
-        int r = (int)PubF.ArrayNum(PubF.gArr, 0);
-        for (int r1 = 1; r1 <= r; r1++)
+        int lCount = (int)PubF.ArrayNum(PubF.gArr, 0);
+        for (int i = 1; i <= lCount; i++)
         {
-            PubF.gMsgRoomNo.Push(PubF.ArrayNum(PubF.gArr, r1 * 2 - 1));
-            PubF.gMsgRoomName.Push(PubF.ArrayStr(PubF.gArr, r1 * 2, true));
+            PubF.gMsgRoomNo.Push(PubF.ArrayNum(PubF.gArr, i * 2 - 1));
+            PubF.gMsgRoomName.Push(PubF.ArrayStr(PubF.gArr, i * 2, true));
         }
     }
 
