@@ -278,21 +278,21 @@ public partial class NetProcessF : MonoBehaviour
     /// </summary>
     public static void PaymentPackageSell()
     {
-        var a = string.Empty;
-        a = RuntimeServices.op_Addition("P05", PubF.gSep);
-        a = RuntimeServices.op_Addition(RuntimeServices.op_Addition(a, PubF.RndShortStrNo()), PubF.gSep);
-        a = RuntimeServices.op_Addition(RuntimeServices.op_Addition(a, PubF.gVersion), PubF.gSep);
-        a = RuntimeServices.op_Addition(RuntimeServices.op_Addition(a, PubF.CStr(PubF.gLang)), PubF.gSep);
-        a = RuntimeServices.op_Addition(RuntimeServices.op_Addition(a, PubF.CStr(PubF.gDeviceType)), PubF.gSep);
-        a = RuntimeServices.op_Addition(RuntimeServices.op_Addition(a, PubF.CStr(PubF.gUserID)), PubF.gSep);
-        a = RuntimeServices.op_Addition(RuntimeServices.op_Addition(a, PubF.gPWD), PubF.gSep);
-        a = RuntimeServices.op_Addition(RuntimeServices.op_Addition(a, PubF.gLoginCode), PubF.gSep);
-        a = RuntimeServices.op_Addition(RuntimeServices.op_Addition(a, gConnectCheckKey), PubF.gSep);
-        a = RuntimeServices.op_Addition(RuntimeServices.op_Addition(a, gConnectTime), PubF.gSep);
+        string lSendData = string.Empty;
+        lSendData = "P05" + PubF.gSep;
+        lSendData = lSendData + PubF.RndShortStrNo() + PubF.gSep;
+        lSendData = lSendData + PubF.gVersion + PubF.gSep;
+        lSendData = lSendData + PubF.CStr(PubF.gLang) + PubF.gSep;
+        lSendData = lSendData + PubF.CStr(PubF.gDeviceType) + PubF.gSep;
+        lSendData = lSendData + PubF.CStr(PubF.gUserID) + PubF.gSep;
+        lSendData = lSendData + PubF.gPWD + PubF.gSep;
+        lSendData = lSendData + PubF.gLoginCode + PubF.gSep;
+        lSendData = lSendData + gConnectCheckKey + PubF.gSep;
+        lSendData = lSendData + gConnectTime + PubF.gSep;
         // The fields are encoded as one block. The plain "P05" header goes in front and gInd
         // closes the message, so the command stays readable without decoding.
-        a = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("P05", PubF.gSep), PubF.EncodeStr(a)), PubF.gInd);
-        NetF.NetConnect(gServerIP, gPaymentCurPort, a, 30);
+        lSendData = "P05" + PubF.gSep + PubF.EncodeStr(lSendData) + PubF.gInd;
+        NetF.NetConnect(gServerIP, gPaymentCurPort, lSendData, 30);
     }
     public static void Result_PaymentPackageSell(string lData)
     {
@@ -351,8 +351,8 @@ public partial class NetProcessF : MonoBehaviour
             // example, at 14:30 the value becomes the next day at 12:00:00. This relies on the
             // first 10 characters of DateToStr being the date and on its strings sorting in time
             // order.
-            ShopF.gPKS_RefreshTime = RuntimeServices.op_Addition(PubF.Left(PubF.DateToStr(DateTime.Now), 10), " 12:00:00");
-            if (ShopF.gPKS_RefreshTime.CompareTo(PubF.DateToStr(DateTime.Now)) < 0) ShopF.gPKS_RefreshTime = RuntimeServices.op_Addition(PubF.Left(PubF.DateToStr(DateTime.Now.AddHours(24)), 10), " 12:00:00");
+            ShopF.gPKS_RefreshTime = PubF.Left(PubF.DateToStr(DateTime.Now), 10) + " 12:00:00";
+            if (ShopF.gPKS_RefreshTime.CompareTo(PubF.DateToStr(DateTime.Now)) < 0) ShopF.gPKS_RefreshTime = PubF.Left(PubF.DateToStr(DateTime.Now.AddHours(24)), 10) + " 12:00:00";
         }
     }
     /// <summary>
@@ -360,18 +360,18 @@ public partial class NetProcessF : MonoBehaviour
     /// </summary>
     public static void PaymentGiftHorseList()
     {
-        var a = string.Empty;
-        a = RuntimeServices.op_Addition("P06", PubF.gSep);
-        a = RuntimeServices.op_Addition(RuntimeServices.op_Addition(a, PubF.gVersion), PubF.gSep);
-        a = RuntimeServices.op_Addition(RuntimeServices.op_Addition(a, PubF.CStr(PubF.gLang)), PubF.gSep);
-        a = RuntimeServices.op_Addition(RuntimeServices.op_Addition(a, PubF.CStr(PubF.gDeviceType)), PubF.gSep);
-        a = RuntimeServices.op_Addition(RuntimeServices.op_Addition(a, PubF.CStr(PubF.gUserID)), PubF.gSep);
-        a = RuntimeServices.op_Addition(RuntimeServices.op_Addition(a, PubF.gPWD), PubF.gSep);
-        a = RuntimeServices.op_Addition(RuntimeServices.op_Addition(a, PubF.gLoginCode), PubF.gSep);
-        a = RuntimeServices.op_Addition(RuntimeServices.op_Addition(a, gConnectCheckKey), PubF.gSep);
-        a = RuntimeServices.op_Addition(RuntimeServices.op_Addition(a, gConnectTime), PubF.gSep);
-        a = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("P06", PubF.gSep), PubF.EncodeStr(a)), PubF.gInd);
-        NetF.NetConnect(gServerIP, gPaymentCurPort, a, 30);
+        string lSendData = string.Empty;
+        lSendData = "P06" + PubF.gSep;
+        lSendData = lSendData + PubF.gVersion + PubF.gSep;
+        lSendData = lSendData + PubF.CStr(PubF.gLang) + PubF.gSep;
+        lSendData = lSendData + PubF.CStr(PubF.gDeviceType) + PubF.gSep;
+        lSendData = lSendData + PubF.CStr(PubF.gUserID) + PubF.gSep;
+        lSendData = lSendData + PubF.gPWD + PubF.gSep;
+        lSendData = lSendData + PubF.gLoginCode + PubF.gSep;
+        lSendData = lSendData + gConnectCheckKey + PubF.gSep;
+        lSendData = lSendData + gConnectTime + PubF.gSep;
+        lSendData = "P06" + PubF.gSep + PubF.EncodeStr(lSendData) + PubF.gInd;
+        NetF.NetConnect(gServerIP, gPaymentCurPort, lSendData, 30);
     }
 
     public static void Result_PaymentGiftHorseList(string lData)
@@ -486,20 +486,20 @@ public partial class NetProcessF : MonoBehaviour
     /// </summary>
     public static void FriendList()
     {
-        string a;
-        a = RuntimeServices.op_Addition("F01", PubF.gSep);
-        a = RuntimeServices.op_Addition(RuntimeServices.op_Addition(a, PubF.RndShortStrNo()), PubF.gSep);
-        a = RuntimeServices.op_Addition(RuntimeServices.op_Addition(a, PubF.RndShortStrNo()), PubF.gSep);
-        a = RuntimeServices.op_Addition(RuntimeServices.op_Addition(a, PubF.gVersion), PubF.gSep);
-        a = RuntimeServices.op_Addition(RuntimeServices.op_Addition(a, PubF.CStr(PubF.gLang)), PubF.gSep);
-        a = RuntimeServices.op_Addition(RuntimeServices.op_Addition(a, PubF.CStr(PubF.gDeviceType)), PubF.gSep);
-        a = RuntimeServices.op_Addition(RuntimeServices.op_Addition(a, PubF.CStr(PubF.gUserID)), PubF.gSep);
-        a = RuntimeServices.op_Addition(RuntimeServices.op_Addition(a, PubF.gPWD), PubF.gSep);
-        a = RuntimeServices.op_Addition(RuntimeServices.op_Addition(a, PubF.gLoginCode), PubF.gSep);
-        a = RuntimeServices.op_Addition(RuntimeServices.op_Addition(a, gConnectCheckKey), PubF.gSep);
-        a = RuntimeServices.op_Addition(RuntimeServices.op_Addition(a, gConnectTime), PubF.gSep);
-        a = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("F01", PubF.gSep), PubF.EncodeStr(a)), PubF.gInd);
-        NetF.NetConnect(gServerIP, gGroupCurPort, a, 30);
+        string lSendData;
+        lSendData = "F01" + PubF.gSep;
+        lSendData = lSendData + PubF.RndShortStrNo() + PubF.gSep;
+        lSendData = lSendData + PubF.RndShortStrNo() + PubF.gSep;
+        lSendData = lSendData + PubF.gVersion + PubF.gSep;
+        lSendData = lSendData + PubF.CStr(PubF.gLang) + PubF.gSep;
+        lSendData = lSendData + PubF.CStr(PubF.gDeviceType) + PubF.gSep;
+        lSendData = lSendData + PubF.CStr(PubF.gUserID) + PubF.gSep;
+        lSendData = lSendData + PubF.gPWD + PubF.gSep;
+        lSendData = lSendData + PubF.gLoginCode + PubF.gSep;
+        lSendData = lSendData + gConnectCheckKey + PubF.gSep;
+        lSendData = lSendData + gConnectTime + PubF.gSep;
+        lSendData = "F01" + PubF.gSep + PubF.EncodeStr(lSendData) + PubF.gInd;
+        NetF.NetConnect(gServerIP, gGroupCurPort, lSendData, 30);
     }
 
     /// <summary>
@@ -510,23 +510,23 @@ public partial class NetProcessF : MonoBehaviour
     /// </summary>
     static void SendRequest(string lCode, string lExtra, bool lTran, string lIP, int lPort)
     {
-        string a;
-        a = lCode + PubF.gSep;
-        a = a + PubF.RndShortStrNo() + PubF.gSep;
-        a = a + PubF.gVersion + PubF.gSep;
-        a = a + PubF.CStr(PubF.gLang) + PubF.gSep;
-        a = a + PubF.CStr(PubF.gDeviceType) + PubF.gSep;
-        a = a + PubF.CStr(PubF.gUserID) + PubF.gSep;
-        a = a + PubF.gPWD + PubF.gSep;
-        a = a + PubF.gLoginCode + PubF.gSep;
-        a = a + lExtra;
+        string lSendData;
+        lSendData = lCode + PubF.gSep;
+        lSendData = lSendData + PubF.RndShortStrNo() + PubF.gSep;
+        lSendData = lSendData + PubF.gVersion + PubF.gSep;
+        lSendData = lSendData + PubF.CStr(PubF.gLang) + PubF.gSep;
+        lSendData = lSendData + PubF.CStr(PubF.gDeviceType) + PubF.gSep;
+        lSendData = lSendData + PubF.CStr(PubF.gUserID) + PubF.gSep;
+        lSendData = lSendData + PubF.gPWD + PubF.gSep;
+        lSendData = lSendData + PubF.gLoginCode + PubF.gSep;
+        lSendData = lSendData + lExtra;
         // Only requests whose handler resends on "C" carry gTranNo, so a resend is matched to the
         // same transaction.
-        if (lTran) a = a + PubF.CStr(gTranNo) + PubF.gSep;
-        a = a + gConnectCheckKey + PubF.gSep;
-        a = a + gConnectTime + PubF.gSep;
-        a = lCode + PubF.gSep + PubF.EncodeStr(a) + PubF.gInd;
-        NetF.NetConnect(lIP, lPort, a, 30);
+        if (lTran) lSendData = lSendData + PubF.CStr(gTranNo) + PubF.gSep;
+        lSendData = lSendData + gConnectCheckKey + PubF.gSep;
+        lSendData = lSendData + gConnectTime + PubF.gSep;
+        lSendData = lCode + PubF.gSep + PubF.EncodeStr(lSendData) + PubF.gInd;
+        NetF.NetConnect(lIP, lPort, lSendData, 30);
     }
 
     /// <summary>
