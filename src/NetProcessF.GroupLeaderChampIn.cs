@@ -39,14 +39,14 @@ public partial class NetProcessF : UnityEngine.MonoBehaviour
 	/// <param name="lData"></param>
 	public static void Result_GroupLeaderMemberPaid(string lData)
 	{
-        string lMode = string.Empty;
+        string lStatus = string.Empty;
         int p = 0;
         
         PubF.gGDArr = PubF.getData(lData, PubF.gSep);
         lData = PubF.gGDArr[1];
-        lMode = PubF.gGDArr[0];
+        lStatus = PubF.gGDArr[0];
 
-        if(lMode == "E"){
+        if(lStatus == "E"){
             PubF.gArr = PubF.getData2(lData, PubF.gSep);
             p = 0;
             // The first field of an error reply is the error code; p then points at any extra
@@ -78,17 +78,17 @@ public partial class NetProcessF : UnityEngine.MonoBehaviour
                 UserGroupF.gGroupInfo_Coin = (int)PubF.ArrayNum(PubF.gArr, p);p++;
                 MsgBoxF.Start_MsgBox(TxtF.getMsg("Group_CoinNotEnough", PubF.CStr(UserGroupF.gGroupInfo_Coin)), 1);
             }
-        }else if(lMode != string.Empty){
+        }else if(lStatus != string.Empty){
             // 網路檢查碼鑰錯誤, 重新連線
-            if(lMode == "C" && gTranRetry < 2){
+            if(lStatus == "C" && gTranRetry < 2){
                 gTranRetry = gTranRetry + 1;
                 gTranReset = false;
                 gConnectType = "N12";
                 gNetProcessStartAgain = true;
             }else{
-                CheckStandardError(lMode, lData);
+                CheckStandardError(lStatus, lData);
             }
-        }else if(lMode == string.Empty){
+        }else if(lStatus == string.Empty){
             UserGroupF.gUserGroupScreen = 0;
             // Deducts locally only on success, using the amounts that were sent, so these globals
             // must not change between send and reply. A result below zero is clamped to zero on
@@ -146,14 +146,14 @@ public partial class NetProcessF : UnityEngine.MonoBehaviour
 	/// <param name="lData"></param>
 	public static void Result_GroupChangeLeader(string lData)
 	{
-        string lMode = string.Empty;
+        string lStatus = string.Empty;
         int p = 0, i = 0;
         
         PubF.gGDArr = PubF.getData(lData, PubF.gSep);
         lData = PubF.gGDArr[1];
-        lMode = PubF.gGDArr[0];
+        lStatus = PubF.gGDArr[0];
 
-        if(lMode == "E"){
+        if(lStatus == "E"){
             PubF.gArr = PubF.getData2(lData, PubF.gSep);
             p = 0;
             double lErrCode = PubF.ArrayNum(PubF.gArr, p);p++;
@@ -178,17 +178,17 @@ public partial class NetProcessF : UnityEngine.MonoBehaviour
             }else if(lErrCode == 5){
                 MsgBoxF.Start_MsgBox(TxtF.getMsg("Group_ChangeLeader3G1"), 1);
             }
-        }else if(lMode != string.Empty){
+        }else if(lStatus != string.Empty){
             // 網路檢查碼鑰錯誤, 重新連線
-            if(lMode == "C" && gTranRetry < 2){
+            if(lStatus == "C" && gTranRetry < 2){
                 gTranRetry = gTranRetry + 1;
                 gTranReset = false;
                 gConnectType = "N13";
                 gNetProcessStartAgain = true;
             }else{
-                CheckStandardError(lMode, lData);
+                CheckStandardError(lStatus, lData);
             }
-        }else if(lMode == string.Empty){
+        }else if(lStatus == string.Empty){
             // On success the caller becomes 0 and the chosen member becomes 9; every other member
             // keeps their position.
             PubF.gGRPPosition = 0;
@@ -236,14 +236,14 @@ public partial class NetProcessF : UnityEngine.MonoBehaviour
 	/// <param name="lData"></param>
 	public static void Result_GroupDeleteRecord(string lData)
 	{
-        string lMode = string.Empty;
+        string lStatus = string.Empty;
         int p = 0, i = 0;
         
         PubF.gGDArr = PubF.getData(lData, PubF.gSep);
         lData = PubF.gGDArr[1];
-        lMode = PubF.gGDArr[0];
+        lStatus = PubF.gGDArr[0];
 
-        if(lMode == "E"){
+        if(lStatus == "E"){
             PubF.gArr = PubF.getData2(lData, PubF.gSep);
             p = 0;
             double lErrCode = PubF.ArrayNum(PubF.gArr, p);p++;
@@ -257,11 +257,11 @@ public partial class NetProcessF : UnityEngine.MonoBehaviour
             }else if(lErrCode == 3){
                 MsgBoxF.Start_MsgBox(TxtF.getMsg("Group_DeleteRecordRight"), 1);
             }
-        }else if(lMode != string.Empty){
+        }else if(lStatus != string.Empty){
             // N14 has no "C" retry branch, so any non-error mode, "C" included, goes straight to
             // the standard error handling.
-            CheckStandardError(lMode, lData);
-        }else if(lMode == string.Empty){
+            CheckStandardError(lStatus, lData);
+        }else if(lStatus == string.Empty){
 			i = 0;
             // Only the record set matching the requested type is reset; any other type value
             // leaves all records unchanged.
@@ -335,14 +335,14 @@ public partial class NetProcessF : UnityEngine.MonoBehaviour
 	/// <param name="lData"></param>
 	public static void Result_GroupChampInAdd(string lData)
 	{
-		string lMode = string.Empty;
+		string lStatus = string.Empty;
 		int p = 0;
 
 		PubF.gGDArr = PubF.getData(lData, PubF.gSep);
 		lData = PubF.gGDArr[1];
-		lMode = PubF.gGDArr[0];
+		lStatus = PubF.gGDArr[0];
 
-		if(lMode == "E"){
+		if(lStatus == "E"){
 			PubF.gArr = PubF.getData2(lData, PubF.gSep);
 			p = 0;
 			double lErrCode = PubF.ArrayNum(PubF.gArr, p);p++;
@@ -358,17 +358,17 @@ public partial class NetProcessF : UnityEngine.MonoBehaviour
 				FillGroupInfo(p);
 				UserGroupF.gGroupChampSelectTime = 0;
 			}
-	    }else if(lMode != string.Empty){
+	    }else if(lStatus != string.Empty){
 			// 網路檢查碼鑰錯誤, 重新連線
-			if(lMode == "C" && gTranRetry < 2){
+			if(lStatus == "C" && gTranRetry < 2){
 				gTranRetry = gTranRetry + 1;
 				gTranReset = false;
 				gConnectType = "N15";
 				gNetProcessStartAgain = true;
 			}else{
-				CheckStandardError(lMode, lData);
+				CheckStandardError(lStatus, lData);
 			}
-	    }else if(lMode == string.Empty){
+	    }else if(lStatus == string.Empty){
             UserGroupF.gGroupInfo_ChampIn_Count = UserGroupF.gGroupTempChampIn_Count;
             // A new start time is worked out only when the chosen count is ahead of the current
             // race count; otherwise the old start time stays.
@@ -408,19 +408,19 @@ public partial class NetProcessF : UnityEngine.MonoBehaviour
 	/// <param name="lData"></param>
 	public static void Result_GroupChampInList(string lData)
 	{
-		string lMode = string.Empty;
+		string lStatus = string.Empty;
 		int p = 0;
 
 		PubF.gGDArr = PubF.getData(lData, PubF.gSep);
 		lData = PubF.gGDArr[1];
-		lMode = PubF.gGDArr[0];
+		lStatus = PubF.gGDArr[0];
 
 		// An "E" reply is dropped without changing any state.
-		if(lMode == "E"){ // 不會有錯誤, 因為沒有團體登入檢查
+		if(lStatus == "E"){ // 不會有錯誤, 因為沒有團體登入檢查
 			return;
-		}else if(lMode != string.Empty){
-			CheckStandardError(lMode, lData);
-		}else if(lMode == string.Empty){
+		}else if(lStatus != string.Empty){
+			CheckStandardError(lStatus, lData);
+		}else if(lStatus == string.Empty){
 			int count = 0;
 			int h = 0;
 			int i = 0;

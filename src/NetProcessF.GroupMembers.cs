@@ -31,12 +31,12 @@ public partial class NetProcessF : MonoBehaviour {
     /// means success.
     /// </summary>
     public static void Result_GroupCreate(string lData) {
-        string lStr = string.Empty;
+        string lStatus = string.Empty;
         int lNo = 0;
         PubF.gGDArr = PubF.getData(lData, PubF.gSep);
         lData = PubF.gGDArr[1];
-        lStr = PubF.gGDArr[0];
-        if (lStr == "E") {
+        lStatus = PubF.gGDArr[0];
+        if (lStatus == "E") {
             PubF.gArr = PubF.getData2(lData, PubF.gSep);
             lNo = 0;
             // lNo is a read cursor into gArr. Each field read advances it by one, so later fields
@@ -62,11 +62,11 @@ public partial class NetProcessF : MonoBehaviour {
             else if (lErrCode == 20) MsgBoxF.Start_MsgBox(TxtF.getMsg("InputName_InputEnglish"), 1);
             else if (lErrCode == 21) MsgBoxF.Start_MsgBox(TxtF.getMsg("InputName_InvalidWord"), 1);
         }
-        else if (lStr != string.Empty) {
+        else if (lStatus != string.Empty) {
             // A connection fault resends the same command while gTranRetry is below 2. Each retry
             // adds one, so two resends can happen before CheckStandardError takes over. gTranReset
             // is set false so that counter is not cleared for the resend.
-            if (lStr == "C" && gTranRetry < 2) {
+            if (lStatus == "C" && gTranRetry < 2) {
                 gTranRetry++;
                 gTranReset = false;
                 // gConnectType must name this request's command, N02 here, so the restart sends
@@ -74,9 +74,9 @@ public partial class NetProcessF : MonoBehaviour {
                 gConnectType = "N02";
                 gNetProcessStartAgain = true;
             }
-            else CheckStandardError(lStr, lData);
+            else CheckStandardError(lStatus, lData);
         }
-        else if (lStr == string.Empty) {
+        else if (lStatus == string.Empty) {
             PubF.gArr = PubF.getData2(lData, PubF.gSep);
             lNo = 0;
             // The success body carries the new group ID first and then the updated coin count.
@@ -169,12 +169,12 @@ public partial class NetProcessF : MonoBehaviour {
         NetF.NetConnect(gServerIP, gGroupCurPort, lSendData, 30);
     }
     public static void Result_GroupAddRequest(string lData) {
-        string lStr = string.Empty;
+        string lStatus = string.Empty;
         int lNo = 0;
         PubF.gGDArr = PubF.getData(lData, PubF.gSep);
         lData = PubF.gGDArr[1];
-        lStr = PubF.gGDArr[0];
-        if (lStr == "E") {
+        lStatus = PubF.gGDArr[0];
+        if (lStatus == "E") {
             PubF.gArr = PubF.getData2(lData, PubF.gSep);
             lNo = 0;
             double lErrCode = PubF.ArrayNum(PubF.gArr, lNo);
@@ -208,16 +208,16 @@ public partial class NetProcessF : MonoBehaviour {
                 MsgBoxF.Start_MsgBox(TxtF.getMsg("Group_AddRequestNoofG1", PubF.CStr(g1)), 1);
             }
         }
-        else if (lStr != string.Empty) {
-            if (lStr == "C" && gTranRetry < 2) {
+        else if (lStatus != string.Empty) {
+            if (lStatus == "C" && gTranRetry < 2) {
                 gTranRetry++;
                 gTranReset = false;
                 gConnectType = "N03";
                 gNetProcessStartAgain = true;
             }
-            else CheckStandardError(lStr, lData);
+            else CheckStandardError(lStatus, lData);
         }
-        else if (lStr == string.Empty) {
+        else if (lStatus == string.Empty) {
             MsgBoxF.Start_MsgBox(TxtF.getMsg("Group_InviteSend"), 1);
             // Success only confirms the request was sent. The group is removed from the list so it
             // cannot be requested twice.
@@ -245,14 +245,14 @@ public partial class NetProcessF : MonoBehaviour {
     /// This handler does not retry on "C". An "E" reply is dropped without a message.
     /// </summary>
     public static void Result_GroupRequestList(string lData) {
-        string lStr = string.Empty;
+        string lStatus = string.Empty;
         int lNo = 0;
         PubF.gGDArr = PubF.getData(lData, PubF.gSep);
         lData = PubF.gGDArr[1];
-        lStr = PubF.gGDArr[0];
-        if (lStr == "E") return;
-        if (lStr != string.Empty) CheckStandardError(lStr, lData);
-        else if (lStr == string.Empty) {
+        lStatus = PubF.gGDArr[0];
+        if (lStatus == "E") return;
+        if (lStatus != string.Empty) CheckStandardError(lStatus, lData);
+        else if (lStatus == string.Empty) {
             int lCount = 0;
             int i = 0;
             // The list is cleared before refilling, so repeated replies replace the entries
@@ -319,13 +319,13 @@ public partial class NetProcessF : MonoBehaviour {
     }
 
     public static void Result_GroupRequestAccept(string lData) {
-        string lStr = string.Empty;
+        string lStatus = string.Empty;
         int lNo = 0;
         string lUserName = string.Empty;
         PubF.gGDArr = PubF.getData(lData, PubF.gSep);
         lData = PubF.gGDArr[1];
-        lStr = PubF.gGDArr[0];
-        if (lStr == "E") {
+        lStatus = PubF.gGDArr[0];
+        if (lStatus == "E") {
             PubF.gArr = PubF.getData2(lData, PubF.gSep);
             lNo = 0;
             double lErrCode = PubF.ArrayNum(PubF.gArr, lNo);
@@ -368,16 +368,16 @@ public partial class NetProcessF : MonoBehaviour {
                 UserGroupF.DeleteUserGroupRequest(UserGroupF.gGroupRequestAccept_UserID);
             }
         }
-        else if (lStr != string.Empty) {
-            if (lStr == "C" && gTranRetry < 2) {
+        else if (lStatus != string.Empty) {
+            if (lStatus == "C" && gTranRetry < 2) {
                 gTranRetry++;
                 gTranReset = false;
                 gConnectType = "N05";
                 gNetProcessStartAgain = true;
             }
-            else CheckStandardError(lStr, lData);
+            else CheckStandardError(lStatus, lData);
         }
-        else if (lStr == string.Empty) {
+        else if (lStatus == string.Empty) {
             PubF.gArr = PubF.getData2(lData, PubF.gSep);
             lNo = 0;
             object lObj = PubF.ArrayStr(PubF.gArr, lNo, true);
@@ -422,12 +422,12 @@ public partial class NetProcessF : MonoBehaviour {
     }
 
     public static void Result_GroupChangeInfo(string lData) {
-        string lStr = string.Empty;
+        string lStatus = string.Empty;
         int lNo = 0;
         PubF.gGDArr = PubF.getData(lData, PubF.gSep);
         lData = PubF.gGDArr[1];
-        lStr = PubF.gGDArr[0];
-        if (lStr == "E") {
+        lStatus = PubF.gGDArr[0];
+        if (lStatus == "E") {
             PubF.gArr = PubF.getData2(lData, PubF.gSep);
             lNo = 0;
             double lErrCode = PubF.ArrayNum(PubF.gArr, lNo);
@@ -446,16 +446,16 @@ public partial class NetProcessF : MonoBehaviour {
                 MsgBoxF.Start_MsgBox(TxtF.getMsg("Group_ChangeInfoRight"), 1);
             }
         }
-        else if (lStr != string.Empty) {
-            if (lStr == "C" && gTranRetry < 2) {
+        else if (lStatus != string.Empty) {
+            if (lStatus == "C" && gTranRetry < 2) {
                 gTranRetry++;
                 gTranReset = false;
                 gConnectType = "N06";
                 gNetProcessStartAgain = true;
             }
-            else CheckStandardError(lStr, lData);
+            else CheckStandardError(lStatus, lData);
         }
-        else if (lStr == string.Empty) {
+        else if (lStatus == string.Empty) {
             // Local state changes only after the server confirms. Type 1 copies the notice and
             // type 2 copies the invite setting. Any other type changes nothing locally.
             if (UserGroupF.gGroupChangeInfo_Type == 1) 
@@ -492,12 +492,12 @@ public partial class NetProcessF : MonoBehaviour {
     }
 
     public static void Result_GroupRequestDelete(string lData) {
-        string lStr = string.Empty;
+        string lStatus = string.Empty;
         int lNo = 0;
         PubF.gGDArr = PubF.getData(lData, PubF.gSep);
         lData = PubF.gGDArr[1];
-        lStr = PubF.gGDArr[0];
-        if (lStr == "E") {
+        lStatus = PubF.gGDArr[0];
+        if (lStatus == "E") {
             PubF.gArr = PubF.getData2(lData, PubF.gSep);
             lNo = 0;
             double lErrCode = PubF.ArrayNum(PubF.gArr, lNo);
@@ -517,16 +517,16 @@ public partial class NetProcessF : MonoBehaviour {
                 FillGroupInfo(lNo);
             }
         }
-        else if (lStr != string.Empty) {
-            if (lStr == "C" && gTranRetry < 2) {
+        else if (lStatus != string.Empty) {
+            if (lStatus == "C" && gTranRetry < 2) {
                 gTranRetry++;
                 gTranReset = false;
                 gConnectType = "N07";
                 gNetProcessStartAgain = true;
             }
-            else CheckStandardError(lStr, lData);
+            else CheckStandardError(lStatus, lData);
         }
-        else if (lStr == string.Empty) UserGroupF.DeleteUserGroupRequest(UserGroupF.gGroupRequestDelete_UserID);
+        else if (lStatus == string.Empty) UserGroupF.DeleteUserGroupRequest(UserGroupF.gGroupRequestDelete_UserID);
     }
 
     /// <summary>
@@ -620,9 +620,9 @@ public partial class NetProcessF : MonoBehaviour {
     /// arrays are refilled from slot 1; slot 0 holds a placeholder 0, as in the other lists.
     /// </summary>
     public static void Result_GroupMemberList(string lData) {
-        string lStr = SplitReply(ref lData, string.Empty);
-        if (lStr == "E") GroupCheckError(PubF.ArrayNum(PubF.gArr, 0), 1);
-        else if (lStr == string.Empty) {
+        string lStatus = SplitReply(ref lData, string.Empty);
+        if (lStatus == "E") GroupCheckError(PubF.ArrayNum(PubF.gArr, 0), 1);
+        else if (lStatus == string.Empty) {
             UnityScript.Lang.Array[] lList = UserGroupF.GroupMemberLists();
             int lNo = 0;
             int lCount = (int)PubF.ArrayNum(PubF.gArr, lNo);
@@ -650,8 +650,8 @@ public partial class NetProcessF : MonoBehaviour {
     }
 
     public static void Result_GroupLeaderQuitMember(string lData) {
-        string lStr = SplitReply(ref lData, "N10");
-        if (lStr == "E") {
+        string lStatus = SplitReply(ref lData, "N10");
+        if (lStatus == "E") {
             double lErrCode = PubF.ArrayNum(PubF.gArr, 0);
             if (GroupCheckError(lErrCode, 1)) return;
             if (lErrCode == 3) MsgBoxF.Start_MsgBox(TxtF.getMsg("Group_DeleteRight"), 1);
@@ -660,7 +660,7 @@ public partial class NetProcessF : MonoBehaviour {
                 UserGroupF.DeleteGroupMemberList(UserGroupF.gGroupLeaderQuitMember_UserID);
             }
         }
-        else if (lStr == string.Empty) UserGroupF.DeleteGroupMemberList(UserGroupF.gGroupLeaderQuitMember_UserID);
+        else if (lStatus == string.Empty) UserGroupF.DeleteGroupMemberList(UserGroupF.gGroupLeaderQuitMember_UserID);
     }
 
     /// <summary>
@@ -672,8 +672,8 @@ public partial class NetProcessF : MonoBehaviour {
     }
 
     public static void Result_GroupMemberQuit(string lData) {
-        string lStr = SplitReply(ref lData, "N11");
-        if (lStr == "E") GroupCheckError(PubF.ArrayNum(PubF.gArr, 0), 1);
-        else if (lStr == string.Empty) UserGroupF.QuitGroupProcess();
+        string lStatus = SplitReply(ref lData, "N11");
+        if (lStatus == "E") GroupCheckError(PubF.ArrayNum(PubF.gArr, 0), 1);
+        else if (lStatus == string.Empty) UserGroupF.QuitGroupProcess();
     }
 }
