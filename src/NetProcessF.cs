@@ -75,7 +75,7 @@ public partial class NetProcessF : MonoBehaviour
 	public static bool gConnectRetry;
 
 	[NonSerialized]
-	public static float gNetDisplayBoxInternval;
+	public static float gNetDisplayBoxInterval;
 
 	/// <summary>
 	/// Request code such as "L01" or "U01". It chooses both the sender and the result handler.
@@ -122,31 +122,31 @@ public partial class NetProcessF : MonoBehaviour
 	public static int gNetStartWaitTime = 50;
 
 	[NonSerialized]
-	public static int gNetDispalyBoxTime = 300;
+	public static int gNetDisplayBoxTime = 300;
 
 	/// <summary>
 	/// Drives one request cycle while gNetProcessStart is set. The connect box is drawn only after
-	/// gNetDisplayBoxInternval has passed gNetDispalyBoxTime (300 by default), so quick replies
+	/// gNetDisplayBoxInterval has passed gNetDisplayBoxTime (300 by default), so quick replies
 	/// never show it. The counter is in the same units as lTimeElapsed.
 	/// </summary>
 	public static void NetProcess(float lTimeElapsed)
 	{
 		if (gNetProcessStart)
 		{
-			if (!(gNetDisplayBoxInternval <= gNetDispalyBoxTime))
+			if (!(gNetDisplayBoxInterval <= gNetDisplayBoxTime))
 			{
 				ConnectBoxF.DrawConnectBox(lTimeElapsed);
 			}
 			else
 			{
-				gNetDisplayBoxInternval += lTimeElapsed;
+				gNetDisplayBoxInterval += lTimeElapsed;
 			}
 			ConnectProcess(lTimeElapsed);
 		}
 		else
 		{
 			// Reset while idle so each new request starts the box delay from zero.
-			gNetDisplayBoxInternval = 0f;
+			gNetDisplayBoxInterval = 0f;
 		}
 	}
 

@@ -697,7 +697,7 @@ public partial class PubF : MonoBehaviour
 		}
 	}
 	
-	public static string[] AdjuctEngName (string lOldEngName, int lEachLineLen)
+	public static string[] AdjustEngName (string lOldEngName, int lEachLineLen)
 	{
 		var lLines = new string[2];
 		int lSplitPos = lEachLineLen;
