@@ -86,10 +86,10 @@ public partial class NetProcessF : MonoBehaviour
         }
         else if (lStatus == string.Empty)
         {
-            // lSaveResult is reused below as a temporary for each flag field. The block that
+            // lFlag holds each flag field below in turn. The block that
             // follows copies the selected horse's current stats into the gOld_ fields before the
             // reply overwrites them, so the result screen can compare old and new values.
-            int lSaveResult = 0;
+            int lFlag = 0;
 
             // save horse old id
             MainScrF.gOld_HORAge = Convert.ToInt32(PubF.gHORAge[MainScrF.gSelectHorseNo]);
@@ -221,26 +221,26 @@ public partial class NetProcessF : MonoBehaviour
             PubF.gHORRain[MainScrF.gSelectHorseNo] = PubF.ArrayNum(PubF.gArr, i); i++;
             // Each of these fields can only raise a flag to 1. A value of 0, or anything other
             // than 1, leaves an already set flag unchanged.
-            lSaveResult = (int)PubF.ArrayNum(PubF.gArr, i); i++;
-            if (lSaveResult == 1) { PubF.gHORHeartFlag[MainScrF.gSelectHorseNo] = 1; }
-            lSaveResult = (int)PubF.ArrayNum(PubF.gArr, i); i++;
-            if (lSaveResult == 1) { PubF.gHORClockwiseFlag[MainScrF.gSelectHorseNo] = 1; }
-            lSaveResult = (int)PubF.ArrayNum(PubF.gArr, i); i++;
-            if (lSaveResult == 1) { PubF.gHORCounterClockFlag[MainScrF.gSelectHorseNo] = 1; }
-            lSaveResult = (int)PubF.ArrayNum(PubF.gArr, i); i++;
-            if (lSaveResult == 1) { PubF.gHORObliqueFlag[MainScrF.gSelectHorseNo] = 1; }
-            lSaveResult = (int)PubF.ArrayNum(PubF.gArr, i); i++;
-            if (lSaveResult == 1) { PubF.gHORGreenFlag[MainScrF.gSelectHorseNo] = 1; }
-            lSaveResult = (int)PubF.ArrayNum(PubF.gArr, i); i++;
-            if (lSaveResult == 1) { PubF.gHORDirtFlag[MainScrF.gSelectHorseNo] = 1; }
-            lSaveResult = (int)PubF.ArrayNum(PubF.gArr, i); i++;
-            if (lSaveResult == 1) { PubF.gHORRainFlag[MainScrF.gSelectHorseNo] = 1; }
-            lSaveResult = (int)PubF.ArrayNum(PubF.gArr, i); i++;
-            if (lSaveResult == 1) { PubF.gHORStartingFlag[MainScrF.gSelectHorseNo] = 1; }
-            lSaveResult = (int)PubF.ArrayNum(PubF.gArr, i); i++;
-            if (lSaveResult == 1) { PubF.gHORControlFlag[MainScrF.gSelectHorseNo] = 1; }
-            lSaveResult = (int)PubF.ArrayNum(PubF.gArr, i); i++;
-            if (lSaveResult == 1) { PubF.gHORTurnRoundFlag[MainScrF.gSelectHorseNo] = 1; }
+            lFlag = (int)PubF.ArrayNum(PubF.gArr, i); i++;
+            if (lFlag == 1) { PubF.gHORHeartFlag[MainScrF.gSelectHorseNo] = 1; }
+            lFlag = (int)PubF.ArrayNum(PubF.gArr, i); i++;
+            if (lFlag == 1) { PubF.gHORClockwiseFlag[MainScrF.gSelectHorseNo] = 1; }
+            lFlag = (int)PubF.ArrayNum(PubF.gArr, i); i++;
+            if (lFlag == 1) { PubF.gHORCounterClockFlag[MainScrF.gSelectHorseNo] = 1; }
+            lFlag = (int)PubF.ArrayNum(PubF.gArr, i); i++;
+            if (lFlag == 1) { PubF.gHORObliqueFlag[MainScrF.gSelectHorseNo] = 1; }
+            lFlag = (int)PubF.ArrayNum(PubF.gArr, i); i++;
+            if (lFlag == 1) { PubF.gHORGreenFlag[MainScrF.gSelectHorseNo] = 1; }
+            lFlag = (int)PubF.ArrayNum(PubF.gArr, i); i++;
+            if (lFlag == 1) { PubF.gHORDirtFlag[MainScrF.gSelectHorseNo] = 1; }
+            lFlag = (int)PubF.ArrayNum(PubF.gArr, i); i++;
+            if (lFlag == 1) { PubF.gHORRainFlag[MainScrF.gSelectHorseNo] = 1; }
+            lFlag = (int)PubF.ArrayNum(PubF.gArr, i); i++;
+            if (lFlag == 1) { PubF.gHORStartingFlag[MainScrF.gSelectHorseNo] = 1; }
+            lFlag = (int)PubF.ArrayNum(PubF.gArr, i); i++;
+            if (lFlag == 1) { PubF.gHORControlFlag[MainScrF.gSelectHorseNo] = 1; }
+            lFlag = (int)PubF.ArrayNum(PubF.gArr, i); i++;
+            if (lFlag == 1) { PubF.gHORTurnRoundFlag[MainScrF.gSelectHorseNo] = 1; }
 
             PubF.gHORRMPos[MainScrF.gSelectHorseNo] = PubF.ArrayNum(PubF.gArr, i); i++;
             PubF.gHORItemALevel[MainScrF.gSelectHorseNo] = PubF.ArrayNum(PubF.gArr, i); i++;
