@@ -124,12 +124,4 @@ namespace UnityScript.Lang
 			return InnerList.Count;
 		}
 	}
-
-	public static class Extensions
-	{
-		public static int get_length(System.Array a)
-		{
-			return a.Length;
-		}
-	}
 }
