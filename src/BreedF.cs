@@ -1,7 +1,6 @@
 using UnityEngine;
 using System;
 using Boo.Lang;
-using Boo.Lang.Runtime;
 using UnityScript.Lang;
 using Array = UnityScript.Lang.Array;
 [Serializable]
@@ -369,17 +368,17 @@ public partial class BreedF : MonoBehaviour
         TexBN_btn_blood_relationship_2 = (Texture2D)Resources.Load("BN_btn_blood_relationship_2");
         // The language suffix selects the localized texture. If no resource exists for the current
         // language, the result is null.
-        TexMA_memu_table_btn_2 = (Texture2D)Resources.Load(RuntimeServices.op_Addition("MA_memu_table_btn_2", PubF.gLangStr));
+        TexMA_memu_table_btn_2 = (Texture2D)Resources.Load("MA_memu_table_btn_2" + PubF.gLangStr);
         TexMA_arrow_down = (Texture2D)Resources.Load("MA_arrow_down");
         TexMA_arrow_up = (Texture2D)Resources.Load("MA_arrow_up");
         TexMA_style_sign_bg = (Texture2D)Resources.Load("MA_style_sign_bg");
-        TexRH_btn_mating = (Texture2D)Resources.Load(RuntimeServices.op_Addition("RH_btn_mating", PubF.gLangStr));
+        TexRH_btn_mating = (Texture2D)Resources.Load("RH_btn_mating" + PubF.gLangStr);
         TexMA_box_growth_bar_1 = (Texture2D)Resources.Load("MA_box_growth_bar_1");
         TexMA_box_growth_bar_2 = (Texture2D)Resources.Load("MA_box_growth_bar_2");
         TexMA_box_growth_bar_3 = (Texture2D)Resources.Load("MA_box_growth_bar_3");
         TexMA_box_growth_mark = (Texture2D)Resources.Load("MA_box_growth_mark");
-        TexBN_memu_table_btn_8 = (Texture2D)Resources.Load(RuntimeServices.op_Addition("BN_memu_table_btn_8", PubF.gLangStr));
-        TexBN_btn_horse_data_mating = (Texture2D)Resources.Load(RuntimeServices.op_Addition("BN_btn_horse_data_mating", PubF.gLangStr));
+        TexBN_memu_table_btn_8 = (Texture2D)Resources.Load("BN_memu_table_btn_8" + PubF.gLangStr);
+        TexBN_btn_horse_data_mating = (Texture2D)Resources.Load("BN_btn_horse_data_mating" + PubF.gLangStr);
     }
     public virtual void LoadPublicTexture()
     {
@@ -462,7 +461,7 @@ public partial class BreedF : MonoBehaviour
             {
                 int bornStatus = (int)PubF.Val(PubF.Left(gBreedBornMsg, PubF.inStr(gBreedBornMsg, "/") - 1));
                 int bornResult = (int)PubF.Val(PubF.Right(gBreedBornMsg, PubF.Len(gBreedBornMsg) - PubF.inStr(gBreedBornMsg, "/")));
-                MsgBoxF.Start_MsgBox(TxtF.getMsg(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("Breed_Result_Msg_", PubF.CStr(bornStatus)), "_"), PubF.CStr(bornResult))), 1);
+                MsgBoxF.Start_MsgBox(TxtF.getMsg("Breed_Result_Msg_" + PubF.CStr(bornStatus) + "_" + PubF.CStr(bornResult)), 1);
             }
             gFinishBreedStatus = 0;
             gBreedScreen = 1;

@@ -60,27 +60,27 @@ public partial class NetProcessF : MonoBehaviour
 	public static void UserGetEventsGift()
 	{
 		string lSendData = string.Empty;
-		lSendData = RuntimeServices.op_Addition("U13", PubF.gSep);
+		lSendData = "U13" + PubF.gSep;
 		// Fields are joined with gSep, and every field, including the last, is followed by a
 		// separator. A random short string leads each body.
-		lSendData = RuntimeServices.op_Addition(RuntimeServices.op_Addition(lSendData, PubF.RndShortStrNo()), PubF.gSep);
-		lSendData = RuntimeServices.op_Addition(RuntimeServices.op_Addition(lSendData, PubF.gVersion), PubF.gSep);
-		lSendData = RuntimeServices.op_Addition(RuntimeServices.op_Addition(lSendData, PubF.CStr(PubF.gLang)), PubF.gSep);
-		lSendData = RuntimeServices.op_Addition(RuntimeServices.op_Addition(lSendData, PubF.CStr(PubF.gDeviceType)), PubF.gSep);
-		lSendData = RuntimeServices.op_Addition(RuntimeServices.op_Addition(lSendData, PubF.CStr(PubF.gUserID)), PubF.gSep);
-		lSendData = RuntimeServices.op_Addition(RuntimeServices.op_Addition(lSendData, PubF.gPWD), PubF.gSep);
-		lSendData = RuntimeServices.op_Addition(RuntimeServices.op_Addition(lSendData, PubF.gLoginCode), PubF.gSep);
+		lSendData = lSendData + PubF.RndShortStrNo() + PubF.gSep;
+		lSendData = lSendData + PubF.gVersion + PubF.gSep;
+		lSendData = lSendData + PubF.CStr(PubF.gLang) + PubF.gSep;
+		lSendData = lSendData + PubF.CStr(PubF.gDeviceType) + PubF.gSep;
+		lSendData = lSendData + PubF.CStr(PubF.gUserID) + PubF.gSep;
+		lSendData = lSendData + PubF.gPWD + PubF.gSep;
+		lSendData = lSendData + PubF.gLoginCode + PubF.gSep;
 		// The server answers for the event in gSelectEventNo, and the result handler writes back
 		// into that same index. The value must therefore not change while the request is pending.
-		lSendData = RuntimeServices.op_Addition(RuntimeServices.op_Addition(lSendData, PubF.CStr(MainScrF.gSelectEventNo)), PubF.gSep);
-		lSendData = RuntimeServices.op_Addition(RuntimeServices.op_Addition(lSendData, PubF.CStr(gTranNo)), PubF.gSep);
-		lSendData = RuntimeServices.op_Addition(RuntimeServices.op_Addition(lSendData, gConnectCheckKey), PubF.gSep);
-		lSendData = RuntimeServices.op_Addition(RuntimeServices.op_Addition(lSendData, gConnectTime), PubF.gSep);
+		lSendData = lSendData + PubF.CStr(MainScrF.gSelectEventNo) + PubF.gSep;
+		lSendData = lSendData + PubF.CStr(gTranNo) + PubF.gSep;
+		lSendData = lSendData + gConnectCheckKey + PubF.gSep;
+		lSendData = lSendData + gConnectTime + PubF.gSep;
 		Debug.Log("lSendData=U13");
 		// The whole field list, including the leading "U13", is encoded. The plain code is then
 		// prefixed again so the receiver can dispatch the request before decoding it, and gInd
 		// marks the end of the message.
-		lSendData = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("U13", PubF.gSep), PubF.EncodeStr(lSendData)), PubF.gInd);
+		lSendData = "U13" + PubF.gSep + PubF.EncodeStr(lSendData) + PubF.gInd;
 		NetF.NetConnect(gServerIP, gServerCurPort, lSendData, 30);
 	}
 
@@ -157,23 +157,23 @@ public partial class NetProcessF : MonoBehaviour
 	public static void UserFacebookLogin()
 	{
 		string lSendData = string.Empty;
-		lSendData = RuntimeServices.op_Addition("U14", PubF.gSep);
-		lSendData = RuntimeServices.op_Addition(RuntimeServices.op_Addition(lSendData, PubF.RndShortStrNo()), PubF.gSep);
-		lSendData = RuntimeServices.op_Addition(RuntimeServices.op_Addition(lSendData, PubF.gVersion), PubF.gSep);
-		lSendData = RuntimeServices.op_Addition(RuntimeServices.op_Addition(lSendData, PubF.CStr(PubF.gLang)), PubF.gSep);
-		lSendData = RuntimeServices.op_Addition(RuntimeServices.op_Addition(lSendData, PubF.CStr(PubF.gDeviceType)), PubF.gSep);
-		lSendData = RuntimeServices.op_Addition(RuntimeServices.op_Addition(lSendData, PubF.CStr(PubF.gUserID)), PubF.gSep);
+		lSendData = "U14" + PubF.gSep;
+		lSendData = lSendData + PubF.RndShortStrNo() + PubF.gSep;
+		lSendData = lSendData + PubF.gVersion + PubF.gSep;
+		lSendData = lSendData + PubF.CStr(PubF.gLang) + PubF.gSep;
+		lSendData = lSendData + PubF.CStr(PubF.gDeviceType) + PubF.gSep;
+		lSendData = lSendData + PubF.CStr(PubF.gUserID) + PubF.gSep;
 		// This request has a second random string after the user ID. Positions must match what the
 		// server expects, so fields must not be reordered.
-		lSendData = RuntimeServices.op_Addition(RuntimeServices.op_Addition(lSendData, PubF.RndShortStrNo()), PubF.gSep);
-		lSendData = RuntimeServices.op_Addition(RuntimeServices.op_Addition(lSendData, PubF.gPWD), PubF.gSep);
-		lSendData = RuntimeServices.op_Addition(RuntimeServices.op_Addition(lSendData, PubF.gLoginCode), PubF.gSep);
-		lSendData = RuntimeServices.op_Addition(RuntimeServices.op_Addition(lSendData, FBF.gFBMeID), PubF.gSep);
-		lSendData = RuntimeServices.op_Addition(RuntimeServices.op_Addition(lSendData, PubF.CStr(gTranNo)), PubF.gSep);
-		lSendData = RuntimeServices.op_Addition(RuntimeServices.op_Addition(lSendData, gConnectCheckKey), PubF.gSep);
-		lSendData = RuntimeServices.op_Addition(RuntimeServices.op_Addition(lSendData, gConnectTime), PubF.gSep);
+		lSendData = lSendData + PubF.RndShortStrNo() + PubF.gSep;
+		lSendData = lSendData + PubF.gPWD + PubF.gSep;
+		lSendData = lSendData + PubF.gLoginCode + PubF.gSep;
+		lSendData = lSendData + FBF.gFBMeID + PubF.gSep;
+		lSendData = lSendData + PubF.CStr(gTranNo) + PubF.gSep;
+		lSendData = lSendData + gConnectCheckKey + PubF.gSep;
+		lSendData = lSendData + gConnectTime + PubF.gSep;
 		Debug.Log("lSendData=U14");
-		lSendData = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("U14", PubF.gSep), PubF.EncodeStr(lSendData)), PubF.gInd);
+		lSendData = "U14" + PubF.gSep + PubF.EncodeStr(lSendData) + PubF.gInd;
 		NetF.NetConnect(gServerIP, gServerCurPort, lSendData, 30);
 	}
 
@@ -238,22 +238,22 @@ public partial class NetProcessF : MonoBehaviour
 	public static void UserFacebookLogout()
 	{
 		string lSendData = string.Empty;
-		lSendData = RuntimeServices.op_Addition("U15", PubF.gSep);
-		lSendData = RuntimeServices.op_Addition(RuntimeServices.op_Addition(lSendData, PubF.RndShortStrNo()), PubF.gSep);
-		lSendData = RuntimeServices.op_Addition(RuntimeServices.op_Addition(lSendData, PubF.gVersion), PubF.gSep);
-		lSendData = RuntimeServices.op_Addition(RuntimeServices.op_Addition(lSendData, PubF.CStr(PubF.gLang)), PubF.gSep);
-		lSendData = RuntimeServices.op_Addition(RuntimeServices.op_Addition(lSendData, PubF.CStr(PubF.gDeviceType)), PubF.gSep);
-		lSendData = RuntimeServices.op_Addition(RuntimeServices.op_Addition(lSendData, PubF.CStr(PubF.gUserID)), PubF.gSep);
-		lSendData = RuntimeServices.op_Addition(RuntimeServices.op_Addition(lSendData, PubF.gPWD), PubF.gSep);
-		lSendData = RuntimeServices.op_Addition(RuntimeServices.op_Addition(lSendData, PubF.gLoginCode), PubF.gSep);
+		lSendData = "U15" + PubF.gSep;
+		lSendData = lSendData + PubF.RndShortStrNo() + PubF.gSep;
+		lSendData = lSendData + PubF.gVersion + PubF.gSep;
+		lSendData = lSendData + PubF.CStr(PubF.gLang) + PubF.gSep;
+		lSendData = lSendData + PubF.CStr(PubF.gDeviceType) + PubF.gSep;
+		lSendData = lSendData + PubF.CStr(PubF.gUserID) + PubF.gSep;
+		lSendData = lSendData + PubF.gPWD + PubF.gSep;
+		lSendData = lSendData + PubF.gLoginCode + PubF.gSep;
 		// Here the extra random string comes after the login code, a different position from the
 		// one used in U14.
-		lSendData = RuntimeServices.op_Addition(RuntimeServices.op_Addition(lSendData, PubF.RndShortStrNo()), PubF.gSep);
-		lSendData = RuntimeServices.op_Addition(RuntimeServices.op_Addition(lSendData, PubF.CStr(gTranNo)), PubF.gSep);
-		lSendData = RuntimeServices.op_Addition(RuntimeServices.op_Addition(lSendData, gConnectCheckKey), PubF.gSep);
-		lSendData = RuntimeServices.op_Addition(RuntimeServices.op_Addition(lSendData, gConnectTime), PubF.gSep);
+		lSendData = lSendData + PubF.RndShortStrNo() + PubF.gSep;
+		lSendData = lSendData + PubF.CStr(gTranNo) + PubF.gSep;
+		lSendData = lSendData + gConnectCheckKey + PubF.gSep;
+		lSendData = lSendData + gConnectTime + PubF.gSep;
 		Debug.Log("lSendData=U15");
-		lSendData = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("U15", PubF.gSep), PubF.EncodeStr(lSendData)), PubF.gInd);
+		lSendData = "U15" + PubF.gSep + PubF.EncodeStr(lSendData) + PubF.gInd;
 		NetF.NetConnect(gServerIP, gServerCurPort, lSendData, 30);
 	}
 

@@ -11,20 +11,20 @@ public partial class NetProcessF : MonoBehaviour
 		// The stable list comes in chunks, like the ranch and foal lists: gHorseInfoLastNo is 0 on
 		// the first request and then the cursor the previous reply returned.
 		var lSendData = string.Empty;
-		lSendData = Runtime.RuntimeServices.op_Addition("H01", gSep);					//	電文名稱
-		lSendData = Runtime.RuntimeServices.op_Addition(Runtime.RuntimeServices.op_Addition(lSendData, gVersion), gSep);			//	版本號
-		lSendData = Runtime.RuntimeServices.op_Addition(Runtime.RuntimeServices.op_Addition(lSendData, CStr(gLang)), gSep);		//	語言
-		lSendData = Runtime.RuntimeServices.op_Addition(Runtime.RuntimeServices.op_Addition(lSendData, CStr(gDeviceType)), gSep);	//	裝置別
-		lSendData = Runtime.RuntimeServices.op_Addition(Runtime.RuntimeServices.op_Addition(lSendData, CStr(gUserID)), gSep);		//	會員編號
-		lSendData = Runtime.RuntimeServices.op_Addition(Runtime.RuntimeServices.op_Addition(lSendData, RndShortStrNo()), gSep);	//	電文唯一辨識碼
-		lSendData = Runtime.RuntimeServices.op_Addition(Runtime.RuntimeServices.op_Addition(lSendData, gPWD), gSep);				//	密碼(PIZZA三角編碼)
-		lSendData = Runtime.RuntimeServices.op_Addition(Runtime.RuntimeServices.op_Addition(lSendData, gLoginCode), gSep);		//	登入代碼
-		lSendData = Runtime.RuntimeServices.op_Addition(Runtime.RuntimeServices.op_Addition(lSendData, CStr(gHorseInfoLastNo)), gSep);
-		lSendData = Runtime.RuntimeServices.op_Addition(Runtime.RuntimeServices.op_Addition(lSendData, CStr(gUserTCPRecLen)), gSep);
-		lSendData = Runtime.RuntimeServices.op_Addition(Runtime.RuntimeServices.op_Addition(lSendData, gConnectCheckKey), gSep);
-		lSendData = Runtime.RuntimeServices.op_Addition(Runtime.RuntimeServices.op_Addition(lSendData, gConnectTime), gSep);
+		lSendData = "H01" + gSep;					//	電文名稱
+		lSendData = lSendData + gVersion + gSep;			//	版本號
+		lSendData = lSendData + CStr(gLang) + gSep;		//	語言
+		lSendData = lSendData + CStr(gDeviceType) + gSep;	//	裝置別
+		lSendData = lSendData + CStr(gUserID) + gSep;		//	會員編號
+		lSendData = lSendData + RndShortStrNo() + gSep;	//	電文唯一辨識碼
+		lSendData = lSendData + gPWD + gSep;				//	密碼(PIZZA三角編碼)
+		lSendData = lSendData + gLoginCode + gSep;		//	登入代碼
+		lSendData = lSendData + CStr(gHorseInfoLastNo) + gSep;
+		lSendData = lSendData + CStr(gUserTCPRecLen) + gSep;
+		lSendData = lSendData + gConnectCheckKey + gSep;
+		lSendData = lSendData + gConnectTime + gSep;
 
-		lSendData = Runtime.RuntimeServices.op_Addition(Runtime.RuntimeServices.op_Addition(Runtime.RuntimeServices.op_Addition("H01", gSep), EncodeStr(lSendData)), gInd);
+		lSendData = "H01" + gSep + EncodeStr(lSendData) + gInd;
 		NetF.NetConnect(gServerIP, gOtherCurPort, lSendData, 30);
 	}
 
@@ -68,26 +68,26 @@ public partial class NetProcessF : MonoBehaviour
 		// reordering one changes how every later field is read. Each request has its own order;
 		// H03 and H05 put version before the unique ID, H02C puts it after.
 		var lSendData = string.Empty;
-		lSendData = Runtime.RuntimeServices.op_Addition("H02C", gSep);					//	電文名稱
-		lSendData = Runtime.RuntimeServices.op_Addition(Runtime.RuntimeServices.op_Addition(lSendData, RndShortStrNo()), gSep);	//	電文唯一辨識碼
-		lSendData = Runtime.RuntimeServices.op_Addition(Runtime.RuntimeServices.op_Addition(lSendData, gVersion), gSep);			//	版本號
-		lSendData = Runtime.RuntimeServices.op_Addition(Runtime.RuntimeServices.op_Addition(lSendData, CStr(gLang)), gSep);		//	語言
-		lSendData = Runtime.RuntimeServices.op_Addition(Runtime.RuntimeServices.op_Addition(lSendData, CStr(gDeviceType)), gSep);	//	裝置別
-		lSendData = Runtime.RuntimeServices.op_Addition(Runtime.RuntimeServices.op_Addition(lSendData, CStr(gUserID)), gSep);		//	會員編號
-		lSendData = Runtime.RuntimeServices.op_Addition(Runtime.RuntimeServices.op_Addition(lSendData, gPWD), gSep);				//	密碼(PIZZA三角編碼)
-		lSendData = Runtime.RuntimeServices.op_Addition(Runtime.RuntimeServices.op_Addition(lSendData, gLoginCode), gSep);			//	登入代碼
-		lSendData = Runtime.RuntimeServices.op_Addition(Runtime.RuntimeServices.op_Addition(lSendData, CStr(gTranNo)), gSep);		//	交易序號
-		lSendData = Runtime.RuntimeServices.op_Addition(Runtime.RuntimeServices.op_Addition(lSendData, CStr(gHORID[MainScrF.gSelectHorseNo])), gSep);
-		lSendData = Runtime.RuntimeServices.op_Addition(Runtime.RuntimeServices.op_Addition(lSendData, CStr(MainScrF.gTrainingNew_Train)), gSep);
-		lSendData = Runtime.RuntimeServices.op_Addition(Runtime.RuntimeServices.op_Addition(lSendData, CStr(MainScrF.gTrainingNew_SingleDouble)), gSep);
-		lSendData = Runtime.RuntimeServices.op_Addition(Runtime.RuntimeServices.op_Addition(lSendData, CStr(MainScrF.gTrainingNew_NormalHard)), gSep);
-		lSendData = Runtime.RuntimeServices.op_Addition(Runtime.RuntimeServices.op_Addition(lSendData, gMsgUpdateTime), gSep);
-		lSendData = Runtime.RuntimeServices.op_Addition(Runtime.RuntimeServices.op_Addition(lSendData, gConnectCheckKey), gSep);
-		lSendData = Runtime.RuntimeServices.op_Addition(Runtime.RuntimeServices.op_Addition(lSendData, gConnectTime), gSep);
+		lSendData = "H02C" + gSep;					//	電文名稱
+		lSendData = lSendData + RndShortStrNo() + gSep;	//	電文唯一辨識碼
+		lSendData = lSendData + gVersion + gSep;			//	版本號
+		lSendData = lSendData + CStr(gLang) + gSep;		//	語言
+		lSendData = lSendData + CStr(gDeviceType) + gSep;	//	裝置別
+		lSendData = lSendData + CStr(gUserID) + gSep;		//	會員編號
+		lSendData = lSendData + gPWD + gSep;				//	密碼(PIZZA三角編碼)
+		lSendData = lSendData + gLoginCode + gSep;			//	登入代碼
+		lSendData = lSendData + CStr(gTranNo) + gSep;		//	交易序號
+		lSendData = lSendData + CStr(gHORID[MainScrF.gSelectHorseNo]) + gSep;
+		lSendData = lSendData + CStr(MainScrF.gTrainingNew_Train) + gSep;
+		lSendData = lSendData + CStr(MainScrF.gTrainingNew_SingleDouble) + gSep;
+		lSendData = lSendData + CStr(MainScrF.gTrainingNew_NormalHard) + gSep;
+		lSendData = lSendData + gMsgUpdateTime + gSep;
+		lSendData = lSendData + gConnectCheckKey + gSep;
+		lSendData = lSendData + gConnectTime + gSep;
 
 		// The finished frame is name, gSep, the encoded body, then gInd. The name goes out in
 		// clear ahead of the encoded part and is also repeated as the first field inside it.
-		lSendData = Runtime.RuntimeServices.op_Addition(Runtime.RuntimeServices.op_Addition(Runtime.RuntimeServices.op_Addition("H02C", gSep), EncodeStr(lSendData)), gInd);
+		lSendData = "H02C" + gSep + EncodeStr(lSendData) + gInd;
 		// Training alone goes to gTrainingCurPort; the other requests in this file use
 		// gOtherCurPort.
 		NetF.NetConnect(gServerIP, gTrainingCurPort, lSendData, 30);
@@ -234,22 +234,22 @@ public partial class NetProcessF : MonoBehaviour
 	public static void HorseRetire()
 	{
 		var lSendData = string.Empty;
-		lSendData = Runtime.RuntimeServices.op_Addition("H03", gSep);					//	電文名稱
-		lSendData = Runtime.RuntimeServices.op_Addition(Runtime.RuntimeServices.op_Addition(lSendData, gVersion), gSep);			//	版本號
-		lSendData = Runtime.RuntimeServices.op_Addition(Runtime.RuntimeServices.op_Addition(lSendData, CStr(gLang)), gSep);		//	語言
-		lSendData = Runtime.RuntimeServices.op_Addition(Runtime.RuntimeServices.op_Addition(lSendData, CStr(gDeviceType)), gSep);	//	裝置別
-		lSendData = Runtime.RuntimeServices.op_Addition(Runtime.RuntimeServices.op_Addition(lSendData, RndShortStrNo()), gSep);	//	電文唯一辨識碼
+		lSendData = "H03" + gSep;					//	電文名稱
+		lSendData = lSendData + gVersion + gSep;			//	版本號
+		lSendData = lSendData + CStr(gLang) + gSep;		//	語言
+		lSendData = lSendData + CStr(gDeviceType) + gSep;	//	裝置別
+		lSendData = lSendData + RndShortStrNo() + gSep;	//	電文唯一辨識碼
 //		電文參數10~19@
-		lSendData = Runtime.RuntimeServices.op_Addition(Runtime.RuntimeServices.op_Addition(lSendData, CStr(gUserID)), gSep);		//	會員編號
-		lSendData = Runtime.RuntimeServices.op_Addition(Runtime.RuntimeServices.op_Addition(lSendData, gPWD), gSep);				//	密碼(PIZZA三角編碼)
-		lSendData = Runtime.RuntimeServices.op_Addition(Runtime.RuntimeServices.op_Addition(lSendData, gLoginCode), gSep);		//	登入代碼
-		lSendData = Runtime.RuntimeServices.op_Addition(Runtime.RuntimeServices.op_Addition(lSendData, CStr(gTranNo)), gSep);		//	交易序號
-		lSendData = Runtime.RuntimeServices.op_Addition(Runtime.RuntimeServices.op_Addition(lSendData, CStr(gHORID[MainScrF.gSelectHorseNo])), gSep);		//	馬匹ID
+		lSendData = lSendData + CStr(gUserID) + gSep;		//	會員編號
+		lSendData = lSendData + gPWD + gSep;				//	密碼(PIZZA三角編碼)
+		lSendData = lSendData + gLoginCode + gSep;		//	登入代碼
+		lSendData = lSendData + CStr(gTranNo) + gSep;		//	交易序號
+		lSendData = lSendData + CStr(gHORID[MainScrF.gSelectHorseNo]) + gSep;		//	馬匹ID
 
-		lSendData = Runtime.RuntimeServices.op_Addition(Runtime.RuntimeServices.op_Addition(lSendData, gConnectCheckKey), gSep);
-		lSendData = Runtime.RuntimeServices.op_Addition(Runtime.RuntimeServices.op_Addition(lSendData, gConnectTime), gSep);
+		lSendData = lSendData + gConnectCheckKey + gSep;
+		lSendData = lSendData + gConnectTime + gSep;
 
-		lSendData = Runtime.RuntimeServices.op_Addition(Runtime.RuntimeServices.op_Addition(Runtime.RuntimeServices.op_Addition("H03", gSep), EncodeStr(lSendData)), gInd);
+		lSendData = "H03" + gSep + EncodeStr(lSendData) + gInd;
 		NetF.NetConnect(gServerIP, gOtherCurPort, lSendData, 30);
 	}
 		
@@ -309,26 +309,26 @@ public partial class NetProcessF : MonoBehaviour
 	public static void HorseAddSpace()
 	{
 		var lSendData = string.Empty;
-		lSendData = Runtime.RuntimeServices.op_Addition("H04", gSep);					//	電文名稱
-		lSendData = Runtime.RuntimeServices.op_Addition(Runtime.RuntimeServices.op_Addition(lSendData, RndShortStrNo()), gSep);	//	電文唯一辨識碼
-		lSendData = Runtime.RuntimeServices.op_Addition(Runtime.RuntimeServices.op_Addition(lSendData, gVersion), gSep);			//	版本號
+		lSendData = "H04" + gSep;					//	電文名稱
+		lSendData = lSendData + RndShortStrNo() + gSep;	//	電文唯一辨識碼
+		lSendData = lSendData + gVersion + gSep;			//	版本號
 		// This request carries two unique-ID fields, one before and one after the version.
-		lSendData = Runtime.RuntimeServices.op_Addition(Runtime.RuntimeServices.op_Addition(lSendData, RndShortStrNo()), gSep);	//	電文唯一辨識碼
-		lSendData = Runtime.RuntimeServices.op_Addition(Runtime.RuntimeServices.op_Addition(lSendData, CStr(gLang)), gSep);		//	語言
-		lSendData = Runtime.RuntimeServices.op_Addition(Runtime.RuntimeServices.op_Addition(lSendData, CStr(gDeviceType)), gSep);	//	裝置別
+		lSendData = lSendData + RndShortStrNo() + gSep;	//	電文唯一辨識碼
+		lSendData = lSendData + CStr(gLang) + gSep;		//	語言
+		lSendData = lSendData + CStr(gDeviceType) + gSep;	//	裝置別
 //		電文參數10~19@
-		lSendData = Runtime.RuntimeServices.op_Addition(Runtime.RuntimeServices.op_Addition(lSendData, CStr(gUserID)), gSep);		//	會員編號
-		lSendData = Runtime.RuntimeServices.op_Addition(Runtime.RuntimeServices.op_Addition(lSendData, gPWD), gSep);				//	密碼(PIZZA三角編碼)
-		lSendData = Runtime.RuntimeServices.op_Addition(Runtime.RuntimeServices.op_Addition(lSendData, gLoginCode), gSep);		//	登入代碼
+		lSendData = lSendData + CStr(gUserID) + gSep;		//	會員編號
+		lSendData = lSendData + gPWD + gSep;				//	密碼(PIZZA三角編碼)
+		lSendData = lSendData + gLoginCode + gSep;		//	登入代碼
 		// The plan number goes before the transaction number in this request.
-		lSendData = Runtime.RuntimeServices.op_Addition(Runtime.RuntimeServices.op_Addition(lSendData, CStr(AddSpaceF.gHorseAddSpacePlan)), gSep);		//	增加馬位配套
-		lSendData = Runtime.RuntimeServices.op_Addition(Runtime.RuntimeServices.op_Addition(lSendData, CStr(gTranNo)), gSep);		//	交易序號
-		lSendData = Runtime.RuntimeServices.op_Addition(Runtime.RuntimeServices.op_Addition(lSendData, gConnectCheckKey), gSep);
-		lSendData = Runtime.RuntimeServices.op_Addition(Runtime.RuntimeServices.op_Addition(lSendData, gConnectTime), gSep);
+		lSendData = lSendData + CStr(AddSpaceF.gHorseAddSpacePlan) + gSep;		//	增加馬位配套
+		lSendData = lSendData + CStr(gTranNo) + gSep;		//	交易序號
+		lSendData = lSendData + gConnectCheckKey + gSep;
+		lSendData = lSendData + gConnectTime + gSep;
 
-		lSendData = Runtime.RuntimeServices.op_Addition(Runtime.RuntimeServices.op_Addition(Runtime.RuntimeServices.op_Addition("H04", gSep), EncodeStr(lSendData)), gInd);
+		lSendData = "H04" + gSep + EncodeStr(lSendData) + gInd;
 		NetF.NetConnect(gServerIP, gOtherCurPort, lSendData, 30);
-		Debug.Log(Runtime.RuntimeServices.op_Addition("gConnectCheckKey=", gConnectCheckKey));
+		Debug.Log("gConnectCheckKey=" + gConnectCheckKey);
 	}
 		
 	public static void Result_HorseAddSpace(string lData)
@@ -390,21 +390,21 @@ public partial class NetProcessF : MonoBehaviour
 	public static void HorseSpecialItem()
 	{
 		var lSendData = string.Empty;
-		lSendData = Runtime.RuntimeServices.op_Addition("H05", gSep);					//	電文名稱
-		lSendData = Runtime.RuntimeServices.op_Addition(Runtime.RuntimeServices.op_Addition(lSendData, gVersion), gSep);			//	版本號
-		lSendData = Runtime.RuntimeServices.op_Addition(Runtime.RuntimeServices.op_Addition(lSendData, CStr(gLang)), gSep);		//	語言
-		lSendData = Runtime.RuntimeServices.op_Addition(Runtime.RuntimeServices.op_Addition(lSendData, CStr(gDeviceType)), gSep);	//	裝置別
-		lSendData = Runtime.RuntimeServices.op_Addition(Runtime.RuntimeServices.op_Addition(lSendData, RndShortStrNo()), gSep);	//	電文唯一辨識碼
+		lSendData = "H05" + gSep;					//	電文名稱
+		lSendData = lSendData + gVersion + gSep;			//	版本號
+		lSendData = lSendData + CStr(gLang) + gSep;		//	語言
+		lSendData = lSendData + CStr(gDeviceType) + gSep;	//	裝置別
+		lSendData = lSendData + RndShortStrNo() + gSep;	//	電文唯一辨識碼
 //		電文參數10~19@
-		lSendData = Runtime.RuntimeServices.op_Addition(Runtime.RuntimeServices.op_Addition(lSendData, CStr(gUserID)), gSep);		//	會員編號
-		lSendData = Runtime.RuntimeServices.op_Addition(Runtime.RuntimeServices.op_Addition(lSendData, gPWD), gSep);				//	密碼(PIZZA三角編碼)
-		lSendData = Runtime.RuntimeServices.op_Addition(Runtime.RuntimeServices.op_Addition(lSendData, gLoginCode), gSep);		//	登入代碼
-		lSendData = Runtime.RuntimeServices.op_Addition(Runtime.RuntimeServices.op_Addition(lSendData, CStr(gTranNo)), gSep);		//	交易序號
-		lSendData = Runtime.RuntimeServices.op_Addition(Runtime.RuntimeServices.op_Addition(lSendData, CStr(gHORID[MainScrF.gSelectHorseNo])), gSep);		//	馬匹ID
-		lSendData = Runtime.RuntimeServices.op_Addition(Runtime.RuntimeServices.op_Addition(lSendData, gConnectCheckKey), gSep);
-		lSendData = Runtime.RuntimeServices.op_Addition(Runtime.RuntimeServices.op_Addition(lSendData, gConnectTime), gSep);
+		lSendData = lSendData + CStr(gUserID) + gSep;		//	會員編號
+		lSendData = lSendData + gPWD + gSep;				//	密碼(PIZZA三角編碼)
+		lSendData = lSendData + gLoginCode + gSep;		//	登入代碼
+		lSendData = lSendData + CStr(gTranNo) + gSep;		//	交易序號
+		lSendData = lSendData + CStr(gHORID[MainScrF.gSelectHorseNo]) + gSep;		//	馬匹ID
+		lSendData = lSendData + gConnectCheckKey + gSep;
+		lSendData = lSendData + gConnectTime + gSep;
 
-		lSendData = Runtime.RuntimeServices.op_Addition(Runtime.RuntimeServices.op_Addition(Runtime.RuntimeServices.op_Addition("H05", gSep), EncodeStr(lSendData)), gInd);
+		lSendData = "H05" + gSep + EncodeStr(lSendData) + gInd;
 		NetF.NetConnect(gServerIP, gOtherCurPort, lSendData, 30);
 	}
 		
@@ -453,18 +453,18 @@ public partial class NetProcessF : MonoBehaviour
 	public static void HorseComment()
 	{
 		var lSendData = string.Empty;
-		lSendData = Runtime.RuntimeServices.op_Addition("H06", gSep);					//	電文名稱
-		lSendData = Runtime.RuntimeServices.op_Addition(Runtime.RuntimeServices.op_Addition(lSendData, gVersion), gSep);			//	版本號
-		lSendData = Runtime.RuntimeServices.op_Addition(Runtime.RuntimeServices.op_Addition(lSendData, CStr(gLang)), gSep);		//	語言
-		lSendData = Runtime.RuntimeServices.op_Addition(Runtime.RuntimeServices.op_Addition(lSendData, CStr(gDeviceType)), gSep);	//	裝置別
-		lSendData = Runtime.RuntimeServices.op_Addition(Runtime.RuntimeServices.op_Addition(lSendData, CStr(gHORID[MainScrF.gSelectHorseNo])), gSep);	//	馬匹ID
+		lSendData = "H06" + gSep;					//	電文名稱
+		lSendData = lSendData + gVersion + gSep;			//	版本號
+		lSendData = lSendData + CStr(gLang) + gSep;		//	語言
+		lSendData = lSendData + CStr(gDeviceType) + gSep;	//	裝置別
+		lSendData = lSendData + CStr(gHORID[MainScrF.gSelectHorseNo]) + gSep;	//	馬匹ID
 		// The comment text is converted with gStrToUTF8 before the whole body is encoded.
-		lSendData = Runtime.RuntimeServices.op_Addition(Runtime.RuntimeServices.op_Addition(lSendData, gStrToUTF8(MainScrF.gHorseComment)), gSep);	//	馬匹備註
-		lSendData = Runtime.RuntimeServices.op_Addition(Runtime.RuntimeServices.op_Addition(lSendData, gConnectCheckKey), gSep);
-		lSendData = Runtime.RuntimeServices.op_Addition(Runtime.RuntimeServices.op_Addition(lSendData, gConnectTime), gSep);
-		Debug.Log(Runtime.RuntimeServices.op_Addition("lSendData=", lSendData));
+		lSendData = lSendData + gStrToUTF8(MainScrF.gHorseComment) + gSep;	//	馬匹備註
+		lSendData = lSendData + gConnectCheckKey + gSep;
+		lSendData = lSendData + gConnectTime + gSep;
+		Debug.Log("lSendData=" + lSendData);
 
-		lSendData = Runtime.RuntimeServices.op_Addition(Runtime.RuntimeServices.op_Addition(Runtime.RuntimeServices.op_Addition("H06", gSep), EncodeStr(lSendData)), gInd);
+		lSendData = "H06" + gSep + EncodeStr(lSendData) + gInd;
 		NetF.NetConnect(gServerIP, gOtherCurPort, lSendData, 30);
 	}
 		

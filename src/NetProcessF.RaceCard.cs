@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using Boo.Lang.Runtime;
 using UnityScript.Lang;
 
 public partial class NetProcessF : MonoBehaviour
@@ -107,7 +106,7 @@ public partial class NetProcessF : MonoBehaviour
                         ++lCount;
                         PubF.gRndServerSeed = (string)PubF.ArrayStr(PubF.gArr, lCount, false);
                         ++lCount;
-                        Debug.Log(RuntimeServices.op_Addition("PubF.gRndServerSeed=", PubF.gRndServerSeed));
+                        Debug.Log("PubF.gRndServerSeed=" + PubF.gRndServerSeed);
                     }
                     else
                     {
@@ -177,12 +176,12 @@ public partial class NetProcessF : MonoBehaviour
                     MailF.gMailGroupQty = PubF.gNewGroupMail;
                     RaceResultF.gResult_TPay = (long)PubF.ArrayNum(PubF.gArr, lCount);
                     ++lCount;
-                    Debug.Log(RuntimeServices.op_Addition("RunV.gNoofRacingHorse=", RunV.gNoofRacingHorse.ToString()));
+                    Debug.Log("RunV.gNoofRacingHorse=" + RunV.gNoofRacingHorse.ToString());
                     // This count covers only the runner records in this reply. With paging, it can
                     // be fewer than gNoofRacingHorse.
                     int lHorCount = (int)PubF.ArrayNum(PubF.gArr, lCount);
                     ++lCount;
-                    Debug.Log(RuntimeServices.op_Addition("lCount=", lHorCount.ToString()));
+                    Debug.Log("lCount=" + lHorCount.ToString());
                     if (lHorCount > 0)
                     {
                         i = 1;
@@ -497,24 +496,24 @@ public partial class NetProcessF : MonoBehaviour
     public static void RaceCardStart ()
     {
         string lSendData = string.Empty;
-        lSendData = RuntimeServices.op_Addition("R03A", PubF.gSep);
-        lSendData = RuntimeServices.op_Addition(RuntimeServices.op_Addition(lSendData, PubF.gVersion), PubF.gSep);
-        lSendData = RuntimeServices.op_Addition(RuntimeServices.op_Addition(lSendData, PubF.RndShortStrNo()), PubF.gSep);
-        lSendData = RuntimeServices.op_Addition(RuntimeServices.op_Addition(lSendData, PubF.CStr(PubF.gLang)), PubF.gSep);
-        lSendData = RuntimeServices.op_Addition(RuntimeServices.op_Addition(lSendData, PubF.CStr(PubF.gDeviceType)), PubF.gSep);
-        lSendData = RuntimeServices.op_Addition(RuntimeServices.op_Addition(lSendData, PubF.CStr(PubF.gUserID)), PubF.gSep);
-        lSendData = RuntimeServices.op_Addition(RuntimeServices.op_Addition(lSendData, PubF.gPWD), PubF.gSep);
+        lSendData = "R03A" + PubF.gSep;
+        lSendData = lSendData + PubF.gVersion + PubF.gSep;
+        lSendData = lSendData + PubF.RndShortStrNo() + PubF.gSep;
+        lSendData = lSendData + PubF.CStr(PubF.gLang) + PubF.gSep;
+        lSendData = lSendData + PubF.CStr(PubF.gDeviceType) + PubF.gSep;
+        lSendData = lSendData + PubF.CStr(PubF.gUserID) + PubF.gSep;
+        lSendData = lSendData + PubF.gPWD + PubF.gSep;
         // The card count, race number and server number sent here are the same three values the
         // reply handler saved.
-        lSendData = RuntimeServices.op_Addition(RuntimeServices.op_Addition(lSendData, PubF.CStr(RaceCardF.gRaceCardCount)), PubF.gSep);
-        lSendData = RuntimeServices.op_Addition(RuntimeServices.op_Addition(lSendData, PubF.CStr(RaceCardF.gRaceCardRacNo)), PubF.gSep);
-        lSendData = RuntimeServices.op_Addition(RuntimeServices.op_Addition(lSendData, PubF.CStr(RaceCardF.gRaceCardServerNo)), PubF.gSep);
-        lSendData = RuntimeServices.op_Addition(RuntimeServices.op_Addition(lSendData, PubF.CStr(PubF.gRaceCardSelectBak)), PubF.gSep);
-        lSendData = RuntimeServices.op_Addition(RuntimeServices.op_Addition(lSendData, PubF.gLoginCode), PubF.gSep);
+        lSendData = lSendData + PubF.CStr(RaceCardF.gRaceCardCount) + PubF.gSep;
+        lSendData = lSendData + PubF.CStr(RaceCardF.gRaceCardRacNo) + PubF.gSep;
+        lSendData = lSendData + PubF.CStr(RaceCardF.gRaceCardServerNo) + PubF.gSep;
+        lSendData = lSendData + PubF.CStr(PubF.gRaceCardSelectBak) + PubF.gSep;
+        lSendData = lSendData + PubF.gLoginCode + PubF.gSep;
         // The check key and connect time are sent back as they are held in the static fields.
-        lSendData = RuntimeServices.op_Addition(RuntimeServices.op_Addition(lSendData, gConnectCheckKey), PubF.gSep);
-        lSendData = RuntimeServices.op_Addition(RuntimeServices.op_Addition(lSendData, gConnectTime), PubF.gSep);
-        lSendData = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("R03A", PubF.gSep), PubF.EncodeStr(lSendData)), PubF.gInd);
+        lSendData = lSendData + gConnectCheckKey + PubF.gSep;
+        lSendData = lSendData + gConnectTime + PubF.gSep;
+        lSendData = "R03A" + PubF.gSep + PubF.EncodeStr(lSendData) + PubF.gInd;
         NetF.NetConnect(gServerIP, gRaceCurPort, lSendData, 30);
     }
 }

@@ -15,25 +15,25 @@ public partial class NetProcessF : MonoBehaviour
         string lSendData = string.Empty;
         // gDeviceID is refreshed here, but it is not one of the fields appended below.
         PubF.gDeviceID = PubF.Left(SystemInfo.deviceUniqueIdentifier, 100);
-        lSendData = RuntimeServices.op_Addition("U02", PubF.gSep);
+        lSendData = "U02" + PubF.gSep;
         // Each RndShortStrNo call fills one positional slot. The number and position of these
         // slots differ per request code (two here, one after the device type), so keep them where
         // they are.
-        lSendData = RuntimeServices.op_Addition(RuntimeServices.op_Addition(lSendData, PubF.RndShortStrNo()), PubF.gSep);
-        lSendData = RuntimeServices.op_Addition(RuntimeServices.op_Addition(lSendData, PubF.RndShortStrNo()), PubF.gSep);
-        lSendData = RuntimeServices.op_Addition(RuntimeServices.op_Addition(lSendData, PubF.gVersion), PubF.gSep);
-        lSendData = RuntimeServices.op_Addition(RuntimeServices.op_Addition(lSendData, PubF.CStr(PubF.gLang)), PubF.gSep);
-        lSendData = RuntimeServices.op_Addition(RuntimeServices.op_Addition(lSendData, PubF.CStr(PubF.gDeviceType)), PubF.gSep);
-        lSendData = RuntimeServices.op_Addition(RuntimeServices.op_Addition(lSendData, PubF.RndShortStrNo()), PubF.gSep);
-        lSendData = RuntimeServices.op_Addition(RuntimeServices.op_Addition(lSendData, LoginScrF.gRecoverUserID), PubF.gSep);
-        lSendData = RuntimeServices.op_Addition(RuntimeServices.op_Addition(lSendData, LoginScrF.gRecoverUserPWD), PubF.gSep);
-        lSendData = RuntimeServices.op_Addition(RuntimeServices.op_Addition(lSendData, LoginScrF.gRecoverFBID), PubF.gSep);
-        lSendData = RuntimeServices.op_Addition(RuntimeServices.op_Addition(lSendData, gConnectCheckKey), PubF.gSep);
-        lSendData = RuntimeServices.op_Addition(RuntimeServices.op_Addition(lSendData, gConnectTime), PubF.gSep);
+        lSendData = lSendData + PubF.RndShortStrNo() + PubF.gSep;
+        lSendData = lSendData + PubF.RndShortStrNo() + PubF.gSep;
+        lSendData = lSendData + PubF.gVersion + PubF.gSep;
+        lSendData = lSendData + PubF.CStr(PubF.gLang) + PubF.gSep;
+        lSendData = lSendData + PubF.CStr(PubF.gDeviceType) + PubF.gSep;
+        lSendData = lSendData + PubF.RndShortStrNo() + PubF.gSep;
+        lSendData = lSendData + LoginScrF.gRecoverUserID + PubF.gSep;
+        lSendData = lSendData + LoginScrF.gRecoverUserPWD + PubF.gSep;
+        lSendData = lSendData + LoginScrF.gRecoverFBID + PubF.gSep;
+        lSendData = lSendData + gConnectCheckKey + PubF.gSep;
+        lSendData = lSendData + gConnectTime + PubF.gSep;
         // Only the payload is passed through EncodeStr. The request code goes in front of it
         // unencoded, so the code appears twice: once in the clear and once inside the encoded
         // body. gInd closes the message.
-        lSendData = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("U02", PubF.gSep), PubF.EncodeStr(lSendData)), PubF.gInd);
+        lSendData = "U02" + PubF.gSep + PubF.EncodeStr(lSendData) + PubF.gInd;
         NetF.NetConnect(gServerIP, gServerCurPort, lSendData, 30);
     }
 
@@ -156,21 +156,21 @@ public partial class NetProcessF : MonoBehaviour
     public static void UserChangePassword()
     {
         string lSendData = string.Empty;
-        lSendData = RuntimeServices.op_Addition("U03", PubF.gSep);
-        lSendData = RuntimeServices.op_Addition(RuntimeServices.op_Addition(lSendData, PubF.RndShortStrNo()), PubF.gSep);
-        lSendData = RuntimeServices.op_Addition(RuntimeServices.op_Addition(lSendData, PubF.gVersion), PubF.gSep);
-        lSendData = RuntimeServices.op_Addition(RuntimeServices.op_Addition(lSendData, PubF.CStr(PubF.gLang)), PubF.gSep);
-        lSendData = RuntimeServices.op_Addition(RuntimeServices.op_Addition(lSendData, PubF.CStr(PubF.gDeviceType)), PubF.gSep);
-        lSendData = RuntimeServices.op_Addition(RuntimeServices.op_Addition(lSendData, PubF.CStr(PubF.gUserID)), PubF.gSep);
-        lSendData = RuntimeServices.op_Addition(RuntimeServices.op_Addition(lSendData, PubF.RndShortStrNo()), PubF.gSep);
-        lSendData = RuntimeServices.op_Addition(RuntimeServices.op_Addition(lSendData, PubF.gPWD), PubF.gSep);
-        lSendData = RuntimeServices.op_Addition(RuntimeServices.op_Addition(lSendData, PubF.gLoginCode), PubF.gSep);
-        lSendData = RuntimeServices.op_Addition(RuntimeServices.op_Addition(lSendData, UserInfoF.gUserOldPassword), PubF.gSep);
-        lSendData = RuntimeServices.op_Addition(RuntimeServices.op_Addition(lSendData, UserInfoF.gUserNewPassword), PubF.gSep);
-        lSendData = RuntimeServices.op_Addition(RuntimeServices.op_Addition(lSendData, PubF.CStr(gTranNo)), PubF.gSep);
-        lSendData = RuntimeServices.op_Addition(RuntimeServices.op_Addition(lSendData, gConnectCheckKey), PubF.gSep);
-        lSendData = RuntimeServices.op_Addition(RuntimeServices.op_Addition(lSendData, gConnectTime), PubF.gSep);
-        lSendData = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("U03", PubF.gSep), PubF.EncodeStr(lSendData)), PubF.gInd);
+        lSendData = "U03" + PubF.gSep;
+        lSendData = lSendData + PubF.RndShortStrNo() + PubF.gSep;
+        lSendData = lSendData + PubF.gVersion + PubF.gSep;
+        lSendData = lSendData + PubF.CStr(PubF.gLang) + PubF.gSep;
+        lSendData = lSendData + PubF.CStr(PubF.gDeviceType) + PubF.gSep;
+        lSendData = lSendData + PubF.CStr(PubF.gUserID) + PubF.gSep;
+        lSendData = lSendData + PubF.RndShortStrNo() + PubF.gSep;
+        lSendData = lSendData + PubF.gPWD + PubF.gSep;
+        lSendData = lSendData + PubF.gLoginCode + PubF.gSep;
+        lSendData = lSendData + UserInfoF.gUserOldPassword + PubF.gSep;
+        lSendData = lSendData + UserInfoF.gUserNewPassword + PubF.gSep;
+        lSendData = lSendData + PubF.CStr(gTranNo) + PubF.gSep;
+        lSendData = lSendData + gConnectCheckKey + PubF.gSep;
+        lSendData = lSendData + gConnectTime + PubF.gSep;
+        lSendData = "U03" + PubF.gSep + PubF.EncodeStr(lSendData) + PubF.gInd;
         NetF.NetConnect(gServerIP, gServerCurPort, lSendData, 30);
     }
 
@@ -241,20 +241,20 @@ public partial class NetProcessF : MonoBehaviour
     public static void UserCoinToActionPoint()
     {
         string lSendData = string.Empty;
-        lSendData = RuntimeServices.op_Addition("U04A", PubF.gSep);
-        lSendData = RuntimeServices.op_Addition(RuntimeServices.op_Addition(lSendData, PubF.RndShortStrNo()), PubF.gSep);
-        lSendData = RuntimeServices.op_Addition(RuntimeServices.op_Addition(lSendData, PubF.RndShortStrNo()), PubF.gSep);
-        lSendData = RuntimeServices.op_Addition(RuntimeServices.op_Addition(lSendData, PubF.gVersion), PubF.gSep);
-        lSendData = RuntimeServices.op_Addition(RuntimeServices.op_Addition(lSendData, PubF.CStr(PubF.gLang)), PubF.gSep);
-        lSendData = RuntimeServices.op_Addition(RuntimeServices.op_Addition(lSendData, PubF.CStr(PubF.gDeviceType)), PubF.gSep);
-        lSendData = RuntimeServices.op_Addition(RuntimeServices.op_Addition(lSendData, PubF.CStr(PubF.gUserID)), PubF.gSep);
-        lSendData = RuntimeServices.op_Addition(RuntimeServices.op_Addition(lSendData, PubF.CStr(RecoverAPF.gUseRecover)), PubF.gSep);
-        lSendData = RuntimeServices.op_Addition(RuntimeServices.op_Addition(lSendData, PubF.gPWD), PubF.gSep);
-        lSendData = RuntimeServices.op_Addition(RuntimeServices.op_Addition(lSendData, PubF.gLoginCode), PubF.gSep);
-        lSendData = RuntimeServices.op_Addition(RuntimeServices.op_Addition(lSendData, PubF.CStr(gTranNo)), PubF.gSep);
-        lSendData = RuntimeServices.op_Addition(RuntimeServices.op_Addition(lSendData, gConnectCheckKey), PubF.gSep);
-        lSendData = RuntimeServices.op_Addition(RuntimeServices.op_Addition(lSendData, gConnectTime), PubF.gSep);
-        lSendData = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("U04A", PubF.gSep), PubF.EncodeStr(lSendData)), PubF.gInd);
+        lSendData = "U04A" + PubF.gSep;
+        lSendData = lSendData + PubF.RndShortStrNo() + PubF.gSep;
+        lSendData = lSendData + PubF.RndShortStrNo() + PubF.gSep;
+        lSendData = lSendData + PubF.gVersion + PubF.gSep;
+        lSendData = lSendData + PubF.CStr(PubF.gLang) + PubF.gSep;
+        lSendData = lSendData + PubF.CStr(PubF.gDeviceType) + PubF.gSep;
+        lSendData = lSendData + PubF.CStr(PubF.gUserID) + PubF.gSep;
+        lSendData = lSendData + PubF.CStr(RecoverAPF.gUseRecover) + PubF.gSep;
+        lSendData = lSendData + PubF.gPWD + PubF.gSep;
+        lSendData = lSendData + PubF.gLoginCode + PubF.gSep;
+        lSendData = lSendData + PubF.CStr(gTranNo) + PubF.gSep;
+        lSendData = lSendData + gConnectCheckKey + PubF.gSep;
+        lSendData = lSendData + gConnectTime + PubF.gSep;
+        lSendData = "U04A" + PubF.gSep + PubF.EncodeStr(lSendData) + PubF.gInd;
         NetF.NetConnect(gServerIP, gServerCurPort, lSendData, 30);
     }
 
@@ -333,39 +333,39 @@ public partial class NetProcessF : MonoBehaviour
     public static void UserChangeShirt()
     {
         string lSendData = string.Empty;
-        lSendData = RuntimeServices.op_Addition("U05", PubF.gSep);
-        lSendData = RuntimeServices.op_Addition(RuntimeServices.op_Addition(lSendData, PubF.RndShortStrNo()), PubF.gSep);
-        lSendData = RuntimeServices.op_Addition(RuntimeServices.op_Addition(lSendData, PubF.gVersion), PubF.gSep);
-        lSendData = RuntimeServices.op_Addition(RuntimeServices.op_Addition(lSendData, PubF.CStr(PubF.gLang)), PubF.gSep);
-        lSendData = RuntimeServices.op_Addition(RuntimeServices.op_Addition(lSendData, PubF.CStr(PubF.gDeviceType)), PubF.gSep);
-        lSendData = RuntimeServices.op_Addition(RuntimeServices.op_Addition(lSendData, PubF.CStr(PubF.gUserID)), PubF.gSep);
-        lSendData = RuntimeServices.op_Addition(RuntimeServices.op_Addition(lSendData, PubF.RndShortStrNo()), PubF.gSep);
-        lSendData = RuntimeServices.op_Addition(RuntimeServices.op_Addition(lSendData, PubF.gPWD), PubF.gSep);
-        lSendData = RuntimeServices.op_Addition(RuntimeServices.op_Addition(lSendData, PubF.gLoginCode), PubF.gSep);
+        lSendData = "U05" + PubF.gSep;
+        lSendData = lSendData + PubF.RndShortStrNo() + PubF.gSep;
+        lSendData = lSendData + PubF.gVersion + PubF.gSep;
+        lSendData = lSendData + PubF.CStr(PubF.gLang) + PubF.gSep;
+        lSendData = lSendData + PubF.CStr(PubF.gDeviceType) + PubF.gSep;
+        lSendData = lSendData + PubF.CStr(PubF.gUserID) + PubF.gSep;
+        lSendData = lSendData + PubF.RndShortStrNo() + PubF.gSep;
+        lSendData = lSendData + PubF.gPWD + PubF.gSep;
+        lSendData = lSendData + PubF.gLoginCode + PubF.gSep;
         // The literal 0 before each style group (cap, body, sleeve) is a positional field. The
         // server expects it there, so keep all three.
-        lSendData = RuntimeServices.op_Addition(RuntimeServices.op_Addition(lSendData, PubF.CStr(0)), PubF.gSep);
-        lSendData = RuntimeServices.op_Addition(RuntimeServices.op_Addition(lSendData, PubF.CStr(UserInfoF.gSendCapStyle)), PubF.gSep);
-        lSendData = RuntimeServices.op_Addition(RuntimeServices.op_Addition(lSendData, PubF.CStr(UserInfoF.gSendCapColour0)), PubF.gSep);
-        lSendData = RuntimeServices.op_Addition(RuntimeServices.op_Addition(lSendData, PubF.CStr(UserInfoF.gSendCapColour1)), PubF.gSep);
-        lSendData = RuntimeServices.op_Addition(RuntimeServices.op_Addition(lSendData, PubF.CStr(UserInfoF.gSendCapColour2)), PubF.gSep);
-        lSendData = RuntimeServices.op_Addition(RuntimeServices.op_Addition(lSendData, PubF.CStr(0)), PubF.gSep);
-        lSendData = RuntimeServices.op_Addition(RuntimeServices.op_Addition(lSendData, PubF.CStr(UserInfoF.gSendBodyStyle)), PubF.gSep);
-        lSendData = RuntimeServices.op_Addition(RuntimeServices.op_Addition(lSendData, PubF.CStr(UserInfoF.gSendBodyColour0)), PubF.gSep);
-        lSendData = RuntimeServices.op_Addition(RuntimeServices.op_Addition(lSendData, PubF.CStr(UserInfoF.gSendBodyColour1)), PubF.gSep);
-        lSendData = RuntimeServices.op_Addition(RuntimeServices.op_Addition(lSendData, PubF.CStr(UserInfoF.gSendBodyColour2)), PubF.gSep);
-        lSendData = RuntimeServices.op_Addition(RuntimeServices.op_Addition(lSendData, PubF.CStr(0)), PubF.gSep);
-        lSendData = RuntimeServices.op_Addition(RuntimeServices.op_Addition(lSendData, PubF.CStr(UserInfoF.gSendSleeveStyle)), PubF.gSep);
-        lSendData = RuntimeServices.op_Addition(RuntimeServices.op_Addition(lSendData, PubF.CStr(UserInfoF.gSendSleeveColour0)), PubF.gSep);
-        lSendData = RuntimeServices.op_Addition(RuntimeServices.op_Addition(lSendData, PubF.CStr(UserInfoF.gSendSleeveColour1)), PubF.gSep);
-        lSendData = RuntimeServices.op_Addition(RuntimeServices.op_Addition(lSendData, PubF.CStr(UserInfoF.gSendSleeveColour2)), PubF.gSep);
+        lSendData = lSendData + PubF.CStr(0) + PubF.gSep;
+        lSendData = lSendData + PubF.CStr(UserInfoF.gSendCapStyle) + PubF.gSep;
+        lSendData = lSendData + PubF.CStr(UserInfoF.gSendCapColour0) + PubF.gSep;
+        lSendData = lSendData + PubF.CStr(UserInfoF.gSendCapColour1) + PubF.gSep;
+        lSendData = lSendData + PubF.CStr(UserInfoF.gSendCapColour2) + PubF.gSep;
+        lSendData = lSendData + PubF.CStr(0) + PubF.gSep;
+        lSendData = lSendData + PubF.CStr(UserInfoF.gSendBodyStyle) + PubF.gSep;
+        lSendData = lSendData + PubF.CStr(UserInfoF.gSendBodyColour0) + PubF.gSep;
+        lSendData = lSendData + PubF.CStr(UserInfoF.gSendBodyColour1) + PubF.gSep;
+        lSendData = lSendData + PubF.CStr(UserInfoF.gSendBodyColour2) + PubF.gSep;
+        lSendData = lSendData + PubF.CStr(0) + PubF.gSep;
+        lSendData = lSendData + PubF.CStr(UserInfoF.gSendSleeveStyle) + PubF.gSep;
+        lSendData = lSendData + PubF.CStr(UserInfoF.gSendSleeveColour0) + PubF.gSep;
+        lSendData = lSendData + PubF.CStr(UserInfoF.gSendSleeveColour1) + PubF.gSep;
+        lSendData = lSendData + PubF.CStr(UserInfoF.gSendSleeveColour2) + PubF.gSep;
         // gNewUser is sent so the reply can tell first-time setup apart from a later change. See
         // the 101 check in Result_UserChangeShirt.
-        lSendData = RuntimeServices.op_Addition(RuntimeServices.op_Addition(lSendData, PubF.CStr(PubF.gNewUser)), PubF.gSep);
-        lSendData = RuntimeServices.op_Addition(RuntimeServices.op_Addition(lSendData, PubF.CStr(gTranNo)), PubF.gSep);
-        lSendData = RuntimeServices.op_Addition(RuntimeServices.op_Addition(lSendData, gConnectCheckKey), PubF.gSep);
-        lSendData = RuntimeServices.op_Addition(RuntimeServices.op_Addition(lSendData, gConnectTime), PubF.gSep);
-        lSendData = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("U05", PubF.gSep), PubF.EncodeStr(lSendData)), PubF.gInd);
+        lSendData = lSendData + PubF.CStr(PubF.gNewUser) + PubF.gSep;
+        lSendData = lSendData + PubF.CStr(gTranNo) + PubF.gSep;
+        lSendData = lSendData + gConnectCheckKey + PubF.gSep;
+        lSendData = lSendData + gConnectTime + PubF.gSep;
+        lSendData = "U05" + PubF.gSep + PubF.EncodeStr(lSendData) + PubF.gInd;
         NetF.NetConnect(gServerIP, gServerCurPort, lSendData, 30);
     }
 
@@ -448,20 +448,20 @@ public partial class NetProcessF : MonoBehaviour
     public static void UserCoinToItem()
     {
         string lSendData = string.Empty;
-        lSendData = RuntimeServices.op_Addition("U06B", PubF.gSep);
-        lSendData = RuntimeServices.op_Addition(RuntimeServices.op_Addition(lSendData, PubF.RndShortStrNo()), PubF.gSep);
-        lSendData = RuntimeServices.op_Addition(RuntimeServices.op_Addition(lSendData, PubF.RndShortStrNo()), PubF.gSep);
-        lSendData = RuntimeServices.op_Addition(RuntimeServices.op_Addition(lSendData, PubF.gVersion), PubF.gSep);
-        lSendData = RuntimeServices.op_Addition(RuntimeServices.op_Addition(lSendData, PubF.CStr(PubF.gLang)), PubF.gSep);
-        lSendData = RuntimeServices.op_Addition(RuntimeServices.op_Addition(lSendData, PubF.CStr(PubF.gDeviceType)), PubF.gSep);
-        lSendData = RuntimeServices.op_Addition(RuntimeServices.op_Addition(lSendData, PubF.CStr(PubF.gUserID)), PubF.gSep);
-        lSendData = RuntimeServices.op_Addition(RuntimeServices.op_Addition(lSendData, PubF.gPWD), PubF.gSep);
-        lSendData = RuntimeServices.op_Addition(RuntimeServices.op_Addition(lSendData, PubF.gLoginCode), PubF.gSep);
-        lSendData = RuntimeServices.op_Addition(RuntimeServices.op_Addition(lSendData, PubF.CStr(BuyItemF.gBuyItemPlanNo)), PubF.gSep);
-        lSendData = RuntimeServices.op_Addition(RuntimeServices.op_Addition(lSendData, PubF.CStr(gTranNo)), PubF.gSep);
-        lSendData = RuntimeServices.op_Addition(RuntimeServices.op_Addition(lSendData, gConnectCheckKey), PubF.gSep);
-        lSendData = RuntimeServices.op_Addition(RuntimeServices.op_Addition(lSendData, gConnectTime), PubF.gSep);
-        lSendData = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("U06B", PubF.gSep), PubF.EncodeStr(lSendData)), PubF.gInd);
+        lSendData = "U06B" + PubF.gSep;
+        lSendData = lSendData + PubF.RndShortStrNo() + PubF.gSep;
+        lSendData = lSendData + PubF.RndShortStrNo() + PubF.gSep;
+        lSendData = lSendData + PubF.gVersion + PubF.gSep;
+        lSendData = lSendData + PubF.CStr(PubF.gLang) + PubF.gSep;
+        lSendData = lSendData + PubF.CStr(PubF.gDeviceType) + PubF.gSep;
+        lSendData = lSendData + PubF.CStr(PubF.gUserID) + PubF.gSep;
+        lSendData = lSendData + PubF.gPWD + PubF.gSep;
+        lSendData = lSendData + PubF.gLoginCode + PubF.gSep;
+        lSendData = lSendData + PubF.CStr(BuyItemF.gBuyItemPlanNo) + PubF.gSep;
+        lSendData = lSendData + PubF.CStr(gTranNo) + PubF.gSep;
+        lSendData = lSendData + gConnectCheckKey + PubF.gSep;
+        lSendData = lSendData + gConnectTime + PubF.gSep;
+        lSendData = "U06B" + PubF.gSep + PubF.EncodeStr(lSendData) + PubF.gInd;
         NetF.NetConnect(gServerIP, gServerCurPort, lSendData, 30);
     }
 }

@@ -1318,7 +1318,7 @@ public partial class NetProcessF : MonoBehaviour
 	public static void CheckStandardError(string lError, string lData, bool lLoginScreen)
 	{
 		int lIndex = 0;
-		Debug.Log(RuntimeServices.op_Addition("lError=", lError));
+		Debug.Log("lError=" + lError);
 		if (lError == "V")
 		{
 			PubF.gArr = PubF.getData2(lData, PubF.gSep);
@@ -1333,7 +1333,7 @@ public partial class NetProcessF : MonoBehaviour
 			// The second field of lData, kept in MsgBoxF.gMessageLink for the upgrade box.
 			MsgBoxF.gMessageLink = (string)lLink;
 			lIndex++;
-			Debug.Log(RuntimeServices.op_Addition("MsgBoxF.gMessageLink=", MsgBoxF.gMessageLink));
+			Debug.Log("MsgBoxF.gMessageLink=" + MsgBoxF.gMessageLink);
 			object lVersionStr = lVersion;
 			if (!(lVersion is string))
 			{
@@ -1466,23 +1466,23 @@ public partial class NetProcessF : MonoBehaviour
 	public static void ServerInfo()
 	{
 		string lSendData = string.Empty;
-		lSendData = RuntimeServices.op_Addition("L01", PubF.gSep);
-		lSendData = RuntimeServices.op_Addition(RuntimeServices.op_Addition(lSendData, PubF.RndShortStrNo()), PubF.gSep);
-		lSendData = RuntimeServices.op_Addition(RuntimeServices.op_Addition(lSendData, PubF.gVersion), PubF.gSep);
-		lSendData = RuntimeServices.op_Addition(RuntimeServices.op_Addition(lSendData, PubF.CStr(PubF.gLang)), PubF.gSep);
-		lSendData = RuntimeServices.op_Addition(RuntimeServices.op_Addition(lSendData, PubF.CStr(PubF.gDeviceType)), PubF.gSep);
-		lSendData = RuntimeServices.op_Addition(RuntimeServices.op_Addition(lSendData, PubF.RndShortStrNo()), PubF.gSep);
-		lSendData = RuntimeServices.op_Addition(RuntimeServices.op_Addition(lSendData, gConnectCheckKey), PubF.gSep);
-		lSendData = RuntimeServices.op_Addition(RuntimeServices.op_Addition(lSendData, gConnectTime), PubF.gSep);
-		Debug.Log(RuntimeServices.op_Addition("lSendData=", lSendData));
+		lSendData = "L01" + PubF.gSep;
+		lSendData = lSendData + PubF.RndShortStrNo() + PubF.gSep;
+		lSendData = lSendData + PubF.gVersion + PubF.gSep;
+		lSendData = lSendData + PubF.CStr(PubF.gLang) + PubF.gSep;
+		lSendData = lSendData + PubF.CStr(PubF.gDeviceType) + PubF.gSep;
+		lSendData = lSendData + PubF.RndShortStrNo() + PubF.gSep;
+		lSendData = lSendData + gConnectCheckKey + PubF.gSep;
+		lSendData = lSendData + gConnectTime + PubF.gSep;
+		Debug.Log("lSendData=" + lSendData);
 		// The whole plaintext, its own "L01" included, is encoded. A clear "L01" plus gSep goes in
 		// front and gInd ends the frame, the same end marker ReceiveProcess expects on replies.
-		lSendData = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("L01", PubF.gSep), PubF.EncodeStr(lSendData)), PubF.gInd);
+		lSendData = "L01" + PubF.gSep + PubF.EncodeStr(lSendData) + PubF.gInd;
 		// Picks a port in gDefaultStartPort..gDefaultEndPort inclusive, provided Rnd stays below 1
 		// and Int truncates. For example, with 9000 and 9003 the width is 4, and a Rnd() of 0.6
 		// gives 9000 + 2 = 9002.
 		float lPort = LangF.gDefaultStartPort + PubF.Int(PubF.Rnd() * (LangF.gDefaultEndPort - LangF.gDefaultStartPort + 1));
-		Debug.Log(RuntimeServices.op_Addition("gSysIPAddress=", LangF.gSysIPAddress));
+		Debug.Log("gSysIPAddress=" + LangF.gSysIPAddress);
 		NetF.NetConnect(LangF.gSysIPAddress, (int)lPort, lSendData, 30);
 	}
 
@@ -1546,7 +1546,7 @@ public partial class NetProcessF : MonoBehaviour
 				lIndex++;
 				string lStartTime = PubF.TimeAddMin(lStartMin);
 				string lEndTime = PubF.TimeAddMin(lEndMin);
-				Debug.Log(RuntimeServices.op_Addition("gServerIP=", gServerIP));
+				Debug.Log("gServerIP=" + gServerIP);
 				// Server info is followed at once by recover ("U02") when
 				// LoginScrF.gRecoverProcess is set, otherwise by login ("U01").
 				if (LoginScrF.gRecoverProcess)

@@ -1,7 +1,6 @@
 using UnityEngine;
 using System;
 using UnityScript.Lang;
-using Boo.Lang.Runtime;
 using Boo.Lang;
 
 public partial class PubF : MonoBehaviour 
@@ -31,12 +30,12 @@ public partial class PubF : MonoBehaviour
 		
 		// The resource name is the base name with gLangStr appended directly, with no separator. A
 		// language's images must be named exactly base name plus that string.
-		TexPT_btn_help=((Texture2D)(LoadTextureFromRes(TexPT_btn_help,RuntimeServices.op_Addition("PT_btn_help",gLangStr))));
-		TexLC_memu_stamp_1=((Texture2D)(LoadTextureFromRes(TexLC_memu_stamp_1,RuntimeServices.op_Addition("LC_memu_stamp_1",gLangStr))));
-		TexLC_memu_stamp_2=((Texture2D)(LoadTextureFromRes(TexLC_memu_stamp_2,RuntimeServices.op_Addition("LC_memu_stamp_2",gLangStr))));
-		TexLC_memu_stamp_3=((Texture2D)(LoadTextureFromRes(TexLC_memu_stamp_3,RuntimeServices.op_Addition("LC_memu_stamp_3",gLangStr))));
-		TexLC_memu_stamp_4=((Texture2D)(LoadTextureFromRes(TexLC_memu_stamp_4,RuntimeServices.op_Addition("LC_memu_stamp_4",gLangStr))));
-		TexPT_btn_Detail=((Texture2D)(LoadTextureFromRes(TexPT_btn_Detail,RuntimeServices.op_Addition("PT_btn_Detail",gLangStr))));
+		TexPT_btn_help=((Texture2D)(LoadTextureFromRes(TexPT_btn_help,"PT_btn_help" + gLangStr)));
+		TexLC_memu_stamp_1=((Texture2D)(LoadTextureFromRes(TexLC_memu_stamp_1,"LC_memu_stamp_1" + gLangStr)));
+		TexLC_memu_stamp_2=((Texture2D)(LoadTextureFromRes(TexLC_memu_stamp_2,"LC_memu_stamp_2" + gLangStr)));
+		TexLC_memu_stamp_3=((Texture2D)(LoadTextureFromRes(TexLC_memu_stamp_3,"LC_memu_stamp_3" + gLangStr)));
+		TexLC_memu_stamp_4=((Texture2D)(LoadTextureFromRes(TexLC_memu_stamp_4,"LC_memu_stamp_4" + gLangStr)));
+		TexPT_btn_Detail=((Texture2D)(LoadTextureFromRes(TexPT_btn_Detail,"PT_btn_Detail" + gLangStr)));
 		
 		
 		
@@ -102,10 +101,10 @@ public partial class PubF : MonoBehaviour
 		// Index 0 is skipped: this loop fills slots 1 to Length-1. For an array of length 9 it
 		// loads LD_loading_1 to LD_loading_8 and leaves slot 0 as it was. Every array loop here
 		// follows this 1-based rule except the one for TexPT_digi.
-		for( i = 1; i<TexLD_loading.Length; i++)		TexLD_loading[i] = ((Texture2D)(LoadTextureFromRes(TexLD_loading[i],RuntimeServices.op_Addition("LD_loading_",CStr(i)))));
+		for( i = 1; i<TexLD_loading.Length; i++)		TexLD_loading[i] = ((Texture2D)(LoadTextureFromRes(TexLD_loading[i],"LD_loading_" + CStr(i))));
 		// Same 1-based range as the loop above: slot 0 is not loaded, and an array of length 5
 		// loads CB_connecting_1 to CB_connecting_4.
-		for( i = 1; i<TexCB_connecting.Length; i++)		TexCB_connecting[i] = ((Texture2D)(LoadTextureFromRes(TexCB_connecting[i],RuntimeServices.op_Addition("CB_connecting_",CStr(i)))));
+		for( i = 1; i<TexCB_connecting.Length; i++)		TexCB_connecting[i] = ((Texture2D)(LoadTextureFromRes(TexCB_connecting[i],"CB_connecting_" + CStr(i))));
 		
 		TexPT_bar_top=((Texture2D)(LoadTextureFromRes(TexPT_bar_top,"PT_bar_top")));
 		
@@ -115,7 +114,7 @@ public partial class PubF : MonoBehaviour
 		TexPT_bar_top_energy=((Texture2D)(LoadTextureFromRes(TexPT_bar_top_energy,"PT_bar_top_energy")));
 		// This loop starts at 0, unlike the others, so PT_digi_0 must exist. An array of length 10
 		// loads PT_digi_0 to PT_digi_9.
-		for( i = 0; i<TexPT_digi.Length; i++)		TexPT_digi[i] = ((Texture2D)(LoadTextureFromRes(TexPT_digi[i],RuntimeServices.op_Addition("PT_digi_",CStr(i)))));
+		for( i = 0; i<TexPT_digi.Length; i++)		TexPT_digi[i] = ((Texture2D)(LoadTextureFromRes(TexPT_digi[i],"PT_digi_" + CStr(i))));
 		TexPT_digi_dot=((Texture2D)(LoadTextureFromRes(TexPT_digi_dot,"PT_digi_dot")));
 		
 		
@@ -128,7 +127,7 @@ public partial class PubF : MonoBehaviour
 		// TR_FoodIcon, RC_timetable_serial_tag and IR_HorseHair below follow the same pattern,
 		// while LD_loading_, CB_connecting_, PT_Cup_ and most others put an underscore before the
 		// number.
-		for( i = 1; i<TexPT_status_arrow.Length; i++)		TexPT_status_arrow[i] = ((Texture2D)(LoadTextureFromRes(TexPT_status_arrow[i],RuntimeServices.op_Addition("PT_status_arrow",CStr(i)))));
+		for( i = 1; i<TexPT_status_arrow.Length; i++)		TexPT_status_arrow[i] = ((Texture2D)(LoadTextureFromRes(TexPT_status_arrow[i],"PT_status_arrow" + CStr(i))));
 		
 		
 		TexPT_info_tag_weather=((Texture2D)(LoadTextureFromRes(TexPT_info_tag_weather,"PT_info_tag_weather")));
@@ -154,8 +153,8 @@ public partial class PubF : MonoBehaviour
 		TexMA_arrow_up=((Texture2D)(LoadTextureFromRes(TexMA_arrow_up,"MA_arrow_up")));	
 		TexPT_icon_ticket=((Texture2D)(LoadTextureFromRes(TexPT_icon_ticket,"PT_icon_ticket")));	
 		// The range is 1 to Length-1, with slot 0 left alone.
-		for( i = 1; i<TexTR_FoodIcon.Length; i++)		TexTR_FoodIcon[i] = ((Texture2D)(LoadTextureFromRes(TexTR_FoodIcon[i],RuntimeServices.op_Addition("TR_FoodIcon",CStr(i)))));	
-		for( i = 1; i<TexHS_btn_training_injection.Length; i++)		TexHS_btn_training_injection[i] = ((Texture2D)(LoadTextureFromRes(TexHS_btn_training_injection[i],RuntimeServices.op_Addition("HS_btn_training_injection_",CStr(i)))));	
+		for( i = 1; i<TexTR_FoodIcon.Length; i++)		TexTR_FoodIcon[i] = ((Texture2D)(LoadTextureFromRes(TexTR_FoodIcon[i],"TR_FoodIcon" + CStr(i))));	
+		for( i = 1; i<TexHS_btn_training_injection.Length; i++)		TexHS_btn_training_injection[i] = ((Texture2D)(LoadTextureFromRes(TexHS_btn_training_injection[i],"HS_btn_training_injection_" + CStr(i))));	
 		TexTR_rider_ticket=((Texture2D)(LoadTextureFromRes(TexTR_rider_ticket,"TR_rider_ticket")));	
 		TexPT_icon_friend=((Texture2D)(LoadTextureFromRes(TexPT_icon_friend,"PT_icon_friend")));
 		TexPT_friend_bar_icon_horse_king=((Texture2D)(LoadTextureFromRes(TexPT_friend_bar_icon_horse_king,"PT_friend_bar_icon_horse_king")));
@@ -182,9 +181,9 @@ public partial class PubF : MonoBehaviour
 		TexPT_timetable_serial_tag_selected=((Texture2D)(LoadTextureFromRes(TexPT_timetable_serial_tag_selected,"PT_timetable_serial_tag_selected")));	
 		// i = 3 gives "RC_timetable_serial_3", and the next loop gives "RC_timetable_serial_tag3",
 		// so the two sets of names never overlap.
-		for( i = 1; i<TexRC_timetable_serial.Length; i++)		TexRC_timetable_serial[i] = ((Texture2D)(LoadTextureFromRes(TexRC_timetable_serial[i],RuntimeServices.op_Addition("RC_timetable_serial_",CStr(i)))));
-		for( i = 1; i<TexRC_timetable_serial_tag.Length; i++)		TexRC_timetable_serial_tag[i] = ((Texture2D)(LoadTextureFromRes(TexRC_timetable_serial_tag[i],RuntimeServices.op_Addition("RC_timetable_serial_tag",CStr(i)))));
-		for( i = 1; i<TexIR_HorseHair.Length; i++)		TexIR_HorseHair[i] = ((Texture2D)(LoadTextureFromRes(TexIR_HorseHair[i],RuntimeServices.op_Addition("IR_HorseHair",CStr(i)))));		
+		for( i = 1; i<TexRC_timetable_serial.Length; i++)		TexRC_timetable_serial[i] = ((Texture2D)(LoadTextureFromRes(TexRC_timetable_serial[i],"RC_timetable_serial_" + CStr(i))));
+		for( i = 1; i<TexRC_timetable_serial_tag.Length; i++)		TexRC_timetable_serial_tag[i] = ((Texture2D)(LoadTextureFromRes(TexRC_timetable_serial_tag[i],"RC_timetable_serial_tag" + CStr(i))));
+		for( i = 1; i<TexIR_HorseHair.Length; i++)		TexIR_HorseHair[i] = ((Texture2D)(LoadTextureFromRes(TexIR_HorseHair[i],"IR_HorseHair" + CStr(i))));		
 		
 		// The resource name ends in 1 but the field name does not; renaming either one leaves the
 		// other unchanged.
@@ -224,16 +223,16 @@ public partial class PubF : MonoBehaviour
 		// sits in the middle of the name: i = 2 gives "box_2_body_1", "box_2_head_3" and
 		// "box_2_exit".
 		for( i = 1; i<Texbox_body_1.Length; i++){
-			Texbox_body_1[i] = ((Texture2D)(LoadTextureFromRes(Texbox_body_1[i],RuntimeServices.op_Addition("box_",RuntimeServices.op_Addition(CStr(i),"_body_1")))));
-			Texbox_body_2[i] = ((Texture2D)(LoadTextureFromRes(Texbox_body_2[i],RuntimeServices.op_Addition("box_",RuntimeServices.op_Addition(CStr(i),"_body_2")))));
-			Texbox_body_3[i] = ((Texture2D)(LoadTextureFromRes(Texbox_body_3[i],RuntimeServices.op_Addition("box_",RuntimeServices.op_Addition(CStr(i),"_body_3")))));
-			Texbox_bottom_1[i] = ((Texture2D)(LoadTextureFromRes(Texbox_bottom_1[i],RuntimeServices.op_Addition("box_",RuntimeServices.op_Addition(CStr(i),"_bottom_1")))));
-			Texbox_bottom_2[i] = ((Texture2D)(LoadTextureFromRes(Texbox_bottom_2[i],RuntimeServices.op_Addition("box_",RuntimeServices.op_Addition(CStr(i),"_bottom_2")))));
-			Texbox_bottom_3[i] = ((Texture2D)(LoadTextureFromRes(Texbox_bottom_3[i],RuntimeServices.op_Addition("box_",RuntimeServices.op_Addition(CStr(i),"_bottom_3")))));
-			Texbox_head_1[i] = ((Texture2D)(LoadTextureFromRes(Texbox_head_1[i],RuntimeServices.op_Addition("box_",RuntimeServices.op_Addition(CStr(i),"_head_1")))));
-			Texbox_head_2[i] = ((Texture2D)(LoadTextureFromRes(Texbox_head_2[i],RuntimeServices.op_Addition("box_",RuntimeServices.op_Addition(CStr(i),"_head_2")))));
-			Texbox_head_3[i] = ((Texture2D)(LoadTextureFromRes(Texbox_head_3[i],RuntimeServices.op_Addition("box_",RuntimeServices.op_Addition(CStr(i),"_head_3")))));
-			Texbox_exit[i] = ((Texture2D)(LoadTextureFromRes(Texbox_exit[i],RuntimeServices.op_Addition("box_",RuntimeServices.op_Addition(CStr(i),"_exit")))));
+			Texbox_body_1[i] = ((Texture2D)(LoadTextureFromRes(Texbox_body_1[i],"box_" + CStr(i) + "_body_1")));
+			Texbox_body_2[i] = ((Texture2D)(LoadTextureFromRes(Texbox_body_2[i],"box_" + CStr(i) + "_body_2")));
+			Texbox_body_3[i] = ((Texture2D)(LoadTextureFromRes(Texbox_body_3[i],"box_" + CStr(i) + "_body_3")));
+			Texbox_bottom_1[i] = ((Texture2D)(LoadTextureFromRes(Texbox_bottom_1[i],"box_" + CStr(i) + "_bottom_1")));
+			Texbox_bottom_2[i] = ((Texture2D)(LoadTextureFromRes(Texbox_bottom_2[i],"box_" + CStr(i) + "_bottom_2")));
+			Texbox_bottom_3[i] = ((Texture2D)(LoadTextureFromRes(Texbox_bottom_3[i],"box_" + CStr(i) + "_bottom_3")));
+			Texbox_head_1[i] = ((Texture2D)(LoadTextureFromRes(Texbox_head_1[i],"box_" + CStr(i) + "_head_1")));
+			Texbox_head_2[i] = ((Texture2D)(LoadTextureFromRes(Texbox_head_2[i],"box_" + CStr(i) + "_head_2")));
+			Texbox_head_3[i] = ((Texture2D)(LoadTextureFromRes(Texbox_head_3[i],"box_" + CStr(i) + "_head_3")));
+			Texbox_exit[i] = ((Texture2D)(LoadTextureFromRes(Texbox_exit[i],"box_" + CStr(i) + "_exit")));
 		}
 		// This single exit image is a separate resource from the per-style "box_N_exit" images
 		// loaded in the loop above.
@@ -247,18 +246,18 @@ public partial class PubF : MonoBehaviour
 		// "box_title_bar_3a", "box_title_bar_3b" and "box_title_bar_3c". Here the number comes
 		// from i.ToString(), while other loops use CStr(i).
 		for( i = 1; i<Texbox_title_bar_a.Length; i++){
-			Texbox_title_bar_a[i] = ((Texture2D)(LoadTextureFromRes(Texbox_title_bar_a[i],RuntimeServices.op_Addition(RuntimeServices.op_Addition("box_title_bar_",(i.ToString())),"a"))));
-			Texbox_title_bar_b[i] = ((Texture2D)(LoadTextureFromRes(Texbox_title_bar_b[i],RuntimeServices.op_Addition(RuntimeServices.op_Addition("box_title_bar_",(i.ToString())),"b"))));
-			Texbox_title_bar_c[i] = ((Texture2D)(LoadTextureFromRes(Texbox_title_bar_c[i],RuntimeServices.op_Addition(RuntimeServices.op_Addition("box_title_bar_",(i.ToString())),"c"))));
+			Texbox_title_bar_a[i] = ((Texture2D)(LoadTextureFromRes(Texbox_title_bar_a[i],"box_title_bar_" + i.ToString() + "a")));
+			Texbox_title_bar_b[i] = ((Texture2D)(LoadTextureFromRes(Texbox_title_bar_b[i],"box_title_bar_" + i.ToString() + "b")));
+			Texbox_title_bar_c[i] = ((Texture2D)(LoadTextureFromRes(Texbox_title_bar_c[i],"box_title_bar_" + i.ToString() + "c")));
 		}
 		// Texbox_title sets the bound for four arrays, so Texbox_detail_a, Texbox_detail_b and
 		// Texbox_title_space_bar must be at least as long as Texbox_title. i = 2 gives
 		// "box_title_2", "box_detail_2a", "box_detail_2b" and "box_title_space_bar_2".
 		for( i = 1; i<Texbox_title.Length; i++){
-			Texbox_title[i] = ((Texture2D)(LoadTextureFromRes(Texbox_title[i],RuntimeServices.op_Addition("box_title_",(i.ToString())))));
-			Texbox_detail_a[i] = ((Texture2D)(LoadTextureFromRes(Texbox_detail_a[i],RuntimeServices.op_Addition(RuntimeServices.op_Addition("box_detail_",(i.ToString())),"a"))));
-			Texbox_detail_b[i] = ((Texture2D)(LoadTextureFromRes(Texbox_detail_b[i],RuntimeServices.op_Addition(RuntimeServices.op_Addition("box_detail_",(i.ToString())),"b"))));
-			Texbox_title_space_bar[i] = ((Texture2D)(LoadTextureFromRes(Texbox_title_space_bar[i],RuntimeServices.op_Addition("box_title_space_bar_",(i.ToString())))));
+			Texbox_title[i] = ((Texture2D)(LoadTextureFromRes(Texbox_title[i],"box_title_" + i.ToString())));
+			Texbox_detail_a[i] = ((Texture2D)(LoadTextureFromRes(Texbox_detail_a[i],"box_detail_" + i.ToString() + "a")));
+			Texbox_detail_b[i] = ((Texture2D)(LoadTextureFromRes(Texbox_detail_b[i],"box_detail_" + i.ToString() + "b")));
+			Texbox_title_space_bar[i] = ((Texture2D)(LoadTextureFromRes(Texbox_title_space_bar[i],"box_title_space_bar_" + i.ToString())));
 		}
 		
 		// These single fields use names with no letter suffix, such as "box_detail_4", so they
@@ -397,8 +396,8 @@ public partial class PubF : MonoBehaviour
 		TexPT_Dark_BG=((Texture2D)(LoadTextureFromRes(TexPT_Dark_BG,"PT_Dark_BG")));
 		// Same 1-based range: an array of length 4 loads PT_Cup_1 to PT_Cup_3. The condition loop
 		// below uses the same rule with "PT_horse_condition_" + i.
-		for( i = 1; i<TexPT_Cup.Length; i++)		TexPT_Cup[i] = ((Texture2D)(LoadTextureFromRes(TexPT_Cup[i],RuntimeServices.op_Addition("PT_Cup_",CStr(i)))));
-		for( i = 1; i<TexPT_horse_condition.Length; i++)		TexPT_horse_condition[i] = ((Texture2D)(LoadTextureFromRes(TexPT_horse_condition[i],RuntimeServices.op_Addition("PT_horse_condition_",CStr(i)))));
+		for( i = 1; i<TexPT_Cup.Length; i++)		TexPT_Cup[i] = ((Texture2D)(LoadTextureFromRes(TexPT_Cup[i],"PT_Cup_" + CStr(i))));
+		for( i = 1; i<TexPT_horse_condition.Length; i++)		TexPT_horse_condition[i] = ((Texture2D)(LoadTextureFromRes(TexPT_horse_condition[i],"PT_horse_condition_" + CStr(i))));
 		
 		#region
 		
@@ -408,7 +407,7 @@ public partial class PubF : MonoBehaviour
 		// Slots 1 to Length-1 load "PT_login_item_injection_" + i, so i = 2 gives
 		// "PT_login_item_injection_2". The three single item images above are not part of this
 		// array.
-		for( i = 1; i<TexPT_login_item_injection.Length; i++)		TexPT_login_item_injection[i] = ((Texture2D)(LoadTextureFromRes(TexPT_login_item_injection[i],RuntimeServices.op_Addition("PT_login_item_injection_",CStr(i)))));
+		for( i = 1; i<TexPT_login_item_injection.Length; i++)		TexPT_login_item_injection[i] = ((Texture2D)(LoadTextureFromRes(TexPT_login_item_injection[i],"PT_login_item_injection_" + CStr(i))));
 		
 		#endregion
 		
@@ -448,7 +447,7 @@ public partial class PubF : MonoBehaviour
 		
 		// Slots 1 to Length-1 load "PT_touch_ripple_" + i, and slot 0 stays unset, like the other
 		// frame arrays.
-		for( i = 1; i<TexPT_touch_ripple.Length; i++)		TexPT_touch_ripple[i] = ((Texture2D)(LoadTextureFromRes(TexPT_touch_ripple[i],RuntimeServices.op_Addition("PT_touch_ripple_",CStr(i)))));
+		for( i = 1; i<TexPT_touch_ripple.Length; i++)		TexPT_touch_ripple[i] = ((Texture2D)(LoadTextureFromRes(TexPT_touch_ripple[i],"PT_touch_ripple_" + CStr(i))));
 		
 		TexPT_bar_top_add_btn=((Texture2D)(LoadTextureFromRes(TexPT_bar_top_add_btn,"PT_bar_top_add_btn")));
 		TexSH_x2=((Texture2D)(LoadTextureFromRes(TexSH_x2,"SH_x2")));	
