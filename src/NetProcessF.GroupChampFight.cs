@@ -1,5 +1,3 @@
-using System.Security.Cryptography;
-
 public partial class NetProcessF : UnityEngine.MonoBehaviour
 {
     // 群-讀取冠軍挑戰刪除
@@ -35,7 +33,7 @@ public partial class NetProcessF : UnityEngine.MonoBehaviour
     // 收 N17 結果
     public static void Result_GroupChampInDelete(string lData)
     {
-        string lRetComm = string.Empty;
+        string lStatus = string.Empty;
         int i = 0;
 
         // 解碼
@@ -43,27 +41,27 @@ public partial class NetProcessF : UnityEngine.MonoBehaviour
         // Index 0 is the return code and index 1 is the payload, so the reply must contain at
         // least two parts.
         lData = PubF.gGDArr[1];
-        lRetComm = PubF.gGDArr[0];
+        lStatus = PubF.gGDArr[0];
 
         // An "E" reply carries a numeric sub-code in its first field. Any other non-empty code is
         // a standard or connection error, and an empty code means success.
-        switch (lRetComm)
+        switch (lStatus)
         {
             case "E":  // Error
                 PubF.gArr = PubF.getData2(lData, PubF.gSep);
                 i = 0;
-                double larrRetComm = PubF.ArrayNum(PubF.gArr, i);
+                double lErrCode = PubF.ArrayNum(PubF.gArr, i);
                 i = i + 1;
 
                 // Sub-code 1 means the user is no longer in the group, so local group state is
                 // dropped. Sub-code 2 means the group changed, and the group info that follows is
                 // reloaded starting at field i (1).
-                if (larrRetComm == 1)
+                if (lErrCode == 1)
                 {
                     MsgBoxF.Start_MsgBox(TxtF.getMsg("Group_QuitAlready"), 1);
                     UserGroupF.QuitGroupProcess(); // 退出群
                 }
-                else if (larrRetComm == 2)
+                else if (lErrCode == 2)
                 {
                     MsgBoxF.Start_MsgBox(TxtF.getMsg("Group_ChangeGroup"), 1);
                     // i is already 1 here, so FillGroupInfo reads the fields after the sub-code.
@@ -72,12 +70,12 @@ public partial class NetProcessF : UnityEngine.MonoBehaviour
 
                 break;
             default:
-                if (lRetComm != string.Empty)
+                if (lStatus != string.Empty)
                 {
                     // A "C" reply asks for a connection check. The same transaction is queued
                     // again while gTranRetry is 0 or 1, so there are at most two resends. After
                     // that, "C" is handled by CheckStandardError like any other code.
-                    if (lRetComm == "C" && NetProcessF.gTranRetry < 2) // ConnectCheck
+                    if (lStatus == "C" && NetProcessF.gTranRetry < 2) // ConnectCheck
                     {
                         NetProcessF.gTranRetry = NetProcessF.gTranRetry + 1;
                         // gTranReset is cleared so the retry reuses the current transaction state
@@ -90,10 +88,10 @@ public partial class NetProcessF : UnityEngine.MonoBehaviour
                     }
                     else
                     {
-                        CheckStandardError(lRetComm, lData);
+                        CheckStandardError(lStatus, lData);
                     }
                 }
-                else if (lRetComm == string.Empty)   // Success
+                else if (lStatus == string.Empty)   // Success
                 {
                     // On success the local challenge-in count is reset to 0, and state 6 queues
                     // the next group transaction.
@@ -139,26 +137,26 @@ public partial class NetProcessF : UnityEngine.MonoBehaviour
     // 收 N18 結果
     public static void Result_GroupChampFightList(string lData)
     {
-        string lRetComm = string.Empty;
+        string lStatus = string.Empty;
         int i = 0;
 
         // 解碼
         PubF.gGDArr = PubF.getData(lData, PubF.gSep);
         // Index 0 is the return code and index 1 is the payload, as in N17.
         lData = PubF.gGDArr[1];
-        lRetComm = PubF.gGDArr[0];
+        lStatus = PubF.gGDArr[0];
 
-        switch (lRetComm)
+        switch (lStatus)
         {
             // For N18 an "E" reply is accepted silently, and nothing is shown or changed.
             case "E":  // Error  
                 break;
             default:
-                if (lRetComm != string.Empty)
+                if (lStatus != string.Empty)
                 {
-                    CheckStandardError(lRetComm, lData);
+                    CheckStandardError(lStatus, lData);
                 }
-                else if (lRetComm == string.Empty) // Success
+                else if (lStatus == string.Empty) // Success
                 {
                     // The list is filled before the refresh flag and race number are set, so the
                     // list screen sees complete data when state 8 is entered.
@@ -247,23 +245,23 @@ public partial class NetProcessF : UnityEngine.MonoBehaviour
     // 收 N19 結果
     public static void Result_GroupChampFightAdd(string lData)
     {
-        string lRetComm = string.Empty;
+        string lStatus = string.Empty;
         int i = 0;
 
         // 解碼
         PubF.gGDArr = PubF.getData(lData, PubF.gSep);
         lData = PubF.gGDArr[1];
-        lRetComm = PubF.gGDArr[0];
+        lStatus = PubF.gGDArr[0];
 
-        switch (lRetComm)
+        switch (lStatus)
         {
             case "E":  // Error   
                 PubF.gArr = PubF.getData2(lData, PubF.gSep);
                 i = 0;
-                double larrRetComm = PubF.ArrayNum(PubF.gArr, i);
+                double lErrCode = PubF.ArrayNum(PubF.gArr, i);
                 i = i + 1;
 
-                if (larrRetComm == 1)
+                if (lErrCode == 1)
                 {
                     MsgBoxF.Start_MsgBox(TxtF.getMsg("Group_QuitAlready"), 1);
                     UserGroupF.QuitGroupProcess(); // 退出群
@@ -271,13 +269,13 @@ public partial class NetProcessF : UnityEngine.MonoBehaviour
                     // screen closes.
                     UserGroupF.gGroupChampFightSelectMember = false;
                 }
-                else if (larrRetComm == 2)
+                else if (lErrCode == 2)
                 {
                     MsgBoxF.Start_MsgBox(TxtF.getMsg("Group_ChangeGroup"), 1);
                     FillGroupInfo(i);   // 重讀群資訊
                     UserGroupF.gGroupChampFightSelectMember = false;
                 }
-                else if (larrRetComm == 5) // 成員已加入其它冠軍挑戰賽
+                else if (lErrCode == 5) // 成員已加入其它冠軍挑戰賽
                 {
                     // Sub-code 5 returns the count of the challenge the members already joined. A
                     // start time is derived only when that count is ahead of the current race
@@ -291,7 +289,7 @@ public partial class NetProcessF : UnityEngine.MonoBehaviour
                     MsgBoxF.Start_MsgBox(TxtF.getMsg("Group_ChampFightAlready"), 1);
                     UserGroupF.gGroupChampFightSelectMember = false;
                 }
-                else if (larrRetComm == 7) // 點數不足
+                else if (lErrCode == 7) // 點數不足
                 {
                     // Sub-code 7 returns the group's current credits, which replace the local
                     // value before it is shown in the message.
@@ -300,7 +298,7 @@ public partial class NetProcessF : UnityEngine.MonoBehaviour
                     MsgBoxF.Start_MsgBox(TxtF.getMsg("Group_CreditsNotEnough", PubF.CStr(UserGroupF.gGroupInfo_Credits)), 1);
                     UserGroupF.gGroupChampFightSelectMember = false;
                 }
-                else if (larrRetComm == 8) // 金幣不足
+                else if (lErrCode == 8) // 金幣不足
                 {
                     // Sub-code 8 returns the current coin. It is cast to int, whereas credits are
                     // cast to long.
@@ -312,9 +310,9 @@ public partial class NetProcessF : UnityEngine.MonoBehaviour
 
                 break;
             default:
-                if (lRetComm != string.Empty)
+                if (lStatus != string.Empty)
                 {
-                    if (lRetComm == "C" && NetProcessF.gTranRetry < 2) // ConnectCheck
+                    if (lStatus == "C" && NetProcessF.gTranRetry < 2) // ConnectCheck
                     {
                         NetProcessF.gTranRetry = NetProcessF.gTranRetry + 1;
                         NetProcessF.gTranReset = false;
@@ -323,10 +321,10 @@ public partial class NetProcessF : UnityEngine.MonoBehaviour
                     }
                     else
                     {
-                        CheckStandardError(lRetComm, lData);
+                        CheckStandardError(lStatus, lData);
                     }
                 }
-                else if (lRetComm == string.Empty)   // Success
+                else if (lStatus == string.Empty)   // Success
                 {
                     // Only N19 refills the challenge list from its success payload. N21 updates
                     // its counters without parsing any list.
@@ -391,37 +389,37 @@ public partial class NetProcessF : UnityEngine.MonoBehaviour
     // 收 N21 結果
     public static void Result_GroupChampFightAccept(string lData)
     {
-        string lRetComm = string.Empty;
+        string lStatus = string.Empty;
         int i = 0;
 
         // 解碼
         PubF.gGDArr = PubF.getData(lData, PubF.gSep);
         lData = PubF.gGDArr[1];
-        lRetComm = PubF.gGDArr[0];
+        lStatus = PubF.gGDArr[0];
 
-        switch (lRetComm)
+        switch (lStatus)
         {
             case "E":  // Error    
                 PubF.gArr = PubF.getData2(lData, PubF.gSep);
                 i = 0;
-                double larrRetComm = PubF.ArrayNum(PubF.gArr, i);
+                double lErrCode = PubF.ArrayNum(PubF.gArr, i);
                 i = i + 1;
 
-                if (larrRetComm == 1)
+                if (lErrCode == 1)
                 {
                     MsgBoxF.Start_MsgBox(TxtF.getMsg("Group_QuitAlready"), 1);
                     UserGroupF.QuitGroupProcess(); // 退出群
                     UserGroupF.gGroupChampFightSelectMember = false;
 
                 }
-                else if (larrRetComm == 2)
+                else if (lErrCode == 2)
                 {
                     MsgBoxF.Start_MsgBox(TxtF.getMsg("Group_ChangeGroup"), 1);
                     FillGroupInfo(i);   // 重讀群資訊
                     UserGroupF.gGroupChampFightSelectMember = false;
 
                 }
-                else if (larrRetComm == 5) // 成員已加入其它冠軍挑戰賽
+                else if (lErrCode == 5) // 成員已加入其它冠軍挑戰賽
                 {
                     // Same layout as the N19 sub-code 5 reply: the count of the existing challenge
                     // follows the sub-code.
@@ -435,7 +433,7 @@ public partial class NetProcessF : UnityEngine.MonoBehaviour
                     UserGroupF.gGroupChampFightSelectMember = false;
 
                 }
-                else if (larrRetComm == 7) // 點數不足
+                else if (lErrCode == 7) // 點數不足
                 {
                     UserGroupF.gGroupInfo_Credits = (long)PubF.ArrayNum(PubF.gArr, i);  // 現有點數
                     i = i + 1;
@@ -443,7 +441,7 @@ public partial class NetProcessF : UnityEngine.MonoBehaviour
                     UserGroupF.gGroupChampFightSelectMember = false;
 
                 }
-                else if (larrRetComm == 8) // 金幣不足
+                else if (lErrCode == 8) // 金幣不足
                 {
                     UserGroupF.gGroupInfo_Coin = (int)PubF.ArrayNum(PubF.gArr, i);  // 現有金幣
                     i = i + 1;
@@ -454,9 +452,9 @@ public partial class NetProcessF : UnityEngine.MonoBehaviour
 
                 break;
             default:
-                if (lRetComm != string.Empty)
+                if (lStatus != string.Empty)
                 {
-                    if (lRetComm == "C" && NetProcessF.gTranRetry < 2) // ConnectCheck
+                    if (lStatus == "C" && NetProcessF.gTranRetry < 2) // ConnectCheck
                     {
                         NetProcessF.gTranRetry = NetProcessF.gTranRetry + 1;
                         NetProcessF.gTranReset = false;
@@ -465,10 +463,10 @@ public partial class NetProcessF : UnityEngine.MonoBehaviour
                     }
                     else
                     {
-                        CheckStandardError(lRetComm, lData);
+                        CheckStandardError(lStatus, lData);
                     }
                 }
-                else if (lRetComm == string.Empty)   // Success
+                else if (lStatus == string.Empty)   // Success
                 {
                     // Accepting commits the temp count and deducts the stake locally, the same way
                     // as in N19.
@@ -524,29 +522,29 @@ public partial class NetProcessF : UnityEngine.MonoBehaviour
     // 收 N22 結果
     public static void Result_GroupChampFightDetail(string lData)
     {
-        string lRetComm = string.Empty;
+        string lStatus = string.Empty;
         int i = 0;
 
         // 解碼
         PubF.gGDArr = PubF.getData(lData, PubF.gSep);
         lData = PubF.gGDArr[1];
-        lRetComm = PubF.gGDArr[0];
+        lStatus = PubF.gGDArr[0];
 
-        switch (lRetComm)
+        switch (lStatus)
         {
             case "E":  // Error 
                 // Detail errors are parsed, but no message or state change follows.
                 PubF.gArr = PubF.getData2(lData, PubF.gSep);
                 i = 0;
-                double larrRetComm = PubF.ArrayNum(PubF.gArr, i);
+                double lErrCode = PubF.ArrayNum(PubF.gArr, i);
                 i = i + 1;
                 break;
             default:
-                if (lRetComm != string.Empty)
+                if (lStatus != string.Empty)
                 {
-                    CheckStandardError(lRetComm, lData);
+                    CheckStandardError(lStatus, lData);
                 }
-                else if (lRetComm == string.Empty)   // Success
+                else if (lStatus == string.Empty)   // Success
                 {
                     // Both counters start at 0 and are incremented before use, which is what makes
                     // slot 1 the first stored member on each side.

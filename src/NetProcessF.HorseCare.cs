@@ -3,26 +3,26 @@ using UnityEngine;
 public partial class NetProcessF : MonoBehaviour{
 
 	public static void  HorseToBorn (){
-		string tSendData = string.Empty;
+		string lSendData = string.Empty;
 		
-		tSendData = "H07" + PubF.gSep;
-		tSendData = tSendData + PubF.RndShortStrNo() + PubF.gSep;
-		tSendData = tSendData + PubF.gVersion + PubF.gSep;
-		tSendData = tSendData + PubF.CStr(PubF.gLang) + PubF.gSep;
-		tSendData = tSendData + PubF.CStr(PubF.gDeviceType) + PubF.gSep;
-		tSendData = tSendData + PubF.CStr(PubF.gUserID) + PubF.gSep;
-		tSendData = tSendData + PubF.gPWD + PubF.gSep;
-		tSendData = tSendData + PubF.gLoginCode + PubF.gSep;
-		tSendData = tSendData + PubF.CStr(gTranNo) + PubF.gSep;
-		tSendData = tSendData + PubF.CStr(PubF.gHORID[MainScrF.gSelectHorseNo]) + PubF.gSep;
-		tSendData = tSendData + gConnectCheckKey + PubF.gSep;
-		tSendData = tSendData + gConnectTime + PubF.gSep;
+		lSendData = "H07" + PubF.gSep;
+		lSendData = lSendData + PubF.RndShortStrNo() + PubF.gSep;
+		lSendData = lSendData + PubF.gVersion + PubF.gSep;
+		lSendData = lSendData + PubF.CStr(PubF.gLang) + PubF.gSep;
+		lSendData = lSendData + PubF.CStr(PubF.gDeviceType) + PubF.gSep;
+		lSendData = lSendData + PubF.CStr(PubF.gUserID) + PubF.gSep;
+		lSendData = lSendData + PubF.gPWD + PubF.gSep;
+		lSendData = lSendData + PubF.gLoginCode + PubF.gSep;
+		lSendData = lSendData + PubF.CStr(gTranNo) + PubF.gSep;
+		lSendData = lSendData + PubF.CStr(PubF.gHORID[MainScrF.gSelectHorseNo]) + PubF.gSep;
+		lSendData = lSendData + gConnectCheckKey + PubF.gSep;
+		lSendData = lSendData + gConnectTime + PubF.gSep;
 		
 		// The plain field list is encoded as one unit and prefixed again with the unencoded "H07"
 		// code, so the code appears twice: once in the clear and once inside the payload.
-		tSendData = "H07" + PubF.gSep + PubF.EncodeStr( tSendData ) + PubF.gInd;
+		lSendData = "H07" + PubF.gSep + PubF.EncodeStr( lSendData ) + PubF.gInd;
 		
-		NetF.NetConnect(gServerIP, gOtherCurPort, tSendData, 30 );
+		NetF.NetConnect(gServerIP, gOtherCurPort, lSendData, 30 );
 	}
 
 	public static void  Result_HorseToBorn( string lData ){
@@ -103,27 +103,27 @@ public partial class NetProcessF : MonoBehaviour{
 	}
 
 	public static void  HorseEat (){
-		string tSendData = string.Empty;
+		string lSendData = string.Empty;
 		
-		tSendData = "H08" + PubF.gSep;
-		tSendData = tSendData + PubF.RndShortStrNo() + PubF.gSep;
-		tSendData = tSendData + PubF.gVersion + PubF.gSep;
-		tSendData = tSendData + PubF.CStr(PubF.gLang) + PubF.gSep;
-		tSendData = tSendData + PubF.CStr(PubF.gDeviceType) + PubF.gSep;
-		tSendData = tSendData + PubF.CStr(PubF.gUserID) + PubF.gSep;
-		tSendData = tSendData + PubF.gPWD + PubF.gSep;
-		tSendData = tSendData + PubF.gLoginCode + PubF.gSep;
-		tSendData = tSendData + PubF.CStr(gTranNo) + PubF.gSep;
-		tSendData = tSendData + PubF.CStr(PubF.gHORID[MainScrF.gSelectHorseNo]) + PubF.gSep;
+		lSendData = "H08" + PubF.gSep;
+		lSendData = lSendData + PubF.RndShortStrNo() + PubF.gSep;
+		lSendData = lSendData + PubF.gVersion + PubF.gSep;
+		lSendData = lSendData + PubF.CStr(PubF.gLang) + PubF.gSep;
+		lSendData = lSendData + PubF.CStr(PubF.gDeviceType) + PubF.gSep;
+		lSendData = lSendData + PubF.CStr(PubF.gUserID) + PubF.gSep;
+		lSendData = lSendData + PubF.gPWD + PubF.gSep;
+		lSendData = lSendData + PubF.gLoginCode + PubF.gSep;
+		lSendData = lSendData + PubF.CStr(gTranNo) + PubF.gSep;
+		lSendData = lSendData + PubF.CStr(PubF.gHORID[MainScrF.gSelectHorseNo]) + PubF.gSep;
 		// The selected food type is sent, and the success branch checks this same value (3) to
 		// show the hospital-food message.
-		tSendData = tSendData + PubF.CStr(MainScrF.gTrainingNew_Eat) + PubF.gSep;
-		tSendData = tSendData + PubF.gMsgUpdateTime + PubF.gSep;
-		tSendData = tSendData + gConnectCheckKey + PubF.gSep;
-		tSendData = tSendData + gConnectTime + PubF.gSep;
+		lSendData = lSendData + PubF.CStr(MainScrF.gTrainingNew_Eat) + PubF.gSep;
+		lSendData = lSendData + PubF.gMsgUpdateTime + PubF.gSep;
+		lSendData = lSendData + gConnectCheckKey + PubF.gSep;
+		lSendData = lSendData + gConnectTime + PubF.gSep;
 		
-		tSendData = "H08" + PubF.gSep + PubF.EncodeStr( tSendData ) + PubF.gInd;
-		NetF.NetConnect(gServerIP, gTrainingCurPort, tSendData, 30 );
+		lSendData = "H08" + PubF.gSep + PubF.EncodeStr( lSendData ) + PubF.gInd;
+		NetF.NetConnect(gServerIP, gTrainingCurPort, lSendData, 30 );
 	}
 
 	public static void  Result_HorseEat( string lData ){
@@ -264,26 +264,26 @@ public partial class NetProcessF : MonoBehaviour{
 	}
 
 	public static void  HorseItem (){
-		string tSendData = string.Empty;
+		string lSendData = string.Empty;
 		
-		tSendData = "H09" + PubF.gSep;
-		tSendData = tSendData + PubF.RndShortStrNo() + PubF.gSep;
-		tSendData = tSendData + PubF.gVersion + PubF.gSep;
-		tSendData = tSendData + PubF.CStr(PubF.gLang) + PubF.gSep;
-		tSendData = tSendData + PubF.CStr(PubF.gDeviceType) + PubF.gSep;
-		tSendData = tSendData + PubF.CStr(PubF.gUserID) + PubF.gSep;
-		tSendData = tSendData + PubF.gPWD + PubF.gSep;
-		tSendData = tSendData + PubF.gLoginCode + PubF.gSep;
-		tSendData = tSendData + PubF.CStr(gTranNo) + PubF.gSep;
-		tSendData = tSendData + PubF.CStr(PubF.gHORID[MainScrF.gSelectHorseNo]) + PubF.gSep;
-		tSendData = tSendData + PubF.CStr(MainScrF.gTrainingNew_Hospital) + PubF.gSep;
-		tSendData = tSendData + PubF.gMsgUpdateTime + PubF.gSep;
-		tSendData = tSendData + gConnectCheckKey + PubF.gSep;
-		tSendData = tSendData + gConnectTime + PubF.gSep;
+		lSendData = "H09" + PubF.gSep;
+		lSendData = lSendData + PubF.RndShortStrNo() + PubF.gSep;
+		lSendData = lSendData + PubF.gVersion + PubF.gSep;
+		lSendData = lSendData + PubF.CStr(PubF.gLang) + PubF.gSep;
+		lSendData = lSendData + PubF.CStr(PubF.gDeviceType) + PubF.gSep;
+		lSendData = lSendData + PubF.CStr(PubF.gUserID) + PubF.gSep;
+		lSendData = lSendData + PubF.gPWD + PubF.gSep;
+		lSendData = lSendData + PubF.gLoginCode + PubF.gSep;
+		lSendData = lSendData + PubF.CStr(gTranNo) + PubF.gSep;
+		lSendData = lSendData + PubF.CStr(PubF.gHORID[MainScrF.gSelectHorseNo]) + PubF.gSep;
+		lSendData = lSendData + PubF.CStr(MainScrF.gTrainingNew_Hospital) + PubF.gSep;
+		lSendData = lSendData + PubF.gMsgUpdateTime + PubF.gSep;
+		lSendData = lSendData + gConnectCheckKey + PubF.gSep;
+		lSendData = lSendData + gConnectTime + PubF.gSep;
 		
 		// Uses the training port, like H08, rather than the port used by H07.
-		tSendData = "H09" + PubF.gSep + PubF.EncodeStr( tSendData ) + PubF.gInd;
-		NetF.NetConnect(gServerIP, gTrainingCurPort, tSendData, 30 );
+		lSendData = "H09" + PubF.gSep + PubF.EncodeStr( lSendData ) + PubF.gInd;
+		NetF.NetConnect(gServerIP, gTrainingCurPort, lSendData, 30 );
 		
 	}
 }
