@@ -21,7 +21,7 @@ public class BreedTests
 		PubF.LoadPublicTexture();
 		server = ServerHelper.Serve(lReplies.Append("C03 |3|3|0|" + Foal(11, "Amber", "F", 100, 60) + Foal(12, "Blaze", "M", 100, 80) + Foal(13, "Comet", "F", 40, 70)).ToArray());
 		NetProcessF.gServerIP = "127.0.0.1";
-		NetProcessF.gRanchCurPort = NetProcessF.gServerCurPort = 3000;
+		NetProcessF.gRanchCurPort = NetProcessF.gServerCurPort = LangF.gDefaultStartPort;
 		PubF.gBornHorseListLastNo = 0;
 		BreedF.gBHO_SortBy = 7;
 		BreedF.gBreedScreen = BreedF.gBornMode = 0;

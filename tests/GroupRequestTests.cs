@@ -18,7 +18,7 @@ public class GroupRequestTests
 		PubF.gLang = 2;
 		server = ServerHelper.Serve(lReplies);
 		NetProcessF.gServerIP = NetProcessF.gMSGIP = "127.0.0.1";
-		NetProcessF.gGroupCurPort = NetProcessF.gServerCurPort = NetProcessF.gMSGCurPort = 3000;
+		NetProcessF.gGroupCurPort = NetProcessF.gServerCurPort = NetProcessF.gMSGCurPort = LangF.gDefaultStartPort;
 		PubF.gUserID = 10001;
 	}
 

@@ -18,8 +18,8 @@ public class HorseRequestTests
 	{
 		GameServer.Server s = ServerHelper.Serve(ServerHelper.ShippedReplies.Concat(Replies()).Concat(lReplies).ToArray());
 		NetProcessF.gServerIP = NetProcessF.gRecordIP = "127.0.0.1";
-		NetProcessF.gServerCurPort = NetProcessF.gOtherCurPort = NetProcessF.gTrainingCurPort = 3000;
-		NetProcessF.gRecordCurPort = NetProcessF.gRanchCurPort = NetProcessF.gBuyHorseCurPort = 3000;
+		NetProcessF.gServerCurPort = NetProcessF.gOtherCurPort = NetProcessF.gTrainingCurPort = LangF.gDefaultStartPort;
+		NetProcessF.gRecordCurPort = NetProcessF.gRanchCurPort = NetProcessF.gBuyHorseCurPort = LangF.gDefaultStartPort;
 		PubF.gHorseInfoLastNo = 0;
 		PubF.gNewUser = 0;
 		Send("H01");

@@ -24,7 +24,7 @@ public class LoginTests
 	static void Send(string code)
 	{
 		NetProcessF.gServerIP = "127.0.0.1";
-		NetProcessF.gServerCurPort = 3000;
+		NetProcessF.gServerCurPort = LangF.gDefaultStartPort;
 		NetProcessF.gConnectType = code;
 		NetProcessF.gNetProcessStart = true;
 		ServerHelper.RunFrames();
@@ -69,7 +69,7 @@ public class LoginTests
 	{
 		GameServer.Server server = ServerHelper.Serve(ServerHelper.ShippedReplies);
 		NetProcessF.gServerIP = "127.0.0.1";
-		NetProcessF.gServerCurPort = 3010; // nothing listens there
+		NetProcessF.gServerCurPort = LangF.gDefaultEndPort + 1; // nothing listens there
 		NetProcessF.gConnectType = "U01";
 		NetProcessF.gNetProcessStart = true;
 		LoginScrF login = new LoginScrF();
@@ -79,7 +79,7 @@ public class LoginTests
 		Assert.Empty(server.Requests);
 
 		// The player answers yes: the same request goes again, now to the stand-in.
-		NetProcessF.gServerCurPort = 3000;
+		NetProcessF.gServerCurPort = LangF.gDefaultStartPort;
 		Rect yes = MsgBoxF.ButMsgYes;
 		Input.SetMouse(yes.x + yes.width / 2, yes.y + yes.height / 2);
 		Input.mouseUp[0] = true;

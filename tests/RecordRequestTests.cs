@@ -17,7 +17,7 @@ public class RecordRequestTests
 		TxtF.Init_English();
 		server = ServerHelper.Serve(lReplies);
 		NetProcessF.gRecordIP = "127.0.0.1";
-		NetProcessF.gRecordCurPort = 3000;
+		NetProcessF.gRecordCurPort = LangF.gDefaultStartPort;
 		PubF.gUserID = 10001;
 		MsgBoxF.gMessageText = "";
 		NetProcessF.gConnectType = lCode;

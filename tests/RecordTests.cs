@@ -12,7 +12,7 @@ public class RecordTests
 	{
 		server = ServerHelper.Serve(lReply, "F03 |");
 		NetProcessF.gRecordIP = NetProcessF.gServerIP = "127.0.0.1";
-		NetProcessF.gRecordCurPort = NetProcessF.gGroupCurPort = 3000;
+		NetProcessF.gRecordCurPort = NetProcessF.gGroupCurPort = LangF.gDefaultStartPort;
 		PubF.gUserID = 10001;
 		RecordF.gRecordUserBet_RefreshTime = RecordF.gRecordUserBetHistory_RefreshTime = RecordF.gRecordUserAccBet_RefreshTime = RecordF.gRecordUserAccBetHistory_RefreshTime = "";
 		RecordF.gRecordGroupNoofG1_RefreshCount = RecordF.gRecordCurBet_RefreshRacNo = -1;
